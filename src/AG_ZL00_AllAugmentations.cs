@@ -1,0 +1,9 @@
+/// <summary>
+/// A class for ZL - 00 , does nothing else than satifying the parent class to aswser (true) on CheckFlags with respect to Setting all augmentations
+/// </summary>
+public class AG_ZL00_AllAugmentations : AG_AugmentationGuard
+{
+	/// <summary>
+	/// Does nothing really.
+	/// </summary>
+}

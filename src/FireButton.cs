@@ -1,0 +1,149 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// The fire button hides when auto-shoot covers the current weapon, and for the Paralyzer it shows
+/// two fill sprites for the recharge.
+/// </summary>
+public class FireButton : Button
+{
+	public UIFilledSprite m_Paralyzer1;
+
+	public UIFilledSprite m_Paralyzer2;
+
+	private int m_OldAmmo;
+
+	/// <summary>
+	/// Generation counter: each new timer takes the next id, and older timers exit once the id
+	/// changes.
+	/// </summary>
+	private int m_CoroutinrID;
+
+	private void OnEnable()
+	{
+		// The base turns the sprite on; it is hidden again until ShowCorrectButton picks which
+		// sprite fits the weapon.
+		base.OnEnable();
+		this.m_Paralyzer1.enabled = false;
+		this.m_Paralyzer2.enabled = false;
+		this.m_UISprite.enabled = false;
+		PlayerStatus.Inventory.OnCurrentWeaponChanged += new Inventory.OnWeaponChangedDelegate(this.WeaponChanged);
+		PlayerStatus.Inventory.OnCurrentAmmoChanged += new Inventory.OnAmmoChangedDelegate(this.AmmoChanged);
+		if (this.m_IsInitialized)
+		{
+			this.ShowCorrectButton(PlayerStatus.Inventory.CurrentWeapon);
+		}
+		base.StartCoroutine(this.HandleReuseTimer(++this.m_CoroutinrID));
+	}
+
+	private void OnDisable()
+	{
+		// Incrementing stops any running reuse timer on its next step.
+		this.m_CoroutinrID++;
+		if (this.m_Paralyzer1 != null)
+		{
+			this.m_Paralyzer1.enabled = false;
+		}
+		if (this.m_Paralyzer2 != null)
+		{
+			this.m_Paralyzer2.enabled = false;
+		}
+		if (PlayerStatus.Inventory != null)
+		{
+			PlayerStatus.Inventory.OnCurrentWeaponChanged -= new Inventory.OnWeaponChangedDelegate(this.WeaponChanged);
+			PlayerStatus.Inventory.OnCurrentAmmoChanged -= new Inventory.OnAmmoChangedDelegate(this.AmmoChanged);
+		}
+		base.OnDisable();
+	}
+
+	protected override void OnInitialize()
+	{
+		base.OnInitialize();
+		WeaponDefs.WeaponHolder weapon = PlayerStatus.Inventory.GetWeapon(WeaponDefs.WeaponID.Paralyzer);
+		if (weapon != null)
+		{
+			this.m_OldAmmo = weapon.m_AmmoInClip;
+		}
+		if (base.enabled)
+		{
+			this.ShowCorrectButton(PlayerStatus.Inventory.CurrentWeapon);
+		}
+		this.m_Paralyzer1.fillAmount = 1f;
+		this.m_Paralyzer2.fillAmount = 0f;
+	}
+
+	private void WeaponChanged(WeaponDefs.WeaponID inWID)
+	{
+		this.ShowCorrectButton(inWID);
+	}
+
+	private void ShowCorrectButton(WeaponDefs.WeaponID inWeaponID)
+	{
+		bool flag = this.CheckAutoShoot(inWeaponID);
+		// With auto-shoot, disabling this component runs OnDisable, which unsubscribes from
+		// inventory events until the button is enabled again.
+		base.enabled = !flag;
+		if (flag)
+		{
+			return;
+		}
+		if (inWeaponID == WeaponDefs.WeaponID.Hands)
+		{
+			this.m_Paralyzer1.enabled = false;
+			this.m_Paralyzer2.enabled = false;
+			this.m_UISprite.enabled = false;
+		}
+		else
+		{
+			bool enabled = inWeaponID == WeaponDefs.WeaponID.Paralyzer;
+			this.m_Paralyzer1.enabled = enabled;
+			// The second fill sprite shows only while the Paralyzer is still recharging
+			// (Normalized01 below 1).
+			this.m_Paralyzer2.enabled = (enabled && ParalyzerShooter.AvailableIn != null && ParalyzerShooter.AvailableIn.Normalized01 < 1f);
+			this.m_UISprite.enabled = !enabled;
+		}
+	}
+
+	private bool CheckAutoShoot(WeaponDefs.WeaponID inWeaponID)
+	{
+		// Bow and TripMine always keep the manual fire button, whatever the auto-shoot setting.
+		return inWeaponID != WeaponDefs.WeaponID.Bow && inWeaponID != WeaponDefs.WeaponID.TripMine && GameSettings.IsValid && GameSettings.Defaults != null && GameSettings.Defaults.m_AutoShoot;
+	}
+
+	private void AmmoChanged(WeaponDefs.WeaponID inWID, int inAmmoClip, int inClipSize, int inAmmoAll)
+	{
+		if (inWID != WeaponDefs.WeaponID.Paralyzer)
+		{
+			return;
+		}
+		// A rise in Paralyzer ammo in the clip means a shot was restored or the cooldown
+		// restarted, so the fill animation is rerun.
+		if (inAmmoClip > this.m_OldAmmo)
+		{
+			base.StartCoroutine(this.HandleReuseTimer(++this.m_CoroutinrID));
+		}
+		this.m_OldAmmo = inAmmoClip;
+	}
+
+	private IEnumerator HandleReuseTimer(int inCoroutinrID)
+	{
+		// Waits one frame so the first fill is drawn after the state that started the timer has
+		// settled.
+		yield return null;
+		this.m_Paralyzer2.enabled = true;
+		while (this.m_CoroutinrID == inCoroutinrID)
+		{
+			// With no cooldown object, the fill counts as full and the timer ends at once.
+			float fill_amount = (ParalyzerShooter.AvailableIn != null) ? ParalyzerShooter.AvailableIn.Normalized01 : 1f;
+			this.m_Paralyzer1.fillAmount = fill_amount;
+			this.m_Paralyzer2.fillAmount = 1f - fill_amount;
+			if (fill_amount >= 1f)
+			{
+				this.m_Paralyzer2.enabled = false;
+				break;
+			}
+			yield return null;
+		}
+		yield break;
+	}
+}

@@ -1,0 +1,28 @@
+using System.Collections;
+using System.Collections.Generic;
+
+/// <summary>
+/// The 'as' casts return null when the decoded JSON is not an array or an object respectively.
+/// </summary>
+public static class MiniJsonExtensions
+{
+	public static string toJson( this Hashtable obj )
+	{
+		return MiniJSON.jsonEncode( obj );
+	}
+
+	public static string toJson( this Dictionary<string, string> obj )
+	{
+		return MiniJSON.jsonEncode( obj );
+	}
+
+	public static ArrayList arrayListFromJson( this string json )
+	{
+		return MiniJSON.jsonDecode( json ) as ArrayList;
+	}
+
+	public static Hashtable hashtableFromJson( this string json )
+	{
+		return MiniJSON.jsonDecode( json ) as Hashtable;
+	}
+}
