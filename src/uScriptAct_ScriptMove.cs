@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Script;
-using ComponentPro.EnhancedProjector;
 
 [NodeToolTip("Start and stop particle emitters. Optionally clear all particles before starting or after stopping.")]
 [NodeCopyright("Copyright 2011 by Detox Studios LLC")]

@@ -1,0 +1,27 @@
+/// <summary>
+/// Fulfiled when the mission's shooting score, the share of shots fired that hit (the mission
+/// statistics), is at least 75 percent. A mission without a shot has no score.
+/// </summary>
+public class AG_Score75 : AchievementGuardBase
+{
+	#region Variables
+
+	private const float MIN_SCORE = 75.0f;
+
+	#endregion
+
+	#region Functions
+
+	public override bool
+	IsFulfiled ()
+	{
+		int shots_fired = PlayerStatus.MissionStatistic.m_Shooting.ShotsFired;
+		int shots_hit = PlayerStatus.MissionStatistic.m_Shooting.ShotsHit;
+		if (shots_fired <= 0) {
+			return false;
+		}
+		return 100.0f * shots_hit / shots_fired >= MIN_SCORE;
+	}
+
+	#endregion
+}

@@ -1,0 +1,62 @@
+/// <summary>
+/// Fulfiled while every shot of the mission is fired with a weapon of one size
+/// (Inventory.OnWeaponFired): GetWeaponSize gives the size allowed, kept in m_WeaponSize.
+/// </summary>
+public abstract class AG_WeaponFireGuard : AchievementGuardBase
+{
+	#region Variables
+
+	protected WeaponDefs.WeaponSize m_WeaponSize;
+
+	private bool m_OtherSizeFired = false;
+
+	#endregion
+
+	#region Functions
+
+	protected override void
+	Awake ()
+	{
+		base.Awake ();
+		m_WeaponSize = GetWeaponSize ();
+	}
+
+	protected virtual void
+	OnEnable ()
+	{
+		PlayerStatus.Inventory.OnWeaponFired += OnWeaponFired;
+	}
+
+	protected virtual void
+	OnDisable ()
+	{
+		if (PlayerStatus.Inventory != null) {
+			PlayerStatus.Inventory.OnWeaponFired -= OnWeaponFired;
+		}
+	}
+
+	/// <summary>
+	/// The size of weapon allowed.
+	/// </summary>
+	protected abstract WeaponDefs.WeaponSize
+	GetWeaponSize ();
+
+	/// <summary>
+	/// A shot of a weapon of another size than m_WeaponSize fails the guard.
+	/// </summary>
+	protected virtual void
+	OnWeaponFired (WeaponDefs.WeaponID inID, WeaponDefs.WeaponSize inSize)
+	{
+		if (inSize != m_WeaponSize) {
+			m_OtherSizeFired = true;
+		}
+	}
+
+	public override bool
+	IsFulfiled ()
+	{
+		return !m_OtherSizeFired;
+	}
+
+	#endregion
+}

@@ -1,0 +1,69 @@
+using UnityEngine;
+
+/// <summary>
+/// Changes levels and records how the played mission ended. A level change loads the level's scene
+/// through Application.LoadLevel.
+/// </summary>
+public static class LevelLoader
+{
+	#region Fields
+
+	/// <summary>
+	/// The save key of the number of missions finished successfully.
+	/// </summary>
+	private static readonly string KEY_MISSIONS_SUCCEEDED = "MISSIONS_SUCCEEDED";
+
+	/// <summary>
+	/// The save key of the number of missions that ended in failure.
+	/// </summary>
+	private static readonly string KEY_MISSIONS_FAILED = "MISSIONS_FAILED";
+
+	#endregion
+
+	#region Public interface
+
+	/// <summary>
+	/// Records how the mission ended in the save slot and saves.
+	/// </summary>
+	public static void HandleMissionFinished(bool inSuccess)
+	{
+		string key = inSuccess ? KEY_MISSIONS_SUCCEEDED : KEY_MISSIONS_FAILED;
+		SlotManager.SetIntLocal(key, SlotManager.GetIntLocal(key, 0) + 1);
+		SlotManager.ForceSave();
+		Debug.Log("Mission finished: " + (inSuccess ? "success" : "failure"));
+	}
+
+	/// <summary>
+	/// Ends the level as a successful mission and loads inNextLevel.
+	/// </summary>
+	public static void FinishLevelAndShowStats(LevelLoaderData.Levels inNextLevel)
+	{
+		HandleMissionFinished(true);
+		LoadLevel(inNextLevel);
+	}
+
+	/// <summary>
+	/// Loads inLevel at once. With inMissionFinished the level being left is first recorded as a
+	/// successful mission.
+	/// </summary>
+	public static void WarpInstant(LevelLoaderData.Levels inLevel, bool inMissionFinished)
+	{
+		if (inMissionFinished)
+		{
+			HandleMissionFinished(true);
+		}
+		LoadLevel(inLevel);
+	}
+
+	#endregion
+
+	#region Implementation
+
+	private static void LoadLevel(LevelLoaderData.Levels inLevel)
+	{
+		Debug.Log("Loading level " + inLevel);
+		Application.LoadLevel(inLevel.ToString());
+	}
+
+	#endregion
+}

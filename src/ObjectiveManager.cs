@@ -1,0 +1,141 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Keeps the state of the level's objectives, indexed by the numeric value of
+/// ObjectiveDefs.ObjectivesAll, and turns on their helpers (the markers that lead the player to an
+/// objective). One instance lives in the level; the static calls create it when the level has none.
+/// </summary>
+public class ObjectiveManager : MonoBehaviour
+{
+	#region Types
+
+	public enum ObjectiveState
+	{
+		/// <summary>
+		/// Not given to the player yet: the state of every objective until it is set.
+		/// </summary>
+		Inactive,
+		InProgress,
+		Finished,
+	}
+
+	/// <summary>
+	/// The helpers of one objective, in the order they lead the player.
+	/// </summary>
+	[System.Serializable]
+	public class ObjectiveHelpers
+	{
+		public ObjectiveDefs.ObjectivesAll m_Objective;
+		public GameObject[] m_Helpers = new GameObject[0];
+	}
+
+	#endregion
+
+	#region Fields
+
+	private static ObjectiveManager m_THIS;
+
+	/// <summary>
+	/// The helpers of the level's objectives, set in the level.
+	/// </summary>
+	public ObjectiveHelpers[] m_ObjectiveHelpers = new ObjectiveHelpers[0];
+
+	private Dictionary<int, ObjectiveState> m_States = new Dictionary<int, ObjectiveState>();
+
+	#endregion
+
+	#region Unity
+
+	void Awake()
+	{
+		m_THIS = this;
+	}
+
+	void OnDestroy()
+	{
+		if (m_THIS == this)
+		{
+			m_THIS = null;
+		}
+	}
+
+	#endregion
+
+	#region Public interface
+
+	/// <summary>
+	/// Sets the objective's state. An objective that is no longer in progress hides its helpers.
+	/// </summary>
+	public static void SetObjectiveState(int inObjectiveID, ObjectiveState inState)
+	{
+		ObjectiveManager manager = Get();
+		manager.m_States[inObjectiveID] = inState;
+		Debug.Log("Objective " + (ObjectiveDefs.ObjectivesAll)inObjectiveID + ": " + inState);
+
+		if (inState != ObjectiveState.InProgress)
+		{
+			manager.ShowHelpers(inObjectiveID, -1);
+		}
+	}
+
+	/// <summary>
+	/// The objective's state; Inactive for one that was never set.
+	/// </summary>
+	public static ObjectiveState GetObjectiveState(int inObjectiveID)
+	{
+		ObjectiveState state;
+		if (Get().m_States.TryGetValue(inObjectiveID, out state))
+		{
+			return state;
+		}
+		return ObjectiveState.Inactive;
+	}
+
+	/// <summary>
+	/// Turns on the objective's first helper and turns its other helpers off.
+	/// </summary>
+	public static void ActiveFirstHelper(int inObjectiveID)
+	{
+		Get().ShowHelpers(inObjectiveID, 0);
+	}
+
+	#endregion
+
+	#region Implementation
+
+	private static ObjectiveManager Get()
+	{
+		if (m_THIS == null)
+		{
+			// AddComponent runs Awake, which registers the new manager.
+			new GameObject("ObjectiveManager").AddComponent<ObjectiveManager>();
+		}
+		return m_THIS;
+	}
+
+	/// <summary>
+	/// Turns on the objective's helper at inIndex and every other one of its helpers off; an index
+	/// of -1 turns them all off.
+	/// </summary>
+	private void ShowHelpers(int inObjectiveID, int inIndex)
+	{
+		foreach (ObjectiveHelpers helpers in m_ObjectiveHelpers)
+		{
+			if (helpers == null || (int)helpers.m_Objective != inObjectiveID)
+			{
+				continue;
+			}
+
+			for (int idx = 0; idx < helpers.m_Helpers.Length; ++idx)
+			{
+				if (helpers.m_Helpers[idx] != null)
+				{
+					helpers.m_Helpers[idx].SetActive(idx == inIndex);
+				}
+			}
+		}
+	}
+
+	#endregion
+}

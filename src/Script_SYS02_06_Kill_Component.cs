@@ -1,0 +1,63 @@
+using UnityEngine;
+
+[AddComponentMenu("uScript/Graphs/Script_SYS02_06_Kill")]
+public class Script_SYS02_06_Kill_Component : uScriptCode
+{
+   public Script_SYS02_06_Kill ExposedVariables = new Script_SYS02_06_Kill();
+
+
+#region Properties
+
+   public GameObject Enable { get { return ExposedVariables.Enable; } set { ExposedVariables.Enable = value; } }
+   public GameObject[] TurnOnBattle { get { return ExposedVariables.TurnOnBattle; } set { ExposedVariables.TurnOnBattle = value; } }
+
+#endregion
+
+   
+
+   // Unity Methods -------------------------------------------------------
+    // Use this for initialization
+    void Awake() 
+    {
+       this.useGUILayout = false;
+       
+       ExposedVariables.Awake();
+       ExposedVariables.SetParent(gameObject);
+       if ( uScript_MasterComponent.Version != "1.CMR" )
+       {
+          uScriptDebug.Log("The generated code is not compatible with your current uScript Runtime " + uScript_MasterComponent.Version, uScriptDebug.Type.Error);
+          ExposedVariables = null;
+          Debug.Break();
+       }
+    }
+    
+    // Use this for initialization
+    void Start() 
+    {
+      ExposedVariables.Start();
+    }
+    
+    
+    void OnEnable()
+    {
+      ExposedVariables.OnEnable();
+    }
+    
+    void OnDisable()
+    {
+      ExposedVariables.OnDisable();
+    }
+    
+    
+    // Update is called once per frame
+    void Update() 
+    {
+      ExposedVariables.Update();
+    }
+    
+    
+    void OnDestroy()
+    {
+      ExposedVariables.OnDestroy();
+    }
+}
