@@ -257,7 +257,7 @@ public class uScript_TriggersCustom : uScriptEvent
     /// </summary>
     private bool m_AlwaysTrigger;
     private int m_TimesToTrigger = 0;
-    private PhysX.LayerMask m_LayerMask;
+    private PhysX.LayerMask m_LayerMask = (PhysX.LayerMask)0xFFFF;
 
     public class TriggerEventArgs : System.EventArgs
     {

@@ -113,9 +113,10 @@ public class GooglePlaySocialPlatform : ISocialPlatform
 		string achID = GetAchievementID( inAchievementID );
 
 		// when platform could not resolve the achievement in the resource table, it is calculated to empty string and the callback will fail.
-		if ( achID == string.Empty && callback != null )
+		if ( achID == string.Empty )
 		{
-			callback( false );
+			if ( callback != null )
+				callback( false );
 			return;
 		}
         
@@ -139,9 +140,10 @@ public class GooglePlaySocialPlatform : ISocialPlatform
 		string boardID = GetLeaderboardID( inBoard );
 
 		// when platform could not resolve the board in the resource table, it is calculated to empty string and the callback will fail.
-		if ( boardID == string.Empty && callback != null )
+		if ( boardID == string.Empty )
 		{
-			callback( false );
+			if ( callback != null )
+				callback( false );
 			return;
 		}
 
@@ -245,9 +247,9 @@ public class GooglePlaySocialPlatform : ISocialPlatform
             return;
         }
 
-		// A status code of zero or more counts as success. The entry is removed only after the
+		// Only a status code of zero counts as success. The entry is removed only after the
 		// callback returns.
-		callbackAchievement( ( a_StatusCode >= 0 ) );
+		callbackAchievement( ( a_StatusCode == 0 ) );
 
         m_AchievementSubmittedCallbacks.Remove( a_AchievementId );
     }
@@ -257,7 +259,7 @@ public class GooglePlaySocialPlatform : ISocialPlatform
     private void OnScoreSubmitted( int a_StatusCode, GoogleSubmitScoreResult a_SubmitScoreResult )
     {
 		// not yet found a use for submit scoreresult.
-        bool success = a_StatusCode >= 0;
+        bool success = a_StatusCode == 0;
 
         if ( m_ScoreSubmittedCallback != null )
         {

@@ -64,7 +64,7 @@ public static class GoogleResources
 	{
 		// A string node without a name attribute throws here, and a name repeated after
 		// upper-casing makes Add throw. Either ends the load in the catch below, with the table
-		// partly filled and not marked ready.
+		// partly filled and not marked ready; the next load fills it again from empty.
 		string name = node.Attributes[ "name" ].Value;
 		if ( name == "app_id" ) // this is not in our ID list since it is a common kid in this node.
 		{
@@ -98,6 +98,7 @@ public static class GoogleResources
 			xmldoc.LoadXml( textAsset.text );
 
 			// and set up our table, if the file is there...
+			m_ResourceTable.Clear();
 			FillResourceTable( xmldoc );
 			// Set only after the whole table is filled, so a failed parse is retried on the next
 			// lookup.

@@ -124,9 +124,8 @@ public class Script_AW02_08 : uScriptLogic
                {a_owner_Connection_0 = owner_Connection_0.AddComponent<uScript_OnBattleStateChanged>();}
             if (null != a_owner_Connection_0)
             {
-               // The handlers are added with += and not checked for duplicates. If Start runs
-               // after OnEnable has already subscribed, both can add them, and each battle event
-               // then fires the chain more than once.
+               // OnEnable adds these only once owner_Connection_0 is known, which is first set
+               // here, and OnDisable removes them, so each battle event runs the chain once.
                a_owner_Connection_0.BattleStart += new uScript_OnBattleStateChanged.uScriptEventHandler(Instance_BattleStart_1);
                a_owner_Connection_0.BattleUpdate += new uScript_OnBattleStateChanged.uScriptEventHandler(Instance_BattleUpdate_1);
                a_owner_Connection_0.BattleEnd += new uScript_OnBattleStateChanged.uScriptEventHandler(Instance_BattleEnd_1);

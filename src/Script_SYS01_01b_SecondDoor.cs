@@ -64,7 +64,8 @@ public class Script_SYS01_01b_SecondDoor : uScriptLogic
 		// Runs on Start. With m_RegisteredForEvents still false it reattaches to the parent and
 		// adds a uScript_BehaviorCustom proxy when none is present, so messages have a component
 		// to arrive through.
-		if ( null == owner_Connection_1 || m_RegisteredForEvents == false )
+		bool hookUp = null == owner_Connection_1 || m_RegisteredForEvents == false;
+		if ( hookUp )
 		{
 			owner_Connection_1 = parentGameObject;
 			if ( null != owner_Connection_1 )
@@ -81,10 +82,9 @@ public class Script_SYS01_01b_SecondDoor : uScriptLogic
 			}
 		}
 
-		// This second block subscribes the handlers. It tests the same condition as the block
-		// above, and that block does not change m_RegisteredForEvents, so both run or neither
-		// does.
-		if ( null == owner_Connection_1 || m_RegisteredForEvents == false )
+		// This second block subscribes the handlers. It tests the condition taken before the block
+		// above assigned the owner, so both run or neither does.
+		if ( hookUp )
 		{
 			owner_Connection_1 = parentGameObject;
 			if ( null != owner_Connection_1 )

@@ -88,7 +88,9 @@ public class uScriptAct_ChangeHPinTime : uScriptLogic
             yield return null;
         }
 
-        PlayerStatusUpdater.HideAllIcons();
+        // A newer Start's run goes on past now and keeps its icon.
+        if ( Time.time > m_EndTime )
+            PlayerStatusUpdater.HideAllIcons();
         PlayerStatus.OnDeath -= OnDeath;
     }
 

@@ -48,8 +48,8 @@ public class uScriptAct_DissolveBRDF : uScriptLogic
             info.m_Renderer.sharedMaterials = mats;
         }
 
-        // The first recorded material is reported. When SetParent found none, this index throws.
-        DissolveMaterial = m_MaterialInfo[0].m_DissolveMaterial;
+        // The first recorded material is reported, none when SetParent found none.
+        DissolveMaterial = m_MaterialInfo.Count > 0 ? m_MaterialInfo[0].m_DissolveMaterial : null;
 
         // The coroutine is run on the shared utility behaviour because this node is not a
         // MonoBehaviour and cannot start coroutines itself.

@@ -73,16 +73,14 @@ public class uScriptAct_ToggleGameObject : uScriptLogic
         {
             foreach (GameObject t in Target)
             {
-                // activeInHierarchy is false under an inactive parent, so a target that is already
-                // self-active is set active again instead of being turned off.
-                t.SetActive(!t.activeInHierarchy); 
+                t.SetActive(!t.activeSelf); 
             }
         }
         else
         {
             foreach (GameObject c in Target)
             {
-                c.SetActive(!c.activeInHierarchy);
+                c.SetActive(!c.activeSelf);
             }
         }
 

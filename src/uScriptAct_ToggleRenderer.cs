@@ -94,9 +94,7 @@ public class uScriptAct_ToggleRenderer : uScriptLogic
             {
                 foreach (Renderer go in Target)
                 {
-                    // Flips based on activeInHierarchy, so an object that is locally active but
-                    // under an inactive parent is set inactive rather than switched on.
-                    go.gameObject.SetActive(!go.gameObject.activeInHierarchy);
+                    go.gameObject.SetActive(!go.gameObject.activeSelf);
                 }
             }
             else

@@ -36,7 +36,7 @@ public class uScriptAct_TweenLookAt : uScriptLogic
 			m_TotalTime = time;
 			m_Target = PlayerStatus.Player;
 			m_Focus = Focus;
-			m_StartRotation = m_Target.transform.rotation;
+			m_StartRotation = m_Target.Camera.transform.rotation;
 			
 			//Look instantly
 			if(m_TotalTime == 0f)

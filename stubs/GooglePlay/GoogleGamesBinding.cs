@@ -1,6 +1,5 @@
 // Stand-in for the Google Play games plugin's GoogleGamesBinding, the calls into the games service.
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -36,19 +35,10 @@ public static class GoogleGamesBinding
 	private static bool m_IsSignedIn;
 	private static string m_PlayerId = string.Empty;
 	private static string m_PlayerName = string.Empty;
-	private static HashSet<string> m_UnlockedAchievements = new HashSet<string>();
 
 	#endregion
 
 	#region Stand-in state
-
-	/// <summary>
-	/// The ids of the achievements unlocked so far.
-	/// </summary>
-	public static ICollection<string> UnlockedAchievements
-	{
-		get { return m_UnlockedAchievements; }
-	}
 
 	/// <summary>
 	/// The service screen last shown: "achievements" or "leaderboards"; null when none was.
@@ -56,15 +46,13 @@ public static class GoogleGamesBinding
 	public static string LastShownUI { get; private set; }
 
 	/// <summary>
-	/// Signs out and forgets unlocked achievements and shown screens (tests call it, as they call
-	/// Engine.Reset).
+	/// Signs out and forgets the shown screen (tests call it, as they call Engine.Reset).
 	/// </summary>
 	public static void Reset()
 	{
 		m_IsSignedIn = false;
 		m_PlayerId = string.Empty;
 		m_PlayerName = string.Empty;
-		m_UnlockedAchievements.Clear();
 		LastShownUI = null;
 	}
 
@@ -132,10 +120,6 @@ public static class GoogleGamesBinding
 		else if (string.IsNullOrEmpty(inAchievementId))
 		{
 			status = STATUS_ACHIEVEMENT_UNKNOWN;
-		}
-		else
-		{
-			m_UnlockedAchievements.Add(inAchievementId);
 		}
 		GoogleGamesManager.RaiseAchievementUpdated(status, inAchievementId);
 	}
