@@ -21,15 +21,19 @@ public abstract class AG_WeaponFireGuard : AchievementGuardBase
 		m_WeaponSize = GetWeaponSize ();
 	}
 
+	/// <summary>
+	/// Listens to the player's inventory from Start, once every object of the scene is awake.
+	/// </summary>
 	protected virtual void
-	OnEnable ()
+	Start ()
 	{
 		PlayerStatus.Inventory.OnWeaponFired += OnWeaponFired;
 	}
 
-	protected virtual void
-	OnDisable ()
+	protected override void
+	OnDestroy ()
 	{
+		base.OnDestroy ();
 		if (PlayerStatus.Inventory != null) {
 			PlayerStatus.Inventory.OnWeaponFired -= OnWeaponFired;
 		}

@@ -19,13 +19,27 @@ public abstract class AchievementGuardWeaponReload : AchievementGuardBase
 	OnEnable ()
 	{
 		PlayerStatus.OnZombieKilled += OnZombieKilled;
-		PlayerStatus.Inventory.OnWeaponReloaded += OnWeaponReloaded;
 	}
 
 	protected virtual void
 	OnDisable ()
 	{
 		PlayerStatus.OnZombieKilled -= OnZombieKilled;
+	}
+
+	/// <summary>
+	/// Listens to the player's inventory from Start, once every object of the scene is awake.
+	/// </summary>
+	protected virtual void
+	Start ()
+	{
+		PlayerStatus.Inventory.OnWeaponReloaded += OnWeaponReloaded;
+	}
+
+	protected override void
+	OnDestroy ()
+	{
+		base.OnDestroy ();
 		if (PlayerStatus.Inventory != null) {
 			PlayerStatus.Inventory.OnWeaponReloaded -= OnWeaponReloaded;
 		}

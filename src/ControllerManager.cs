@@ -625,8 +625,8 @@ public class ControllerManager : MonoBehaviour
         {
             Joystick joystick = obj as Joystick;
 
-            // Throws if no Joystick is found; returns the first object with a matching name, or
-            // null when none matches.
+            // Returns the first object with a matching name, or null when none matches (also when
+            // no Joystick exists).
             if (joystick.name == inName)
             {
                 return joystick;

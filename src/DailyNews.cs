@@ -31,9 +31,8 @@ public class DailyNews : MonoBehaviour
 		yield return null;
 		
 		Vector3 last_label_position = m_TextLabel.transform.localPosition;
-		// Places the second label after the first text's scaled width, plus the original x offset
-		// once more.
-		last_label_position.x += m_TextLabel.relativeSize.x * m_TextLabel.cachedTransform.localScale.x + last_label_position.x;
+		// Places the second label right after the first text's scaled width.
+		last_label_position.x += m_TextLabel.relativeSize.x * m_TextLabel.cachedTransform.localScale.x;
 		m_LastLabel.transform.localPosition = last_label_position;
 		
 		StartCoroutine(StartScrolling());

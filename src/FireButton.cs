@@ -116,9 +116,9 @@ public class FireButton : Button
 		{
 			return;
 		}
-		// A rise in Paralyzer ammo in the clip means a shot was restored or the cooldown
-		// restarted, so the fill animation is rerun.
-		if (inAmmoClip > this.m_OldAmmo)
+		// A drop in Paralyzer ammo in the clip means a shot was fired and the recharge started,
+		// so the fill animation is run.
+		if (inAmmoClip < this.m_OldAmmo)
 		{
 			base.StartCoroutine(this.HandleReuseTimer(++this.m_CoroutinrID));
 		}

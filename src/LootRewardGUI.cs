@@ -78,8 +78,9 @@ public class LootRewardGUI : MonoBehaviour
         {
             time = Time.time;
 
-            // Fraction of time left; e.g. 0.2 s left of 0.5 gives 0.4, so alpha is 0.6.
-            float t = (end_time - time) / inDuration;
+            // Fraction of time left (world time turned back into real time); e.g. 0.2 s left of
+            // 0.5 gives 0.4, so alpha is 0.6.
+            float t = (end_time - time) * TimeManager.WorldTimeCompensation / inDuration;
             t = Mathf.Clamp01(1.0f - t);
             m_Panel.alpha = t;
 
@@ -99,7 +100,7 @@ public class LootRewardGUI : MonoBehaviour
             time = Time.time;
 
             // Alpha equals the fraction of time left, going from 1 down to 0.
-            float t = (end_time - time) / inDuration;
+            float t = (end_time - time) * TimeManager.WorldTimeCompensation / inDuration;
             t = Mathf.Clamp01(t);
             m_Panel.alpha = t;
 

@@ -40,7 +40,7 @@ System.Boolean logic_uScriptCon_CompareBool_False_10 = (bool)true;
 System.Boolean logic_uScriptAct_SetBool_Target_14 = (bool)false;
 ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_15 = (ObjectiveDefs.ObjectivesAll)ObjectiveDefs.ObjectivesAll.SYS02_P_Obj2;
 ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_15 = (ObjectiveManager.ObjectiveState)ObjectiveManager.ObjectiveState.Finished;
-System.Boolean logic_uScriptAct_UpdateObjective_inActivateFirstHelper_15 = (bool)true;
+System.Boolean logic_uScriptAct_UpdateObjective_inActivateFirstHelper_15 = (bool)false;
 ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_16 = (ObjectiveDefs.ObjectivesAll)ObjectiveDefs.ObjectivesAll.SYS02_P_Obj3;
 ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_16 = (ObjectiveManager.ObjectiveState)ObjectiveManager.ObjectiveState.InProgress;
 System.Boolean logic_uScriptAct_UpdateObjective_inActivateFirstHelper_16 = (bool)true;
@@ -757,7 +757,7 @@ local_shotFired_System_Boolean = logic_uScriptAct_SetBool_Target_14;
 }
 
 /// <summary>
-/// Marks SYS02_P_Obj2 finished with the first-helper option on. The speech chain starts only after
+/// Marks SYS02_P_Obj2 finished with the first-helper option off. The speech chain starts only after
 /// this reports Out.
 /// </summary>
 void Relay_In_15()

@@ -133,6 +133,13 @@ public class Script_SYS02_06_Kill : uScriptLogic
 					component_Instance_uScript_BehaviorCustom_owner_Connection_1_4.OnEnable += Instance_OnEnable_0;
 					component_Instance_uScript_BehaviorCustom_owner_Connection_1_4.OnDisable += Instance_OnDisable_0;
 				}
+				// The battle events come from a second component on the same owner, added when missing.
+				uScript_OnBattleStateChanged component_Battle_owner_Connection_1_10 = owner_Connection_1.GetComponent<uScript_OnBattleStateChanged>();
+				if (null == component_Battle_owner_Connection_1_10) {
+					component_Battle_owner_Connection_1_10 = owner_Connection_1.AddComponent<uScript_OnBattleStateChanged>();
+				}
+				component_Battle_owner_Connection_1_10.BattleStart += Instance_BattleStart_10;
+				component_Battle_owner_Connection_1_10.BattleEnd += Instance_BattleEnd_10;
 			}
 		}
 	}
@@ -177,6 +184,12 @@ public class Script_SYS02_06_Kill : uScriptLogic
 					component_Instance_uScript_BehaviorCustom_owner_Connection_1_4.OnEnable += Instance_OnEnable_0;
 					component_Instance_uScript_BehaviorCustom_owner_Connection_1_4.OnDisable += Instance_OnDisable_0;
 				}
+				uScript_OnBattleStateChanged component_Battle_owner_Connection_1_10 = owner_Connection_1.GetComponent<uScript_OnBattleStateChanged>();
+				if (null == component_Battle_owner_Connection_1_10) {
+					component_Battle_owner_Connection_1_10 = owner_Connection_1.AddComponent<uScript_OnBattleStateChanged>();
+				}
+				component_Battle_owner_Connection_1_10.BattleStart += Instance_BattleStart_10;
+				component_Battle_owner_Connection_1_10.BattleEnd += Instance_BattleEnd_10;
 			}
 		}
 	}
@@ -186,7 +199,7 @@ public class Script_SYS02_06_Kill : uScriptLogic
 
 	/// UnregisterEventListeners is called when the object is disabled
 	private void UnregisterEventListeners() {
-		// This removes exactly the eight handlers added at registration. It only looks up the
+		// This removes exactly the handlers added at registration. It only looks up each
 		// component and never adds one, so a missing component just skips the removal.
 		if (null != owner_Connection_1) {
 			// Get the component uScript_BehaviorCustom on owner_Connection_1
@@ -200,6 +213,11 @@ public class Script_SYS02_06_Kill : uScriptLogic
 				component_Instance_uScript_BehaviorCustom_owner_Connection_1_4.OnTriggerLeave -= Instance_OnTriggerLeave_0;
 				component_Instance_uScript_BehaviorCustom_owner_Connection_1_4.OnEnable -= Instance_OnEnable_0;
 				component_Instance_uScript_BehaviorCustom_owner_Connection_1_4.OnDisable -= Instance_OnDisable_0;
+			}
+			uScript_OnBattleStateChanged component_Battle_owner_Connection_1_10 = owner_Connection_1.GetComponent<uScript_OnBattleStateChanged>();
+			if (null != component_Battle_owner_Connection_1_10) {
+				component_Battle_owner_Connection_1_10.BattleStart -= Instance_BattleStart_10;
+				component_Battle_owner_Connection_1_10.BattleEnd -= Instance_BattleEnd_10;
 			}
 		}
 	}
@@ -337,6 +355,19 @@ public class Script_SYS02_06_Kill : uScriptLogic
 		event_UnityEngine_GameObject_GameObject_0 = e.GameObject;
 		Relay_OnDisable_0();
 	}
+	/// <summary>
+	/// Battle start plays speech 5 (then 6). Battle end finishes SYS02_P_Obj5, starts SYS02_P_Obj6
+	/// and plays speech 7, whose end sends the enable event to Enable.
+	/// </summary>
+	void Instance_BattleStart_10(object o, uScript_OnBattleStateChanged.BattleEventArgs e)
+	{
+		Relay_In_5();
+	}
+	void Instance_BattleEnd_10(object o, uScript_OnBattleStateChanged.BattleEventArgs e)
+	{
+		Relay_In_11();
+		Relay_In_7();
+	}
 	void uScriptAct_PlaySpeech_FinishedPlaying_2(object o, System.EventArgs e)
 	{
 		Relay_FinishedPlaying_2();
@@ -441,7 +472,7 @@ public class Script_SYS02_06_Kill : uScriptLogic
 
 	/// <summary>
 	/// Speech 5 hands on to speech 6, and speech 6 ends its chain because its finished handler is
-	/// empty. Nothing in the trigger path above starts speech 5.
+	/// empty. Battle start starts speech 5.
 	/// </summary>
 	private void Relay_FinishedPlaying_5()
 	{
@@ -464,8 +495,8 @@ public class Script_SYS02_06_Kill : uScriptLogic
 	}
 
 	/// <summary>
-	/// When speech 7 finishes, an enable event is sent to the Enable object. Nothing in the trigger
-	/// path above starts speech 7.
+	/// When speech 7 finishes, an enable event is sent to the Enable object. Battle end starts
+	/// speech 7.
 	/// </summary>
 	private void Relay_FinishedPlaying_7()
 	{

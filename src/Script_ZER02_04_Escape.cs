@@ -137,7 +137,7 @@ public class Script_ZER02_04_Escape : uScriptLogic
       // unity hook support 
       SyncEventListeners();
       // This rebinds when either the owner is missing or the events are not registered yet, so a
-      // Start that follows OnEnable re-enters here while m_RegisteredForEvents is still false.
+      // Start that follows OnEnable enters here because the owner is still null.
       if ((null == owner_Connection_0 || false == m_RegisteredForEvents)) 
       {
          owner_Connection_0 = parentGameObject;
@@ -151,9 +151,9 @@ public class Script_ZER02_04_Escape : uScriptLogic
             }
             if (null != listener_uScript_OnBattleStateChanged_owner_Connection_0)
             {
-               // If Start runs after OnEnable has already subscribed, these += lines add a second
-               // copy of each handler. The once-only flag in Relay_In_20 keeps that from playing
-               // the chain twice.
+               // OnEnable ran before Start with no owner yet and subscribed nothing, so these +=
+               // lines add the only copy of each handler. The once-only flag in Relay_In_20 keeps
+               // repeated battle events from playing the chain twice.
                listener_uScript_OnBattleStateChanged_owner_Connection_0.BattleStart += new uScript_OnBattleStateChanged.uScriptEventHandler(Instance_BattleStart_6);
                listener_uScript_OnBattleStateChanged_owner_Connection_0.BattleUpdate += new uScript_OnBattleStateChanged.uScriptEventHandler(Instance_BattleUpdate_6);
                listener_uScript_OnBattleStateChanged_owner_Connection_0.BattleEnd += new uScript_OnBattleStateChanged.uScriptEventHandler(Instance_BattleEnd_6);

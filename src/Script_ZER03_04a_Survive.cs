@@ -31,9 +31,9 @@ public class Script_ZER03_04a_Survive : uScriptLogic
    void SyncUnityHooks()
    {
       SyncEventListeners();
-      // On the first enable, OnEnable runs before Start and has already subscribed through
-      // RegisterForUnityHooks. When Start reaches this check, owner_Connection_2 is still null, so
-      // the handlers are added a second time on the same listener.
+      // On the first enable, OnEnable runs before Start while owner_Connection_2 is still null,
+      // so RegisterForUnityHooks subscribes nothing. When Start reaches this check, the null owner
+      // lets it in and the handlers are added once on the listener.
       if(null == owner_Connection_2 || m_RegisteredForEvents == false)
       {
          owner_Connection_2 = parentGameObject;
