@@ -83,9 +83,9 @@ public class BioHazardManager : MonoBehaviour
 	public int m_CountDown = 5;	
 	
 	/// <summary>
-	/// The wave voice messages.
+	/// The wave voice messages (speech ids, set in the scene); one plays at random when a wave is loaded.
 	/// </summary>
-	protected string[] m_WaveMessages = new string[0];
+	public string[] m_WaveMessages = new string[0];
 		
 	/// <summary>
 	/// The bio hazard spawner.
@@ -192,6 +192,8 @@ public class BioHazardManager : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		yield return null;
 		yield return StartCoroutine (StartBioHazard(inCoroutineID));
+		// A run replaced by a disable and enable (the ID moved on by two) leaves the end to the new run.
+		if(m_CoroutineID - inCoroutineID > 1) yield break;
 		yield return StartCoroutine (FinishBioHazard (inCoroutineID));
 	}
 	

@@ -10,7 +10,8 @@ using System.Collections;
 public class InGameMenu : MonoBehaviour
 {
     /// <summary>
-    /// True only while the component is enabled; OnMenu ignores the menu button when false.
+    /// True while the component is enabled and no overlay has taken the controls; OnMenu ignores
+    /// the menu button when false, except to close the pause menu.
     /// </summary>
     public static bool IsEnabled { get; set; }
     
@@ -158,11 +159,10 @@ public class InGameMenu : MonoBehaviour
         Resources.UnloadUnusedAssets();
 
         m_AugmentationMenu = FindObjectOfType(typeof(AugmentationMenuID)) as AugmentationMenuID;
-        // If the scene holds no AugmentationMenuID, the flag stays set, so any later
-        // StartAugmentationMenu call returns at once.
         if (m_AugmentationMenu == null)
         {
             Debug.LogError("Failed to load AugmentationMenu!");
+            m_AugmentationMenuOpened = false;
             ScreenFader.FadeIn(0.5f);
             EnableControls(true);
             yield break;
@@ -206,6 +206,8 @@ public class InGameMenu : MonoBehaviour
         ScreenFader.FadeToBlack(0.5f);
         yield return StartCoroutine(TimeManager.WaitForSecondsWorldCompensated(0.5f));
         Destroy(m_AugmentationMenu.gameObject);
+        CameraProfileManager.HUDCamera.enabled = true;
+        CameraProfileManager.HUDCamera.GetComponent<AudioListener>().enabled = true;
 
         // The callback runs after the room is destroyed but before controls come back.
         if (inCallback != null) inCallback();
@@ -330,7 +332,7 @@ public class InGameMenu : MonoBehaviour
     /// </summary>
     private void OnMenu(ControllerManager.ButtonStateInfo inButtonState)
     {
-        if (!IsEnabled) return;
+        if (!IsEnabled && !m_MenuOpened) return;
 
         if (inButtonState.m_Phase == TouchPhase.Began) 
         {

@@ -356,12 +356,11 @@ public class Inventory : MonoBehaviour
 	#region Money
 
 	/// <summary>
-	/// Gives the player credits; they count as collected in the mission statistics.
+	/// Gives the player credits (a reward: not counted as collected in the mission statistics).
 	/// </summary>
 	public void AddMoney(int inAmount)
 	{
 		m_Money += inAmount;
-		if (PlayerStatus.MissionStatistic != null) PlayerStatus.MissionStatistic.m_Other.MoneyCollected += inAmount;
 	}
 
 	#endregion

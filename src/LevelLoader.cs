@@ -34,11 +34,13 @@ public static class LevelLoader
 	}
 
 	/// <summary>
-	/// Ends the level as a successful mission and loads inNextLevel.
+	/// Ends the level as a successful mission, opens the story statistics screen when an in-game
+	/// menu is up (InGameMenu.IsEnabled), and loads inNextLevel.
 	/// </summary>
 	public static void FinishLevelAndShowStats(LevelLoaderData.Levels inNextLevel)
 	{
 		HandleMissionFinished(true);
+		if (InGameMenu.IsEnabled) InGameMenu.StartStatistics(SummarizationMenuScript.GameMode.STORY, 0, 0, 1.0f);
 		LoadLevel(inNextLevel);
 	}
 
