@@ -74,12 +74,16 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Drops every object (without messages), coroutine and pending destroy; resets time, the random
-		/// seed, input, PlayerPrefs, the screen size, the levels loaded, loaded resources, Social.Active,
-		/// registered scenes, the logged errors, HasQuit and WwwHost.
+		/// Unloads the scene (every object destroyed with OnDisable and OnDestroy), drops every coroutine
+		/// and pending destroy; resets time, the random seed, input, PlayerPrefs, the screen size, the
+		/// levels loaded, loaded resources, Social.Active, registered scenes, the logged errors, HasQuit
+		/// and WwwHost.
 		/// </summary>
 		public static void Reset()
 		{
+			foreach (GameObject root in s_Objects.ToArray())
+				if (!root.m_Destroyed && root.transform.m_Parent == null)
+					DestroyNow(root);
 			foreach (GameObject gameObject in s_Objects)
 			{
 				gameObject.m_Destroyed = true;
