@@ -6,18 +6,12 @@ public class AG_AugmentationGuard : AchievementGuardBase
 {
 	#region Functions
 
-	public override bool
-	IsFulfiled ()
-	{
-		return CheckFlags ();
-	}
-
 	/// <summary>
 	/// Reads the augmentations anew and checks each one's flag: set when its level is above the
 	/// level it starts at.
 	/// </summary>
-	protected bool
-	CheckFlags ()
+	public override bool
+	IsFulfiled ()
 	{
 		DataManager.Initialize ();
 

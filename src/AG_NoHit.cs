@@ -1,16 +1,11 @@
 using UnityEngine;
 
 /// <summary>
-/// Fulfiled while the player has taken no hit in the mission (PlayerStatus.OnPlayerHit).
+/// Fulfiled while the player has taken no hit in the mission (PlayerStatus.OnPlayerHit) that
+/// CountsHit counts: by default every hit.
 /// </summary>
-public class AG_NoHit : AchievementGuardBase
+public class AG_NoHit : AchievementGuardUntilFailed
 {
-	#region Variables
-
-	private bool m_Hit = false;
-
-	#endregion
-
 	#region Functions
 
 	protected virtual void
@@ -25,16 +20,21 @@ public class AG_NoHit : AchievementGuardBase
 		PlayerStatus.OnPlayerHit -= OnPlayerHit;
 	}
 
+	/// <summary>
+	/// True when a hit from inAttacker (null when unknown) fails the guard.
+	/// </summary>
+	protected virtual bool
+	CountsHit (GameObject inAttacker)
+	{
+		return true;
+	}
+
 	private void
 	OnPlayerHit (GameObject inAttacker)
 	{
-		m_Hit = true;
-	}
-
-	public override bool
-	IsFulfiled ()
-	{
-		return !m_Hit;
+		if (CountsHit (inAttacker)) {
+			Fail ();
+		}
 	}
 
 	#endregion

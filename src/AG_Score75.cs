@@ -1,16 +1,19 @@
 /// <summary>
 /// Fulfiled when the mission's shooting score, the share of shots fired that hit (the mission
-/// statistics), is at least 75 percent. A mission without a shot has no score.
+/// statistics), is at least GetMinScore percent: 75. A mission without a shot has no score.
 /// </summary>
 public class AG_Score75 : AchievementGuardBase
 {
-	#region Variables
-
-	private const float MIN_SCORE = 75.0f;
-
-	#endregion
-
 	#region Functions
+
+	/// <summary>
+	/// The lowest score, in percent, that fulfils the guard.
+	/// </summary>
+	protected virtual float
+	GetMinScore ()
+	{
+		return 75.0f;
+	}
 
 	public override bool
 	IsFulfiled ()
@@ -20,7 +23,7 @@ public class AG_Score75 : AchievementGuardBase
 		if (shots_fired <= 0) {
 			return false;
 		}
-		return 100.0f * shots_hit / shots_fired >= MIN_SCORE;
+		return 100.0f * shots_hit / shots_fired >= GetMinScore ();
 	}
 
 	#endregion

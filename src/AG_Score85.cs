@@ -1,26 +1,14 @@
 /// <summary>
-/// Fulfiled when the mission's shooting score, the share of shots fired that hit (the mission
-/// statistics), is at least 85 percent. A mission without a shot has no score.
+/// AG_Score75 with a score of at least 85 percent.
 /// </summary>
-public class AG_Score85 : AchievementGuardBase
+public class AG_Score85 : AG_Score75
 {
-	#region Variables
-
-	private const float MIN_SCORE = 85.0f;
-
-	#endregion
-
 	#region Functions
 
-	public override bool
-	IsFulfiled ()
+	protected override float
+	GetMinScore ()
 	{
-		int shots_fired = PlayerStatus.MissionStatistic.m_Shooting.ShotsFired;
-		int shots_hit = PlayerStatus.MissionStatistic.m_Shooting.ShotsHit;
-		if (shots_fired <= 0) {
-			return false;
-		}
-		return 100.0f * shots_hit / shots_fired >= MIN_SCORE;
+		return 85.0f;
 	}
 
 	#endregion

@@ -2,14 +2,8 @@
 /// Fulfiled while the player has not used the special ability in the mission
 /// (PlayerStatus.OnSpecialAbilityChanged).
 /// </summary>
-public class AG_SpecialAbility_NoUse : AchievementGuardBase
+public class AG_SpecialAbility_NoUse : AchievementGuardUntilFailed
 {
-	#region Variables
-
-	private bool m_Used = false;
-
-	#endregion
-
 	#region Functions
 
 	protected virtual void
@@ -28,14 +22,8 @@ public class AG_SpecialAbility_NoUse : AchievementGuardBase
 	OnSpecialAbilityChanged (bool inActive)
 	{
 		if (inActive) {
-			m_Used = true;
+			Fail ();
 		}
-	}
-
-	public override bool
-	IsFulfiled ()
-	{
-		return !m_Used;
 	}
 
 	#endregion

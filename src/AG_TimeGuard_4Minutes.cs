@@ -1,21 +1,14 @@
 /// <summary>
-/// Fulfiled while the time spent in the mission (the mission statistics, menus not counted) is
-/// under 4 minutes.
+/// AG_TimeGuard_3Minutes with a time limit of 4 minutes.
 /// </summary>
-public class AG_TimeGuard_4Minutes : AchievementGuardBase
+public class AG_TimeGuard_4Minutes : AG_TimeGuard_3Minutes
 {
-	#region Variables
-
-	private const float TIME_LIMIT = 4 * 60.0f;
-
-	#endregion
-
 	#region Functions
 
-	public override bool
-	IsFulfiled ()
+	protected override float
+	GetTimeLimit ()
 	{
-		return PlayerStatus.MissionStatistic.GetTimeInMission () < TIME_LIMIT;
+		return 4 * 60.0f;
 	}
 
 	#endregion

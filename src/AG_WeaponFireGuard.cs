@@ -2,13 +2,11 @@
 /// Fulfiled while every shot of the mission is fired with a weapon of one size
 /// (Inventory.OnWeaponFired): GetWeaponSize gives the size allowed, kept in m_WeaponSize.
 /// </summary>
-public abstract class AG_WeaponFireGuard : AchievementGuardBase
+public abstract class AG_WeaponFireGuard : AchievementGuardUntilFailed
 {
 	#region Variables
 
 	protected WeaponDefs.WeaponSize m_WeaponSize;
-
-	private bool m_OtherSizeFired = false;
 
 	#endregion
 
@@ -52,14 +50,8 @@ public abstract class AG_WeaponFireGuard : AchievementGuardBase
 	OnWeaponFired (WeaponDefs.WeaponID inID, WeaponDefs.WeaponSize inSize)
 	{
 		if (inSize != m_WeaponSize) {
-			m_OtherSizeFired = true;
+			Fail ();
 		}
-	}
-
-	public override bool
-	IsFulfiled ()
-	{
-		return !m_OtherSizeFired;
 	}
 
 	#endregion

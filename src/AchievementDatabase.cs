@@ -55,7 +55,7 @@ public static class AchievementDatabase
 	/// <summary>
 	/// True once the player has got the achievement, in this mission or before.
 	/// </summary>
-	public static bool
+	private static bool
 	IsAchieved (AchievementDefs.ID inID)
 	{
 		return PlayerPrefs.GetInt (GetAchievedKey (inID), 0) == 1;

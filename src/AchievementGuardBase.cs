@@ -18,14 +18,7 @@ public abstract class AchievementGuardBase : MonoBehaviour
 	#region Properties
 
 	/// <summary>
-	/// False for a guard that only serves a set.
-	/// </summary>
-	public bool HasID {
-		get { return m_HasID; }
-	}
-
-	/// <summary>
-	/// The achievement that this guard watches, when HasID.
+	/// The achievement that this guard watches, if it watches one.
 	/// </summary>
 	public AchievementDefs.ID ID {
 		get { return m_ID; }

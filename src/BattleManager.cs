@@ -34,14 +34,6 @@ public static class BattleManager
 	#region Accessors
 
 	/// <summary>
-	/// True while a battle runs: while anyone fights.
-	/// </summary>
-	public static bool IsInBattle
-	{
-		get { return Combatants > 0; }
-	}
-
-	/// <summary>
 	/// How many combatants fight now (destroyed ones no longer count).
 	/// </summary>
 	public static int Combatants

@@ -107,29 +107,25 @@ public class BioHazardResourceContainer : MonoBehaviour
 	public int
 	GetAllMoneyRewards(bool inCurrentWaveCompleted)
 	{
-		int sum = 0;
-		int finished = GetFinishedWaveCount(inCurrentWaveCompleted);
-		for (int i = 0; i < finished; ++i) sum += GetMoneyReward(i);
-		return sum;
+		return SumFinishedWaves(inCurrentWaveCompleted, GetMoneyReward);
 	}
 
 	/// <summary>
-	/// Gold bars of every finished wave: the waves before the current one, and the current one too
-	/// when inCurrentWaveCompleted.
+	/// Gold bars of every finished wave, as GetAllMoneyRewards counts them.
 	/// </summary>
 	public int
 	GetAllGoldRewards(bool inCurrentWaveCompleted)
 	{
-		int sum = 0;
-		int finished = GetFinishedWaveCount(inCurrentWaveCompleted);
-		for (int i = 0; i < finished; ++i) sum += GetGoldReward(i);
-		return sum;
+		return SumFinishedWaves(inCurrentWaveCompleted, GetGoldReward);
 	}
 
 	private int
-	GetFinishedWaveCount(bool inCurrentWaveCompleted)
+	SumFinishedWaves(bool inCurrentWaveCompleted, Func<int, int> inWaveReward)
 	{
-		return Mathf.Min(m_CurrentWaveIndex + (inCurrentWaveCompleted ? 1 : 0), m_Waves.Length);
+		int sum = 0;
+		int finished = Mathf.Min(m_CurrentWaveIndex + (inCurrentWaveCompleted ? 1 : 0), m_Waves.Length);
+		for (int i = 0; i < finished; ++i) sum += inWaveReward(i);
+		return sum;
 	}
 
 	#endregion

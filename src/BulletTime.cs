@@ -5,7 +5,7 @@ using UnityEngine;
 /// IsEnabled tells whether the player may start it; ForceStart and ForceStop work whatever it says.
 /// The static functions work on the scene's BulletTime, made on a hidden object when there is none.
 /// </summary>
-public class BulletTime : MonoBehaviour
+public class BulletTime : SingletonBehaviour<BulletTime>
 {
 	#region Variables
 
@@ -29,9 +29,6 @@ public class BulletTime : MonoBehaviour
 	/// </summary>
 	public float m_TransitionTime = 0.3f;
 
-	private static BulletTime m_THIS;
-	private static bool m_IsEnabled = true;
-
 	private bool m_Running = false;
 	private float m_TimeLeft;
 
@@ -39,27 +36,10 @@ public class BulletTime : MonoBehaviour
 
 	#region Accessors
 
-	private static BulletTime Instance
-	{
-		get
-		{
-			if (m_THIS == null)
-			{
-				GameObject go = new GameObject("BulletTime");
-				m_THIS = go.AddComponent<BulletTime>();
-			}
-			return m_THIS;
-		}
-	}
-
 	/// <summary>
 	/// Whether the player may start bullet time; setting it neither starts nor stops a running one.
 	/// </summary>
-	public static bool IsEnabled
-	{
-		get { return m_IsEnabled; }
-		set { m_IsEnabled = value; }
-	}
+	public static bool IsEnabled { get; set; } = true;
 
 	/// <summary>
 	/// True while a bullet time runs.
@@ -72,16 +52,6 @@ public class BulletTime : MonoBehaviour
 	#endregion
 
 	#region Unity
-
-	private void Awake()
-	{
-		if (m_THIS == null) m_THIS = this;
-	}
-
-	private void OnDestroy()
-	{
-		if (m_THIS == this) m_THIS = null;
-	}
 
 	/// <summary>
 	/// Counts the bullet time down in real time and ends it.
@@ -104,7 +74,7 @@ public class BulletTime : MonoBehaviour
 	/// </summary>
 	public static void ForceStart(float inDuration, float inWorldTimeScale, float inPlayerTimeScale)
 	{
-		BulletTime bullet_time = Instance;
+		BulletTime bullet_time = GetOrCreate();
 		float duration = inDuration < 0.0f ? bullet_time.m_DefaultDuration : inDuration;
 		float world = inWorldTimeScale < 0.0f ? bullet_time.m_DefaultWorldTimeScale : inWorldTimeScale;
 		float player = inPlayerTimeScale < 0.0f ? bullet_time.m_DefaultPlayerTimeScale : inPlayerTimeScale;

@@ -8,7 +8,7 @@ namespace Script
 	/// end. Each play ends with OnAnimationFinished, whether the clip ran out or was stopped. The
 	/// static ForceStart and ForceStop drive the level's cutscene camera, the last one that woke up.
 	/// </summary>
-	public class CameraBehavior : MonoBehaviour
+	public class CameraBehavior : SingletonBehaviour<CameraBehavior>
 	{
 		#region Events
 
@@ -22,8 +22,6 @@ namespace Script
 		#endregion
 
 		#region Fields
-
-		private static CameraBehavior m_THIS;
 
 		/// <summary>
 		/// The clip played when the behaviour is enabled.
@@ -74,19 +72,6 @@ namespace Script
 		#endregion
 
 		#region Unity
-
-		void Awake()
-		{
-			m_THIS = this;
-		}
-
-		void OnDestroy()
-		{
-			if (m_THIS == this)
-			{
-				m_THIS = null;
-			}
-		}
 
 		void OnEnable()
 		{

@@ -5,7 +5,7 @@ using UnityEngine;
 /// ready (HUDCameraReady) once the manager has started, after every object of the scene has woken,
 /// so the HUD laid out from it is in place. Only one instance should exist at a time.
 /// </summary>
-public class CameraProfileManager : MonoBehaviour
+public class CameraProfileManager : SingletonBehaviour<CameraProfileManager>
 {
 	#region Variables
 	/// <summary>
@@ -14,8 +14,6 @@ public class CameraProfileManager : MonoBehaviour
 	public Camera m_HUDCamera;
 
 	private bool m_IsReady = false;
-
-	private static CameraProfileManager m_THIS;
 	#endregion
 
 	#region Properties
@@ -37,9 +35,9 @@ public class CameraProfileManager : MonoBehaviour
 	#endregion
 
 	#region Functions
-	void Awake()
+	protected override void Awake()
 	{
-		m_THIS = this;
+		base.Awake();
 		if (m_HUDCamera == null)
 		{
 			m_HUDCamera = GetComponent<Camera>();
@@ -49,14 +47,6 @@ public class CameraProfileManager : MonoBehaviour
 	void Start()
 	{
 		m_IsReady = true;
-	}
-
-	void OnDestroy()
-	{
-		if (m_THIS == this)
-		{
-			m_THIS = null;
-		}
 	}
 	#endregion
 }

@@ -15,25 +15,15 @@ public class Destruction : MonoBehaviour
 	public enum DamageType
 	{
 		Bullet,
-		Melee,
-		Explosion,
-		Fire,
-		Electric
+		Fire
 	}
 
 	/// <summary>
-	/// Where a hit came from: who made it (null when unknown) and where it landed.
+	/// Where a hit came from: who made it (null when unknown).
 	/// </summary>
 	public class HitInfo
 	{
 		public GameObject m_Attacker;
-		public Vector3 m_Point;
-
-		public HitInfo(GameObject inAttacker, Vector3 inPoint)
-		{
-			m_Attacker = inAttacker;
-			m_Point = inPoint;
-		}
 	}
 
 	#endregion
@@ -74,14 +64,7 @@ public class Destruction : MonoBehaviour
 	#region Accessors
 
 	public float MaxHP { get { return m_MaxHP; } }
-	public float MaxSP { get { return m_MaxSP; } }
 	public float ActualHP { get { return m_ActualHP; } }
-	public float ActualSP { get { return m_ActualSP; } }
-
-	/// <summary>
-	/// True once the HP reached zero.
-	/// </summary>
-	public bool IsDestroyed { get { return m_Destroyed; } }
 
 	#endregion
 

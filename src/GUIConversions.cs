@@ -33,12 +33,12 @@ public static class GUIConversions
 	public static SpriteInfo GetRectFrom(UISprite inSprite, UIAnchor inAnchor)
 	{
 		Vector2 parent_scale;
-		Vector2 pivot_point = AnchorScreenPoint(inAnchor) + OffsetFromAnchor(inSprite.transform, inAnchor, out parent_scale);
+		Vector2 pivot_point = ScreenPoint(inSprite.transform, inAnchor, out parent_scale);
 
 		Vector3 local_scale = inSprite.transform.localScale;
 		Vector2 size = new Vector2(local_scale.x * parent_scale.x, local_scale.y * parent_scale.y);
 
-		Vector2 pivot = PivotFraction(inSprite.pivot);
+		Vector2 pivot = PlaceFraction(inSprite.pivot.ToString());
 		Vector2 min = new Vector2(pivot_point.x - pivot.x * size.x, pivot_point.y - pivot.y * size.y);
 
 		return new SpriteInfo(min, size);
@@ -50,9 +50,8 @@ public static class GUIConversions
 	/// </summary>
 	public static void SetScreenPosition(UISprite inSprite, float inX, float inY)
 	{
-		UIAnchor anchor = inSprite.GetComponentInParent<UIAnchor>();
 		Vector2 parent_scale;
-		Vector2 current = AnchorScreenPoint(anchor) + OffsetFromAnchor(inSprite.transform, anchor, out parent_scale);
+		Vector2 current = ScreenPoint(inSprite.transform, inSprite.GetComponentInParent<UIAnchor>(), out parent_scale);
 
 		Vector3 position = inSprite.transform.localPosition;
 		position.x += (inX - current.x) / parent_scale.x;
@@ -61,54 +60,23 @@ public static class GUIConversions
 	}
 
 	/// <summary>
-	/// The anchor's point on the screen: its side, moved by its relative offset (fractions of the
-	/// screen). With no anchor, the centre of the screen.
+	/// The transform's position on the screen, in pixels from the bottom left: the anchor's point,
+	/// its side moved by its relative offset (fractions of the screen), or the centre of the screen
+	/// with no anchor, plus the offset from the anchor; outParentScale as OffsetFromAnchor gives it.
 	/// </summary>
-	private static Vector2 AnchorScreenPoint(UIAnchor inAnchor)
+	private static Vector2 ScreenPoint(Transform inTransform, UIAnchor inAnchor, out Vector2 outParentScale)
 	{
 		float width = Screen.width;
 		float height = Screen.height;
 
-		if (inAnchor == null)
+		Vector2 anchor = new Vector2(width * 0.5f, height * 0.5f);
+		if (inAnchor != null)
 		{
-			return new Vector2(width * 0.5f, height * 0.5f);
+			Vector2 side = PlaceFraction(inAnchor.side.ToString());
+			anchor = new Vector2(side.x * width + inAnchor.relativeOffset.x * width, side.y * height + inAnchor.relativeOffset.y * height);
 		}
 
-		float x = width * 0.5f;
-		float y = height * 0.5f;
-
-		switch (inAnchor.side)
-		{
-			case UIAnchor.Side.BottomLeft:
-			case UIAnchor.Side.Left:
-			case UIAnchor.Side.TopLeft:
-				x = 0.0f;
-				break;
-			case UIAnchor.Side.BottomRight:
-			case UIAnchor.Side.Right:
-			case UIAnchor.Side.TopRight:
-				x = width;
-				break;
-		}
-
-		switch (inAnchor.side)
-		{
-			case UIAnchor.Side.BottomLeft:
-			case UIAnchor.Side.Bottom:
-			case UIAnchor.Side.BottomRight:
-				y = 0.0f;
-				break;
-			case UIAnchor.Side.TopLeft:
-			case UIAnchor.Side.Top:
-			case UIAnchor.Side.TopRight:
-				y = height;
-				break;
-		}
-
-		x += inAnchor.relativeOffset.x * width;
-		y += inAnchor.relativeOffset.y * height;
-
-		return new Vector2(x, y);
+		return anchor + OffsetFromAnchor(inTransform, inAnchor, out outParentScale);
 	}
 
 	/// <summary>
@@ -143,41 +111,13 @@ public static class GUIConversions
 	}
 
 	/// <summary>
-	/// Where the pivot lies in the sprite, as a fraction of its size from the bottom left.
+	/// Where a place named as an anchor's side or a sprite's pivot is (TopLeft, Bottom, Center ...),
+	/// as a fraction of the screen or the sprite from the bottom left.
 	/// </summary>
-	private static Vector2 PivotFraction(UIWidget.Pivot inPivot)
+	private static Vector2 PlaceFraction(string inPlace)
 	{
-		float x = 0.5f;
-		float y = 0.5f;
-
-		switch (inPivot)
-		{
-			case UIWidget.Pivot.TopLeft:
-			case UIWidget.Pivot.Left:
-			case UIWidget.Pivot.BottomLeft:
-				x = 0.0f;
-				break;
-			case UIWidget.Pivot.TopRight:
-			case UIWidget.Pivot.Right:
-			case UIWidget.Pivot.BottomRight:
-				x = 1.0f;
-				break;
-		}
-
-		switch (inPivot)
-		{
-			case UIWidget.Pivot.BottomLeft:
-			case UIWidget.Pivot.Bottom:
-			case UIWidget.Pivot.BottomRight:
-				y = 0.0f;
-				break;
-			case UIWidget.Pivot.TopLeft:
-			case UIWidget.Pivot.Top:
-			case UIWidget.Pivot.TopRight:
-				y = 1.0f;
-				break;
-		}
-
+		float x = inPlace.EndsWith("Left") ? 0.0f : inPlace.EndsWith("Right") ? 1.0f : 0.5f;
+		float y = inPlace.StartsWith("Bottom") ? 0.0f : inPlace.StartsWith("Top") ? 1.0f : 0.5f;
 		return new Vector2(x, y);
 	}
 	#endregion

@@ -43,11 +43,6 @@ namespace Script
 			listener.m_Range = inRange;
 		}
 
-		public static void UnregisterListener(Component inListener)
-		{
-			m_Listeners.RemoveAll(l => l.m_Component == inListener);
-		}
-
 		/// <summary>
 		/// A sound was made at inSource: every active listener within its range hears it and joins
 		/// the battle.

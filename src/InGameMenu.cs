@@ -53,11 +53,11 @@ public class InGameMenu : MonoBehaviour
     {
         ControllerManager.GetButton(ControllerManager.ButtonType.Menu).OnButtonStateChanged -= OnMenu;
         PlayerStatus.OnDeath -= OnPlayerDeath;
+        // Closing here restores controls when the component goes away with the pause menu open,
+        // unless an open is still mid-way (m_MenuBlocked); the flags are cleared after it.
+        CloseMenu();
         IsEnabled = false;
         m_THIS = null;
-        // Closing here restores controls when the component goes away with the pause menu open,
-        // unless an open is still mid-way (m_MenuBlocked).
-        CloseMenu();
     }
 
     #region Controls management

@@ -117,12 +117,7 @@ public class Inventory : MonoBehaviour
 	public bool CurrentWeaponCanHit
 	{
 		get { return m_CurrentWeaponCanHit; }
-		set
-		{
-			if (m_CurrentWeaponCanHit == value) return;
-			m_CurrentWeaponCanHit = value;
-			if (OnCurrentWeaponCanHit != null) OnCurrentWeaponCanHit(m_CurrentWeapon, value);
-		}
+		set { SetState(ref m_CurrentWeaponCanHit, value, OnCurrentWeaponCanHit); }
 	}
 
 	/// <summary>
@@ -131,12 +126,7 @@ public class Inventory : MonoBehaviour
 	public bool CurrentWeaponZoomed
 	{
 		get { return m_CurrentWeaponZoomed; }
-		set
-		{
-			if (m_CurrentWeaponZoomed == value) return;
-			m_CurrentWeaponZoomed = value;
-			if (OnCurrentWeaponZoomChanged != null) OnCurrentWeaponZoomChanged(m_CurrentWeapon, value);
-		}
+		set { SetState(ref m_CurrentWeaponZoomed, value, OnCurrentWeaponZoomChanged); }
 	}
 
 	/// <summary>
@@ -257,6 +247,16 @@ public class Inventory : MonoBehaviour
 		CurrentWeaponCanHit = CanHit(GetWeapon(inWeaponID));
 	}
 
+	/// <summary>
+	/// Sets a state of the weapon in hand and, when it changed, raises inEvent with it.
+	/// </summary>
+	private void SetState(ref bool ioState, bool inValue, OnWeaponStateChangedDelegate inEvent)
+	{
+		if (ioState == inValue) return;
+		ioState = inValue;
+		if (inEvent != null) inEvent(m_CurrentWeapon, inValue);
+	}
+
 	private static bool CanHit(WeaponDefs.WeaponHolder inHolder)
 	{
 		if (inHolder == null || inHolder.m_WeaponID == WeaponDefs.WeaponID.Default) return false;
@@ -283,12 +283,7 @@ public class Inventory : MonoBehaviour
 		if (PlayerStatus.MissionStatistic != null) PlayerStatus.MissionStatistic.m_Shooting.ShotsFired++;
 		if (OnWeaponFired != null) OnWeaponFired(holder.m_WeaponID, holder.m_WeaponSize);
 
-		if (uses_clip)
-		{
-			if (OnCurrentAmmoChanged != null)
-				OnCurrentAmmoChanged(holder.m_WeaponID, holder.m_AmmoInClip, holder.m_ClipSize, holder.m_AmmoInInventory);
-			CurrentWeaponCanHit = CanHit(holder);
-		}
+		if (uses_clip) ClipChanged(holder);
 		return true;
 	}
 
@@ -306,8 +301,7 @@ public class Inventory : MonoBehaviour
 		holder.m_AmmoInClip += moved;
 		holder.m_AmmoInInventory -= moved;
 
-		if (OnCurrentAmmoChanged != null)
-			OnCurrentAmmoChanged(holder.m_WeaponID, holder.m_AmmoInClip, holder.m_ClipSize, holder.m_AmmoInInventory);
+		RaiseAmmoChanged(OnCurrentAmmoChanged, holder);
 		RaiseInventoryAmmoChanged(holder);
 		if (OnWeaponReloaded != null) OnWeaponReloaded(holder.m_WeaponID);
 		CurrentWeaponCanHit = CanHit(holder);
@@ -336,19 +330,27 @@ public class Inventory : MonoBehaviour
 		if (holder == null) return;
 
 		holder.m_AmmoInClip = Mathf.Clamp(inAmmoInClip, 0, holder.m_ClipSize);
-		if (inWeaponID != m_CurrentWeapon) return;
+		if (inWeaponID == m_CurrentWeapon) ClipChanged(holder);
+	}
 
-		if (OnCurrentAmmoChanged != null)
-			OnCurrentAmmoChanged(holder.m_WeaponID, holder.m_AmmoInClip, holder.m_ClipSize, holder.m_AmmoInInventory);
-		CurrentWeaponCanHit = CanHit(holder);
+	/// <summary>
+	/// The clip of the weapon in hand changed: tells its ammo, then whether it can hit.
+	/// </summary>
+	private void ClipChanged(WeaponDefs.WeaponHolder inHolder)
+	{
+		RaiseAmmoChanged(OnCurrentAmmoChanged, inHolder);
+		CurrentWeaponCanHit = CanHit(inHolder);
 	}
 
 	private void RaiseInventoryAmmoChanged(WeaponDefs.WeaponHolder inHolder)
 	{
-		if (inHolder.m_WeaponID == m_CurrentWeapon && OnCurrentInventoryAmmoChanged != null)
-			OnCurrentInventoryAmmoChanged(inHolder.m_WeaponID, inHolder.m_AmmoInClip, inHolder.m_ClipSize, inHolder.m_AmmoInInventory);
-		if (OnInventoryAmmoChanged != null)
-			OnInventoryAmmoChanged(inHolder.m_WeaponID, inHolder.m_AmmoInClip, inHolder.m_ClipSize, inHolder.m_AmmoInInventory);
+		if (inHolder.m_WeaponID == m_CurrentWeapon) RaiseAmmoChanged(OnCurrentInventoryAmmoChanged, inHolder);
+		RaiseAmmoChanged(OnInventoryAmmoChanged, inHolder);
+	}
+
+	private static void RaiseAmmoChanged(OnAmmoChangedDelegate inEvent, WeaponDefs.WeaponHolder inHolder)
+	{
+		if (inEvent != null) inEvent(inHolder.m_WeaponID, inHolder.m_AmmoInClip, inHolder.m_ClipSize, inHolder.m_AmmoInInventory);
 	}
 
 	#endregion

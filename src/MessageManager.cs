@@ -7,7 +7,7 @@ using UnityEngine;
 /// calls create one when the level has none. Messages run in real time, so slowed time does not
 /// hold them on screen.
 /// </summary>
-public class MessageManager : MonoBehaviour
+public class MessageManager : SingletonBehaviour<MessageManager>
 {
 	#region Types
 
@@ -17,8 +17,6 @@ public class MessageManager : MonoBehaviour
 	public enum Widget
 	{
 		Center,
-		Top,
-		Bottom,
 	}
 
 	private class Message
@@ -36,8 +34,6 @@ public class MessageManager : MonoBehaviour
 	#endregion
 
 	#region Fields
-
-	private static MessageManager m_THIS;
 
 	/// <summary>
 	/// The label the messages are shown on; one is created when none is set.
@@ -77,7 +73,7 @@ public class MessageManager : MonoBehaviour
 		message.m_EndScale = inEndScale;
 		message.m_StayTime = Mathf.Max(0.0f, inStayTime);
 		message.m_MoveTime = Mathf.Max(0.0f, inMoveTime);
-		Get().m_Queue.Enqueue(message);
+		GetOrCreate().m_Queue.Enqueue(message);
 	}
 
 	/// <summary>
@@ -85,7 +81,7 @@ public class MessageManager : MonoBehaviour
 	/// </summary>
 	public static Vector3 GetWidgetLocation(Widget inWidget)
 	{
-		MessageManager manager = Get();
+		MessageManager manager = GetOrCreate();
 		int index = (int)inWidget;
 		if (index < manager.m_WidgetAnchors.Length && manager.m_WidgetAnchors[index] != null)
 		{
@@ -98,9 +94,9 @@ public class MessageManager : MonoBehaviour
 
 	#region Unity
 
-	void Awake()
+	protected override void Awake()
 	{
-		m_THIS = this;
+		base.Awake();
 		if (m_Label == null)
 		{
 			GameObject go = new GameObject("Message");
@@ -110,14 +106,6 @@ public class MessageManager : MonoBehaviour
 		m_LabelScale = m_Label.transform.localScale;
 		m_Label.enabled = false;
 		m_LastRealTime = Time.realtimeSinceStartup;
-	}
-
-	void OnDestroy()
-	{
-		if (m_THIS == this)
-		{
-			m_THIS = null;
-		}
 	}
 
 	void Update()
@@ -154,16 +142,6 @@ public class MessageManager : MonoBehaviour
 	#endregion
 
 	#region Implementation
-
-	private static MessageManager Get()
-	{
-		if (m_THIS == null)
-		{
-			// AddComponent runs Awake, which registers the new manager.
-			new GameObject("MessageManager").AddComponent<MessageManager>();
-		}
-		return m_THIS;
-	}
 
 	/// <summary>
 	/// Puts the label where the actual message is at its time: still during its stay, then moving,

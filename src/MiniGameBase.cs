@@ -17,11 +17,6 @@ public abstract class MiniGameBase : MonoBehaviour, IMiniGameDelegates
 		ShootingRange
 	}
 
-	/// <summary>
-	/// The parameter the last SetParameter call gave, read by the concrete game when it starts.
-	/// </summary>
-	protected string m_Parameter = string.Empty;
-
 	#endregion
 
 	#region Events
@@ -41,12 +36,12 @@ public abstract class MiniGameBase : MonoBehaviour, IMiniGameDelegates
 	#region Functions
 
 	/// <summary>
-	/// Stores the parameter (what the caller of InGameMenu.StartMiniGame passed) for the next start.
+	/// Takes the parameter (what the caller of InGameMenu.StartMiniGame passed) before the start; a
+	/// game that has a use for it overrides this.
 	/// </summary>
 	public virtual void
 	SetParameter(string inParameter)
 	{
-		m_Parameter = inParameter;
 	}
 
 	/// <summary>

@@ -6,7 +6,7 @@ using UnityEngine;
 /// ObjectiveDefs.ObjectivesAll, and turns on their helpers (the markers that lead the player to an
 /// objective). One instance lives in the level; the static calls create it when the level has none.
 /// </summary>
-public class ObjectiveManager : MonoBehaviour
+public class ObjectiveManager : SingletonBehaviour<ObjectiveManager>
 {
 	#region Types
 
@@ -34,31 +34,12 @@ public class ObjectiveManager : MonoBehaviour
 
 	#region Fields
 
-	private static ObjectiveManager m_THIS;
-
 	/// <summary>
 	/// The helpers of the level's objectives, set in the level.
 	/// </summary>
 	public ObjectiveHelpers[] m_ObjectiveHelpers = new ObjectiveHelpers[0];
 
 	private Dictionary<int, ObjectiveState> m_States = new Dictionary<int, ObjectiveState>();
-
-	#endregion
-
-	#region Unity
-
-	void Awake()
-	{
-		m_THIS = this;
-	}
-
-	void OnDestroy()
-	{
-		if (m_THIS == this)
-		{
-			m_THIS = null;
-		}
-	}
 
 	#endregion
 
@@ -69,7 +50,7 @@ public class ObjectiveManager : MonoBehaviour
 	/// </summary>
 	public static void SetObjectiveState(int inObjectiveID, ObjectiveState inState)
 	{
-		ObjectiveManager manager = Get();
+		ObjectiveManager manager = GetOrCreate();
 		manager.m_States[inObjectiveID] = inState;
 		Debug.Log("Objective " + (ObjectiveDefs.ObjectivesAll)inObjectiveID + ": " + inState);
 
@@ -85,7 +66,7 @@ public class ObjectiveManager : MonoBehaviour
 	public static ObjectiveState GetObjectiveState(int inObjectiveID)
 	{
 		ObjectiveState state;
-		if (Get().m_States.TryGetValue(inObjectiveID, out state))
+		if (GetOrCreate().m_States.TryGetValue(inObjectiveID, out state))
 		{
 			return state;
 		}
@@ -97,22 +78,12 @@ public class ObjectiveManager : MonoBehaviour
 	/// </summary>
 	public static void ActiveFirstHelper(int inObjectiveID)
 	{
-		Get().ShowHelpers(inObjectiveID, 0);
+		GetOrCreate().ShowHelpers(inObjectiveID, 0);
 	}
 
 	#endregion
 
 	#region Implementation
-
-	private static ObjectiveManager Get()
-	{
-		if (m_THIS == null)
-		{
-			// AddComponent runs Awake, which registers the new manager.
-			new GameObject("ObjectiveManager").AddComponent<ObjectiveManager>();
-		}
-		return m_THIS;
-	}
 
 	/// <summary>
 	/// Turns on the objective's helper at inIndex and every other one of its helpers off; an index

@@ -1,9 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// A behaviour that does its job once, when it is told to: the first DoOneShot runs OnOneShot and
-/// later calls do nothing. By itself it turns its object on, so an object that waits switched off
-/// in the level appears the first time it is shot.
+/// A behaviour that does its job once, when it is told to: the first DoOneShot turns its object
+/// on, so an object that waits switched off in the level appears the first time it is shot, and
+/// later calls do nothing.
 /// </summary>
 public class OneShotMonoBehaviour : MonoBehaviour
 {
@@ -23,18 +23,6 @@ public class OneShotMonoBehaviour : MonoBehaviour
 		}
 
 		m_Done = true;
-		OnOneShot();
-	}
-
-	#endregion
-
-	#region Implementation
-
-	/// <summary>
-	/// The one-shot job: turns the object on.
-	/// </summary>
-	protected virtual void OnOneShot()
-	{
 		gameObject.SetActive(true);
 	}
 

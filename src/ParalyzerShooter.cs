@@ -4,7 +4,7 @@ using UnityEngine;
 /// The Paralyzer's shooter: after each shot the Paralyzer recharges for m_ReuseTime seconds
 /// (AvailableIn tells how far), then its clip is refilled.
 /// </summary>
-public class ParalyzerShooter : MonoBehaviour
+public class ParalyzerShooter : SingletonBehaviour<ParalyzerShooter>
 {
 	#region Classes
 
@@ -40,7 +40,6 @@ public class ParalyzerShooter : MonoBehaviour
 	/// </summary>
 	public float m_ReuseTime = 10.0f;
 
-	private static ParalyzerShooter m_THIS;
 	private Inventory m_Inventory;
 	private Recharge m_AvailableIn;
 	private bool m_Recharging = false;
@@ -60,16 +59,6 @@ public class ParalyzerShooter : MonoBehaviour
 	#endregion
 
 	#region Unity
-
-	private void Awake()
-	{
-		m_THIS = this;
-	}
-
-	private void OnDestroy()
-	{
-		if (m_THIS == this) m_THIS = null;
-	}
 
 	private void OnEnable()
 	{

@@ -11,12 +11,5 @@ public static class PhysX
 	[Flags]
 	public enum LayerMask
 	{
-		Default = 1 << 0,
-		TransparentFX = 1 << 1,
-		IgnoreRaycast = 1 << 2,
-		Water = 1 << 4,
-		Player = 1 << 8,
-		Enemy = 1 << 9,
-		Trigger = 1 << 10
 	}
 }

@@ -7,7 +7,7 @@ using UnityEngine;
 /// One PlayerStatus sits on the player's object; the player and the inventory make themselves known
 /// here when they wake, whichever comes first.
 /// </summary>
-public class PlayerStatus : MonoBehaviour
+public class PlayerStatus : SingletonBehaviour<PlayerStatus>
 {
 	#region Delegates
 
@@ -138,10 +138,7 @@ public class PlayerStatus : MonoBehaviour
 	/// </summary>
 	public LevelLoaderData.Levels m_Level;
 
-	private static PlayerStatus m_THIS;
 	private Statistic m_MissionStatistic;
-	private static vp_FPSPlayer m_Player;
-	private static Inventory m_Inventory;
 	private static float m_WeaponImprecision = -1.0f;
 	private static bool m_SpecialAbilityActive = false;
 
@@ -154,8 +151,8 @@ public class PlayerStatus : MonoBehaviour
 	/// </summary>
 	public static vp_FPSPlayer Player
 	{
-		get { return m_Player; }
-		set { m_Player = value; }
+		get;
+		set;
 	}
 
 	/// <summary>
@@ -163,8 +160,8 @@ public class PlayerStatus : MonoBehaviour
 	/// </summary>
 	public static Inventory Inventory
 	{
-		get { return m_Inventory; }
-		set { m_Inventory = value; }
+		get;
+		set;
 	}
 
 	/// <summary>
@@ -240,22 +237,17 @@ public class PlayerStatus : MonoBehaviour
 	/// imprecision unknown and the damage multipliers plain. The player and the inventory on
 	/// this object are taken if they have not made themselves known yet.
 	/// </summary>
-	private void Awake()
+	protected override void Awake()
 	{
-		m_THIS = this;
+		base.Awake();
 		CurrentLevel = m_Level;
 		m_MissionStatistic = new Statistic();
 		m_SpecialAbilityActive = false;
 		m_WeaponImprecision = -1.0f;
 		DamageReceivedMultiplier = 1.0f;
 		DamageDealtMultiplier = 1.0f;
-		if (m_Player == null) m_Player = GetComponentInChildren<vp_FPSPlayer>();
-		if (m_Inventory == null) m_Inventory = GetComponentInChildren<Inventory>();
-	}
-
-	private void OnDestroy()
-	{
-		if (m_THIS == this) m_THIS = null;
+		if (Player == null) Player = GetComponentInChildren<vp_FPSPlayer>();
+		if (Inventory == null) Inventory = GetComponentInChildren<Inventory>();
 	}
 
 	#endregion

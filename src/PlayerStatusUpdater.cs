@@ -4,37 +4,24 @@ using UnityEngine;
 /// The HUD's player-status icons: bio-hazard and radiation, shown while the player takes that kind
 /// of damage. With no HUD up, nothing is shown.
 /// </summary>
-public class PlayerStatusUpdater : MonoBehaviour
+public class PlayerStatusUpdater : SingletonBehaviour<PlayerStatusUpdater>
 {
 	#region Variables
 
 	public UISprite m_BioHazardIcon;
 	public UISprite m_RadiationIcon;
 
-	private static PlayerStatusUpdater m_THIS;
 	private bool m_BioHazardVisible = false;
 	private bool m_RadiationVisible = false;
 
 	#endregion
 
-	#region Accessors
-
-	public static bool IsBioHazardVisible { get { return m_THIS != null && m_THIS.m_BioHazardVisible; } }
-	public static bool IsRadiationVisible { get { return m_THIS != null && m_THIS.m_RadiationVisible; } }
-
-	#endregion
-
 	#region Unity
 
-	private void Awake()
+	protected override void Awake()
 	{
-		m_THIS = this;
+		base.Awake();
 		UpdateIcons();
-	}
-
-	private void OnDestroy()
-	{
-		if (m_THIS == this) m_THIS = null;
 	}
 
 	#endregion

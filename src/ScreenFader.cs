@@ -5,7 +5,7 @@ using UnityEngine;
 /// runs in real time, so a slowed world (the menus' time profile) does not stretch it. The first
 /// call creates the fader when the scene holds none.
 /// </summary>
-public class ScreenFader : MonoBehaviour
+public class ScreenFader : SingletonBehaviour<ScreenFader>
 {
 	#region Variables
 
@@ -14,8 +14,6 @@ public class ScreenFader : MonoBehaviour
 	/// set, the widget on this object is used, or one is added.
 	/// </summary>
 	public UIWidget m_Widget;
-
-	private static ScreenFader m_THIS;
 
 	private float m_From = 0.0f;
 	private float m_To = 0.0f;
@@ -32,7 +30,7 @@ public class ScreenFader : MonoBehaviour
 	public static void
 	FadeToBlack(float inDuration)
 	{
-		Get().StartFade(1.0f, inDuration);
+		GetOrCreate().StartFade(1.0f, inDuration);
 	}
 
 	/// <summary>
@@ -41,30 +39,16 @@ public class ScreenFader : MonoBehaviour
 	public static void
 	FadeIn(float inDuration)
 	{
-		Get().StartFade(0.0f, inDuration);
+		GetOrCreate().StartFade(0.0f, inDuration);
 	}
 
-	private static ScreenFader
-	Get()
-	{
-		if (m_THIS == null) m_THIS = FindObjectOfType(typeof(ScreenFader)) as ScreenFader;
-		if (m_THIS == null) m_THIS = new GameObject("ScreenFader").AddComponent<ScreenFader>();
-		return m_THIS;
-	}
-
-	private void
+	protected override void
 	Awake()
 	{
-		if (m_THIS == null) m_THIS = this;
+		base.Awake();
 		if (m_Widget == null) m_Widget = GetComponent<UIWidget>();
 		if (m_Widget == null) m_Widget = gameObject.AddComponent<UIWidget>();
 		m_Widget.color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
-	}
-
-	private void
-	OnDestroy()
-	{
-		if (m_THIS == this) m_THIS = null;
 	}
 
 	/// <summary>

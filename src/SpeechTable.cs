@@ -10,7 +10,7 @@ using UnityEngine;
 /// plays for its duration in real time, so bullet time does not stretch it; lines started while
 /// another plays run alongside it. The table plays its lines from a hidden object it creates.
 /// </summary>
-public class SpeechTable : MonoBehaviour
+public class SpeechTable : SingletonBehaviour<SpeechTable>
 {
 	#region Types
 
@@ -40,8 +40,6 @@ public class SpeechTable : MonoBehaviour
 	private static readonly string SPEECH_TABLE = "Speech/SpeechTable";
 
 	private static Dictionary<string, Speech> m_Table;
-
-	private static SpeechTable m_THIS;
 
 	private List<PlayingSpeech> m_Playing = new List<PlayingSpeech>();
 
@@ -112,19 +110,6 @@ public class SpeechTable : MonoBehaviour
 
 	#region Unity
 
-	void Awake()
-	{
-		m_THIS = this;
-	}
-
-	void OnDestroy()
-	{
-		if (m_THIS == this)
-		{
-			m_THIS = null;
-		}
-	}
-
 	/// <summary>
 	/// Ends the lines whose time is up. They are taken off the list before their callbacks run, as
 	/// a callback often starts the next line.
@@ -156,10 +141,7 @@ public class SpeechTable : MonoBehaviour
 	{
 		if (m_THIS == null)
 		{
-			GameObject go = new GameObject("SpeechTable");
-			DontDestroyOnLoad(go);
-			// AddComponent runs Awake, which registers the new table.
-			go.AddComponent<SpeechTable>();
+			DontDestroyOnLoad(GetOrCreate().gameObject);
 		}
 		return m_THIS;
 	}

@@ -9,7 +9,7 @@ using UnityEngine;
 /// play at that group's speed. Changes may go over a transition in real time.
 /// The static functions work on the scene's TimeManager, made on a hidden object when there is none.
 /// </summary>
-public class TimeManager : MonoBehaviour
+public class TimeManager : SingletonBehaviour<TimeManager>
 {
 	#region Constants
 
@@ -36,8 +36,6 @@ public class TimeManager : MonoBehaviour
 
 	#region Variables
 
-	private static TimeManager m_THIS;
-
 	private float m_PlayerTimeScale = 1.0f;
 
 	private bool m_InTransition = false;
@@ -54,22 +52,6 @@ public class TimeManager : MonoBehaviour
 	#endregion
 
 	#region Accessors
-
-	/// <summary>
-	/// The scene's TimeManager; made on a hidden object when there is none.
-	/// </summary>
-	private static TimeManager Instance
-	{
-		get
-		{
-			if (m_THIS == null)
-			{
-				GameObject go = new GameObject("TimeManager");
-				m_THIS = go.AddComponent<TimeManager>();
-			}
-			return m_THIS;
-		}
-	}
 
 	/// <summary>
 	/// How fast the world runs: 1 is normal, below 1 is slow motion.
@@ -100,16 +82,6 @@ public class TimeManager : MonoBehaviour
 
 	#region Unity
 
-	private void Awake()
-	{
-		if (m_THIS == null) m_THIS = this;
-	}
-
-	private void OnDestroy()
-	{
-		if (m_THIS == this) m_THIS = null;
-	}
-
 	/// <summary>
 	/// Moves a running transition on by the frame's real time, then keeps the registered sounds
 	/// at their group's speed.
@@ -136,7 +108,7 @@ public class TimeManager : MonoBehaviour
 	/// </summary>
 	public static void SetTimeSpeed(float inWorldTimeScale, float inPlayerTimeScale, float inTransition)
 	{
-		TimeManager manager = Instance;
+		TimeManager manager = GetOrCreate();
 		if (inTransition <= 0.0f)
 		{
 			manager.m_InTransition = false;
@@ -172,7 +144,8 @@ public class TimeManager : MonoBehaviour
 	/// </summary>
 	public static void RegisterWorldObject(AudioSource inSource, bool inUnregisterWhenStopped)
 	{
-		Instance.Register(Instance.m_WorldObjects, inSource, inUnregisterWhenStopped, WorldTimeScale);
+		TimeManager manager = GetOrCreate();
+		manager.Register(manager.m_WorldObjects, inSource, inUnregisterWhenStopped, WorldTimeScale);
 	}
 
 	/// <summary>
@@ -180,7 +153,8 @@ public class TimeManager : MonoBehaviour
 	/// </summary>
 	public static void RegisterPlayerObject(AudioSource inSource, bool inUnregisterWhenStopped)
 	{
-		Instance.Register(Instance.m_PlayerObjects, inSource, inUnregisterWhenStopped, PlayerTimeScale);
+		TimeManager manager = GetOrCreate();
+		manager.Register(manager.m_PlayerObjects, inSource, inUnregisterWhenStopped, PlayerTimeScale);
 	}
 
 	/// <summary>

@@ -22,7 +22,6 @@ public class UISwipedSprite : MonoBehaviour
 	/// </summary>
 	public float m_SwipeLength = 0.3f;
 
-	private float m_AngleDeg = 0.0f;
 	private Vector2 m_Direction = new Vector2(1.0f, 0.0f);
 	private float m_SliderValue = 0.0f;
 	private bool m_IsPressed = false;
@@ -55,7 +54,6 @@ public class UISwipedSprite : MonoBehaviour
 	/// </summary>
 	public void SetAngleInfoDeg(float inAngle)
 	{
-		m_AngleDeg = inAngle;
 		float radians = inAngle * Mathf.Deg2Rad;
 		m_Direction = new Vector2(Mathf.Cos(radians), Mathf.Sin(radians));
 	}

@@ -66,10 +66,6 @@ public static class WeaponDefs
 		/// </summary>
 		public int m_AmmoInInventory;
 
-		public WeaponHolder()
-		{
-		}
-
 		public WeaponHolder(WeaponID inWeaponID, WeaponSize inWeaponSize, int inClipSize, int inAmmoInInventory)
 		{
 			m_WeaponID = inWeaponID;

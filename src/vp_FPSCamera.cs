@@ -52,14 +52,6 @@ public class vp_FPSCamera : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The shake added to the view this frame (x turns, y tilts), in degrees.
-	/// </summary>
-	public Vector2 EarthQuakeOffset
-	{
-		get { return m_EarthQuakeOffset; }
-	}
-
-	/// <summary>
 	/// The transform that Yaw turns: the body carrying the camera, or the camera itself alone.
 	/// </summary>
 	private Transform Body

@@ -47,14 +47,9 @@ public class vp_FPSController : MonoBehaviour
 	/// <summary>
 	/// Pushes the body: adds to its external velocity.
 	/// </summary>
-	public void AddForce(Vector3 inForce)
-	{
-		m_ExternalForce += inForce;
-	}
-
 	public void AddForce(float inX, float inY, float inZ)
 	{
-		AddForce(new Vector3(inX, inY, inZ));
+		m_ExternalForce += new Vector3(inX, inY, inZ);
 	}
 
 	#endregion

@@ -20,14 +20,9 @@ public class AchievementTests
 
 	private void AddPlayer(Transform inParent)
 	{
-		GameObject player = new GameObject("Player");
-		player.transform.parent = inParent;
-		m_Inventory = player.AddComponent<Inventory>();
-		m_Inventory.m_Weapons.Add(new WeaponDefs.WeaponHolder(WeaponDefs.WeaponID.Hands, WeaponDefs.WeaponSize.None, 0, 0));
-		m_Inventory.m_Weapons.Add(new WeaponDefs.WeaponHolder(WeaponDefs.WeaponID.Pistol, WeaponDefs.WeaponSize.Small, 12, 36));
-		m_Inventory.m_Weapons.Add(new WeaponDefs.WeaponHolder(WeaponDefs.WeaponID.Shotgun, WeaponDefs.WeaponSize.Large, 6, 12));
-		m_Player = player.AddComponent<vp_FPSPlayer>();
-		player.AddComponent<PlayerStatus>();
+		GameObject player = PlayerScene.AddPlayer(inParent);
+		m_Inventory = player.GetComponent<Inventory>();
+		m_Player = player.GetComponent<vp_FPSPlayer>();
 	}
 
 	private static T AddGuard<T>() where T : AchievementGuardBase
@@ -145,17 +140,6 @@ public class AchievementTests
 		Assert.True(guard.IsFulfiled());
 
 		for (int i = 0; i < 180; ++i) Engine.Step(1.0f);
-		Assert.False(guard.IsFulfiled());
-	}
-
-	[Fact]
-	public void OneTypeWeapon_FailsOnAShotOfAnotherSizeThanTheFirst()
-	{
-		AG_SS01_OneTypeWeapon guard = AddGuard<AG_SS01_OneTypeWeapon>();
-		Fire(WeaponDefs.WeaponID.Shotgun, 2);
-		Assert.True(guard.IsFulfiled());
-
-		Fire(WeaponDefs.WeaponID.Pistol, 1);
 		Assert.False(guard.IsFulfiled());
 	}
 

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
+using static HudScene;
 
 /// <summary>
 /// The bio-hazard survival mode: BioHazardManager with its selector and statistics on a scene with
@@ -12,17 +11,8 @@ using Xunit;
 /// </summary>
 public class BioHazardTests : IDisposable
 {
-	private static readonly string[] BUTTON_NAMES =
-	{
-		"FireButton", "AimButton", "ExplosionButton", "ReloadButton", "SwitchWeaponButton",
-		"SpecialAbilityButton", "UseButton", "Turn180LeftButton", "Turn180RightButton", "MenuButton",
-		"InterractionButton", "ExitButton", "PanicButton", "ObjectiveHelperButton"
-	};
-
-	private readonly TextWriter m_ConsoleOut = Console.Out;
-	private readonly StringWriter m_Log = new StringWriter();
+	private readonly SpeechLog m_Speech = new SpeechLog();
 	private readonly List<string> m_Messages = new List<string>();
-	private GameObject m_Scene;
 	private vp_FPSPlayer m_Player;
 	private Inventory m_Inventory;
 	private UILabel m_Label;
@@ -39,22 +29,20 @@ public class BioHazardTests : IDisposable
 	public BioHazardTests()
 	{
 		Engine.Reset();
-		Console.SetOut(m_Log);
 		BioHazardDefs.CurrentBiohazardLength = BioHazardDefs.BiohazardLength.Long;
 		BioHazardDefs.CurrentBiohazardDifficulty = DifficultyDefs.Difficulty.Normal;
 	}
 
 	/// <summary>
-	/// The console, the mode's settings and plain damage multipliers are given back, the scene
-	/// unloaded with its messages.
+	/// The console, the mode's settings and plain damage multipliers, which no object of the scene
+	/// owns, are given back.
 	/// </summary>
 	public void Dispose()
 	{
-		Console.SetOut(m_ConsoleOut);
+		m_Speech.Dispose();
 		BioHazardDefs.CurrentBiohazardLength = m_Length;
 		BioHazardDefs.CurrentBiohazardDifficulty = m_Difficulty;
 		PlayerStatus.ComputeAndSetPlayerDamageMultipliers(0, 0);
-		if (m_Scene != null) UnityEngine.Object.DestroyImmediate(m_Scene);
 	}
 
 	/// <summary>
@@ -64,68 +52,44 @@ public class BioHazardTests : IDisposable
 	/// </summary>
 	private void BuildScene(params string[] inWaveVoices)
 	{
-		m_Scene = new GameObject("Scene");
-		m_Scene.SetActive(false);
+		GameObject scene = new GameObject("Scene");
+		scene.SetActive(false);
 
-		GameObject player = Child(m_Scene, "Player");
+		GameObject player = Child(scene, "Player");
 		player.AddComponent<PlayerStatus>();
 		m_Player = player.AddComponent<vp_FPSPlayer>();
 		m_Inventory = player.AddComponent<Inventory>();
 
-		GameObject hud = Child(m_Scene, "HUDCamera");
+		GameObject hud = Child(scene, "HUDCamera");
 		hud.AddComponent<Camera>();
 		hud.AddComponent<GUIManager>();
-		foreach (string name in BUTTON_NAMES)
-		{
-			GameObject button = Child(hud, name);
-			button.AddComponent<Button>().m_UISprite = button.AddComponent<UISprite>();
-		}
-		Child(m_Scene, "JoystickLeft").AddComponent<Joystick>();
-		Child(m_Scene, "JoystickRight").AddComponent<Joystick>();
-		Child(m_Scene, "Controls").AddComponent<ControllerManager>();
+		AddButtons(hud);
+		AddSticksAndManager(scene);
 		MessageManager messages = Child(hud, "Messages").AddComponent<MessageManager>();
 		m_Label = messages.m_Label = Child(hud, "Label").AddComponent<UILabel>();
 
-		GameObject menu = Child(m_Scene, "InGameMenu");
-		m_PauseMenu = Child(menu, "PauseMenu");
-		RenderToTextureBase render = Child(menu, "MenuCamera").AddComponent<RenderToTextureBase>();
-		render.enabled = false;
-		m_Summary = Child(menu, "Summary").AddComponent<SummarizationMenuScript>();
-		m_Summary.gameObject.SetActive(false);
-		InGameMenu inGameMenu = menu.AddComponent<InGameMenu>();
-		inGameMenu.m_MenuGameObjects = new[] { m_PauseMenu };
-		inGameMenu.m_MiniGames = new InGameMenu.MiniGameHolder[0];
-		inGameMenu.m_RenderToTextureMenu = render;
-		inGameMenu.m_TimeProfile = menu.AddComponent<InGameMenuTimeProfile>();
-		inGameMenu.m_Summarization = m_Summary;
+		AddInGameMenu(scene, out m_PauseMenu, out m_Summary);
 
 		GameObject enemy = new GameObject("Zombie");
-		BioHazardResourceContainer container = Child(m_Scene, "Waves").AddComponent<BioHazardResourceContainer>();
+		BioHazardResourceContainer container = Child(scene, "Waves").AddComponent<BioHazardResourceContainer>();
 		container.m_Waves = new[]
 		{
 			new BioHazardResourceContainer.Wave { m_Enemies = new[] { enemy }, m_MoneyReward = 100, m_GoldBarReward = 2 },
 			new BioHazardResourceContainer.Wave { m_Enemies = new[] { enemy }, m_MoneyReward = 300 }
 		};
-		container.m_SpawnPoints = new[] { Child(m_Scene, "SpawnPoint").transform };
+		container.m_SpawnPoints = new[] { Child(scene, "SpawnPoint").transform };
 
-		GameObject bioHazard = Child(m_Scene, "BioHazard");
+		GameObject bioHazard = Child(scene, "BioHazard");
 		bioHazard.AddComponent<BioHazardSelector>();
 		bioHazard.AddComponent<BioHazardStatistics>();
 		m_Manager = bioHazard.AddComponent<BioHazardManager>();
-		Transform boxSpot = Child(m_Scene, "BoxSpot").transform;
+		Transform boxSpot = Child(scene, "BoxSpot").transform;
 		boxSpot.position = new Vector3(3, 0, 4);
 		m_Manager.m_RefillAmmoBoxes = new[] { boxSpot };
 		m_Manager.m_RefillAmmoBoxPrefab = new GameObject("AmmoBox");
 		m_Manager.m_WaveMessages = inWaveVoices;
 
-		m_Scene.SetActive(true);
-	}
-
-	private static GameObject Child(GameObject inParent, string inName)
-	{
-		GameObject go = new GameObject(inName);
-		go.transform.parent = inParent.transform;
-		return go;
+		scene.SetActive(true);
 	}
 
 	/// <summary>
@@ -146,13 +110,6 @@ public class BioHazardTests : IDisposable
 	private void RunUntil(Func<bool> inDone)
 	{
 		for (int i = 0; i < 100 && !inDone(); i++) Run(0.1f);
-	}
-
-	private string[] Speeches()
-	{
-		List<string> ids = new List<string>();
-		foreach (Match match in Regex.Matches(m_Log.ToString(), @"^Speech (\S+):", RegexOptions.Multiline)) ids.Add(match.Groups[1].Value);
-		return ids.ToArray();
 	}
 
 	/// <summary>
@@ -207,7 +164,7 @@ public class BioHazardTests : IDisposable
 		Run(1.5f);
 		GameObject zombie = Assert.Single(Clones("Zombie"));
 		Assert.Equal(Vector3.zero, zombie.transform.position);
-		Assert.Equal(new[] { "SYS02_004", "BIO00_001.S" }, Speeches());
+		Assert.Equal(new[] { "SYS02_004", "BIO00_001.S" }, m_Speech.Speeches());
 		Assert.Equal(new[] { "5", "4", "3", "2", "1", "[DBFEFE]Wave started! (1/2)" }, m_Messages);
 	}
 
@@ -223,7 +180,7 @@ public class BioHazardTests : IDisposable
 		Assert.Equal(2, GoldWrapper.GetGold());
 		Assert.Equal("Wave finished! (1/2)[7FD8FF]\nCredits Reward: 100[FFD700]\nGold Bars Reward: 2", m_Messages[m_Messages.Count - 1]);
 		Assert.Equal(new Vector3(3, 0, 4), Assert.Single(Clones("AmmoBox")).transform.position);
-		Assert.Equal(new[] { "SYS02_004", "BIO00_001.S", "SYS02_004", "BIO00_001.S" }, Speeches());
+		Assert.Equal(new[] { "SYS02_004", "BIO00_001.S", "SYS02_004", "BIO00_001.S" }, m_Speech.Speeches());
 	}
 
 	[Fact]
@@ -253,7 +210,7 @@ public class BioHazardTests : IDisposable
 		Assert.Equal(0, m_Summary.WavesCompleted);
 		Assert.Equal(1, SlotManager.GetIntLocal("MISSIONS_FAILED", 0));
 		Assert.Contains("[FA4646]Mission Failed!", m_Messages);
-		Assert.DoesNotContain("SUR00_008.S", Speeches());
+		Assert.DoesNotContain("SUR00_008.S", m_Speech.Speeches());
 	}
 
 	/// <summary>
@@ -280,7 +237,7 @@ public class BioHazardTests : IDisposable
 		Assert.Equal(400, m_Summary.CreditsReward);
 		Assert.Equal(0, m_Summary.CreditsCollected);
 		Assert.Equal(1, SlotManager.GetIntLocal("MISSIONS_SUCCEEDED", 0));
-		Assert.Equal("SUR00_008.S", Speeches()[Speeches().Length - 1]);
+		Assert.Equal("SUR00_008.S", m_Speech.Speeches()[m_Speech.Speeches().Length - 1]);
 		Assert.Equal(new[] { "Wave finished! (2/2)[7FD8FF]\nCredits Reward: 300", "[6DD96F]Mission Success!" },
 		             m_Messages.GetRange(m_Messages.Count - 2, 2));
 		Assert.Single(Clones("AmmoBox"));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
+using static HudScene;
 
 /// <summary>
 /// The controls: the HUD's buttons and joysticks under ControllerManager, the fire button, the
@@ -9,14 +10,6 @@ using Xunit;
 /// </summary>
 public class ControlsTests : IDisposable
 {
-	private static readonly string[] BUTTON_NAMES =
-	{
-		"FireButton", "AimButton", "ExplosionButton", "ReloadButton", "SwitchWeaponButton",
-		"SpecialAbilityButton", "UseButton", "Turn180LeftButton", "Turn180RightButton", "MenuButton",
-		"InterractionButton", "ExitButton", "PanicButton", "ObjectiveHelperButton"
-	};
-
-	private GameObject m_Scene;
 	private Inventory m_Inventory;
 	private FireButton m_FireButton;
 	private CrossUpdater m_Cross;
@@ -32,17 +25,10 @@ public class ControlsTests : IDisposable
 		ControllerManager.LookUDLR_DoubleAxisChanged += OnLook;
 	}
 
-	/// <summary>
-	/// The scene is unloaded with its messages, so the manager's static buttons are let go.
-	/// </summary>
 	public void Dispose()
 	{
 		ControllerManager.MoveFBLR_DoubleAxisChanged -= OnMove;
 		ControllerManager.LookUDLR_DoubleAxisChanged -= OnLook;
-		if (m_Scene != null)
-		{
-			UnityEngine.Object.DestroyImmediate(m_Scene);
-		}
 	}
 
 	private void OnMove(ControllerManager.DoubleAxisInfo inAxes)
@@ -64,10 +50,10 @@ public class ControlsTests : IDisposable
 	/// </summary>
 	private void BuildScene(float inTouchZoneMultiplier = 1.0f)
 	{
-		m_Scene = new GameObject("Scene");
-		m_Scene.SetActive(false);
+		GameObject scene = new GameObject("Scene");
+		scene.SetActive(false);
 
-		GameObject player = Child(m_Scene, "Player");
+		GameObject player = Child(scene, "Player");
 		m_Inventory = player.AddComponent<Inventory>();
 		m_Inventory.m_Weapons.Add(new WeaponDefs.WeaponHolder(WeaponDefs.WeaponID.Hands, WeaponDefs.WeaponSize.None, 0, 0));
 		m_Inventory.m_Weapons.Add(new WeaponDefs.WeaponHolder(WeaponDefs.WeaponID.Paralyzer, WeaponDefs.WeaponSize.Small, 1, 0));
@@ -75,33 +61,22 @@ public class ControlsTests : IDisposable
 		m_Inventory.m_Weapons.Add(new WeaponDefs.WeaponHolder(WeaponDefs.WeaponID.Bow, WeaponDefs.WeaponSize.Medium, 1, 5));
 		player.AddComponent<ParalyzerShooter>().m_ReuseTime = 2.0f;
 
-		GameObject camera = Child(m_Scene, "HUDCamera");
+		GameObject camera = Child(scene, "HUDCamera");
 		camera.AddComponent<Camera>();
 		camera.AddComponent<CameraProfileManager>();
 
 		GameObject anchor = Child(camera, "AnchorBottomLeft");
 		anchor.AddComponent<UIAnchor>().side = UIAnchor.Side.BottomLeft;
-		for (int i = 0; i < BUTTON_NAMES.Length; i++)
+		Button[] buttons = AddButtons(anchor, go => (go.name == "FireButton") ? go.AddComponent<FireButton>() : go.AddComponent<Button>());
+		for (int i = 0; i < buttons.Length; i++)
 		{
-			GameObject go = Child(anchor, BUTTON_NAMES[i]);
-			go.transform.localPosition = new Vector3(50 + 90 * i, 100, 0);
-			go.transform.localScale = new Vector3(80, 80, 1);
-			Button button = (i == 0) ? go.AddComponent<FireButton>() : go.AddComponent<Button>();
-			button.m_UISprite = go.AddComponent<UISprite>();
-			button.m_TouchZoneMultiplier = inTouchZoneMultiplier;
-			if (i == 0)
-			{
-				m_FireButton = (FireButton)button;
-				m_FireButton.m_Paralyzer1 = Child(go, "Paralyzer1").AddComponent<UIFilledSprite>();
-				m_FireButton.m_Paralyzer2 = Child(go, "Paralyzer2").AddComponent<UIFilledSprite>();
-			}
+			buttons[i].transform.localPosition = new Vector3(50 + 90 * i, 100, 0);
+			buttons[i].transform.localScale = new Vector3(80, 80, 1);
+			buttons[i].m_TouchZoneMultiplier = inTouchZoneMultiplier;
 		}
-
-		GameObject right = Child(m_Scene, "JoystickRight");
-		Joystick right_stick = right.AddComponent<Joystick>();
-		right_stick.m_TouchArea = new Rect(0.5f, 0.0f, 0.5f, 1.0f);
-		right_stick.m_StartingPosition = new Vector2(0.85f, 0.25f);
-		Child(m_Scene, "JoystickLeft").AddComponent<Joystick>();
+		m_FireButton = (FireButton)buttons[0];
+		m_FireButton.m_Paralyzer1 = Child(m_FireButton.gameObject, "Paralyzer1").AddComponent<UIFilledSprite>();
+		m_FireButton.m_Paralyzer2 = Child(m_FireButton.gameObject, "Paralyzer2").AddComponent<UIFilledSprite>();
 
 		GameObject cross = Child(anchor, "Cross");
 		m_Cross = cross.AddComponent<CrossUpdater>();
@@ -112,17 +87,13 @@ public class ControlsTests : IDisposable
 		m_Cross.m_ParalyzerDisabled = Child(cross, "ParalyzerDisabled").AddComponent<UISprite>();
 		m_Cross.m_ParalyzerEnabled = Child(cross, "ParalyzerEnabled").AddComponent<UISprite>();
 
-		Child(m_Scene, "Controls").AddComponent<ControllerManager>();
+		AddSticksAndManager(scene);
+		Joystick right_stick = Array.Find(scene.GetComponentsInChildren<Joystick>(true), inStick => inStick.name == "JoystickRight");
+		right_stick.m_TouchArea = new Rect(0.5f, 0.0f, 0.5f, 1.0f);
+		right_stick.m_StartingPosition = new Vector2(0.85f, 0.25f);
 
-		m_Scene.SetActive(true);
+		scene.SetActive(true);
 		Step(3);
-	}
-
-	private static GameObject Child(GameObject inParent, string inName)
-	{
-		GameObject go = new GameObject(inName);
-		go.transform.parent = inParent.transform;
-		return go;
 	}
 
 	private static void Step(int inFrames)

@@ -1,13 +1,12 @@
 using System.Collections.Generic;
 using Holoville.HOTween;
-using Holoville.HOTween.Plugins;
 using Script;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The tween, effect, message and object nodes run as a graph would call them, and the HOTween and
-/// TimeManager rules that they rest on.
+/// The tween, effect, message and object nodes run as a graph would call them, and the TimeManager
+/// rule that they rest on.
 /// </summary>
 public class EffectNodesTests
 {
@@ -303,9 +302,8 @@ public class EffectNodesTests
 	[Fact]
 	public void PlayAnimationWithCameraBehavior_PlaysTheClipToItsEnd()
 	{
-		GameObject cutsceneCamera = new GameObject("CutsceneCamera");
-		Animation animation = cutsceneCamera.AddComponent<Animation>();
-		CameraBehavior behavior = cutsceneCamera.AddComponent<CameraBehavior>();
+		Animation animation = MissionScene.CutsceneCamera();
+		CameraBehavior behavior = animation.GetComponent<CameraBehavior>();
 		AnimationClip clip = new AnimationClip();
 		clip.name = "Intro";
 		clip.length = 2f;
@@ -480,65 +478,6 @@ public class EffectNodesTests
 	#endregion
 
 	#region The rules
-
-	[Fact]
-	public void HOTween_LoopsRestartOrYoyoAndEndExactlyOnTheEndValue()
-	{
-		GameObject restart = new GameObject("Restart");
-		GameObject yoyo = new GameObject("Yoyo");
-		int steps = 0, completes = 0;
-		HOTween.To(restart.transform, 1f, new TweenParms().Prop("position", new Vector3(10f, 0f, 0f))
-			.Loops(2, LoopType.Restart).OnStepComplete(() => steps++).OnComplete(() => completes++));
-		HOTween.To(yoyo.transform, 1f, new TweenParms().Prop("position", new Vector3(10f, 0f, 0f))
-			.Loops(2, LoopType.Yoyo).Ease(EaseType.EaseInOutCirc));
-		Run(1.5f);
-		// EaseOutQuad (the default) at half the loop is three quarters of the way.
-		AssertNear(new Vector3(7.5f, 0f, 0f), restart.transform.position);
-		AssertNear(new Vector3(5f, 0f, 0f), yoyo.transform.position);
-		Run(0.7f);
-
-		AssertNear(new Vector3(10f, 0f, 0f), restart.transform.position);
-		AssertNear(Vector3.zero, yoyo.transform.position);
-		Assert.Equal(2, steps);
-		Assert.Equal(1, completes);
-	}
-
-	[Fact]
-	public void HOTween_EndlessLoopsNeverCompleteAndAKilledTweenStops()
-	{
-		GameObject spinner = new GameObject("Spinner");
-		int steps = 0;
-		Tweener tweener = HOTween.To(spinner.transform, 0.5f, new TweenParms().Prop("position", new Vector3(1f, 0f, 0f))
-			.Loops(-1).Ease(EaseType.Linear).OnStepComplete(() => steps++).Delay(1f));
-		Run(1f);
-		AssertNear(Vector3.zero, spinner.transform.position);
-		Run(5.2f);
-		Assert.False(tweener.isComplete);
-		Assert.Equal(10, steps);
-		AssertNear(new Vector3(0.4f, 0f, 0f), spinner.transform.position);
-
-		tweener.Kill();
-		Run(0.2f);
-		AssertNear(new Vector3(0.4f, 0f, 0f), spinner.transform.position);
-	}
-
-	[Fact]
-	public void HOTween_PathRunsThroughItsPointsAtAnEvenSpeed()
-	{
-		GameObject walker = new GameObject("Walker");
-		walker.transform.position = new Vector3(5f, 5f, 5f);
-		Vector3[] points = { new Vector3(0f, 0f, 0f), new Vector3(0f, 0f, 0f), new Vector3(0f, 3f, 0f) };
-		PlugVector3Path path = new PlugVector3Path(points, false);
-		// 5,5,5 to 0,0,0 is 8.66 long, then 3 up: 11.66 in all.
-		HOTween.To(walker.transform, 11.66f, new TweenParms().Prop("position", path).Ease(EaseType.Linear));
-		Run(8.66f, 0.02f);
-		AssertNear(Vector3.zero, walker.transform.position);
-		Run(1.5f, 0.02f);
-		AssertNear(new Vector3(0f, 1.5f, 0f), walker.transform.position);
-		Run(2f);
-
-		AssertNear(new Vector3(0f, 3f, 0f), walker.transform.position);
-	}
 
 	[Fact]
 	public void TimeManager_SoundsPlayAtTheirGroupsSpeed()

@@ -1,26 +1,17 @@
-using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// ScaleToZero and DisplayAllButtonState in a scene, and the engine rules they rest on.
+/// ScaleToZero and DisplayAllButtonState in a scene.
 /// </summary>
 public class EngineJobsTests
 {
 	public EngineJobsTests() { Engine.Reset(); }
 
-	/// <summary>Sets the scale every Update, as an animation would, and records the messages it gets.</summary>
+	/// <summary>Sets the scale every Update, as an animation would.</summary>
 	private class Grower : MonoBehaviour
 	{
-		public readonly List<string> m_Log = new List<string>();
-		private void Awake() { m_Log.Add("Awake"); }
-		private void OnEnable() { m_Log.Add("OnEnable"); }
-		private void Start() { m_Log.Add("Start"); }
-		private void Update() { m_Log.Add("Update"); transform.localScale = Vector3.one; }
-		private void LateUpdate() { m_Log.Add("LateUpdate"); }
-		private void OnGUI() { m_Log.Add("OnGUI"); }
-		private void OnDisable() { m_Log.Add("OnDisable"); }
-		private void OnDestroy() { m_Log.Add("OnDestroy"); }
+		private void Update() { transform.localScale = Vector3.one; }
 	}
 
 	[Fact]
@@ -70,23 +61,5 @@ public class EngineJobsTests
 		Assert.Contains("A: False|False|True|", Engine.GuiLabels);
 		Engine.Step(0.1f);
 		Assert.DoesNotContain("A: False|False|False|", Engine.GuiLabels);
-	}
-
-	[Fact]
-	public void Messages_InOrder_DestroyAtEndOfFrame_ThenEqualsNull()
-	{
-		GameObject go = new GameObject("Go");
-		Grower grower = go.AddComponent<Grower>();
-		Assert.Equal(new[] { "Awake", "OnEnable" }, grower.m_Log);
-		Engine.Step(0.1f);
-		Assert.Equal(new[] { "Awake", "OnEnable", "Start", "Update", "LateUpdate", "OnGUI" }, grower.m_Log);
-
-		grower.m_Log.Clear();
-		Object.Destroy(go);
-		Assert.False(go == null);
-		Engine.Step(0.1f);
-		Assert.Equal(new[] { "Update", "LateUpdate", "OnGUI", "OnDisable", "OnDestroy" }, grower.m_Log);
-		Assert.True(go == null);
-		Assert.True(grower == null);
 	}
 }

@@ -1,45 +1,17 @@
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
+using static HudScene;
 
 /// <summary>
 /// The HUD: its parts shown and hidden by anchor type, the corner-hit sprites, the boss bar, the
 /// boss mini-game and the loot messages, on scenes built as the game's HUD holds them.
 /// </summary>
-public class HudTests : IDisposable
+public class HudTests
 {
-	private readonly List<GameObject> m_Scenes = new List<GameObject>();
-
 	public HudTests()
 	{
 		Engine.Reset();
-	}
-
-	/// <summary>
-	/// The scenes are unloaded with their messages, so the static hooks (touch listeners, the
-	/// controller's buttons, the managers' instances) are let go.
-	/// </summary>
-	public void Dispose()
-	{
-		foreach (GameObject scene in m_Scenes)
-		{
-			UnityEngine.Object.DestroyImmediate(scene);
-		}
-	}
-
-	private GameObject Root(string inName)
-	{
-		GameObject go = new GameObject(inName);
-		m_Scenes.Add(go);
-		return go;
-	}
-
-	private static GameObject Child(GameObject inParent, string inName)
-	{
-		GameObject go = new GameObject(inName);
-		go.transform.parent = inParent.transform;
-		return go;
 	}
 
 	private static void Run(float inSeconds, float inDeltaTime = 0.05f)
@@ -53,7 +25,7 @@ public class HudTests : IDisposable
 	[Fact]
 	public void GuiPartsShowAndHideByAnchorType()
 	{
-		GameObject hud = Root("HUD");
+		GameObject hud = new GameObject("HUD");
 		hud.SetActive(false);
 		GUIManager manager = hud.AddComponent<GUIManager>();
 		UIAnchor top_left = Child(hud, "TopLeft").AddComponent<UIAnchor>();
@@ -84,7 +56,7 @@ public class HudTests : IDisposable
 	[Fact]
 	public void CornerHitSpritesRegisterWhenEnabledAndHideWhenDisabled()
 	{
-		GameObject hud = Root("CornerHits");
+		GameObject hud = new GameObject("CornerHits");
 		hud.SetActive(false);
 		CornerHitSprites corners = hud.AddComponent<CornerHitSprites>();
 		corners.m_Left = Child(hud, "Left").AddComponent<UISprite>();
@@ -106,7 +78,7 @@ public class HudTests : IDisposable
 	[Fact]
 	public void BossBarShowsNameAndHpFractionAsTheBossTakesDamage()
 	{
-		GameObject hud = Root("BossBar");
+		GameObject hud = new GameObject("BossBar");
 		hud.SetActive(false);
 		BossHpUpdaterGUI gui = hud.AddComponent<BossHpUpdaterGUI>();
 		gui.m_HPBar = Child(hud, "Bar").AddComponent<UIFilledSprite>();
@@ -117,7 +89,7 @@ public class HudTests : IDisposable
 		Assert.False(gui.m_HPBorders[0].enabled);
 
 		// The boss stands in the level from the start; its updater is switched on when the fight begins.
-		GameObject boss = Root("Boss");
+		GameObject boss = new GameObject("Boss");
 		boss.SetActive(false);
 		Destruction destruction = Child(boss, "Body").AddComponent<Destruction>();
 		destruction.m_MaxHP = 400.0f;
@@ -146,20 +118,12 @@ public class HudTests : IDisposable
 	/// The HUD's controls as ControllerManager finds them (its buttons by name, both sticks), so
 	/// that touches reach the touch listeners.
 	/// </summary>
-	private void BuildControls()
+	private static void BuildControls()
 	{
-		GameObject controls = Root("Controls");
+		GameObject controls = new GameObject("HUD");
 		controls.SetActive(false);
-		foreach (string name in new[] { "FireButton", "AimButton", "ExplosionButton", "ReloadButton", "SwitchWeaponButton",
-			"SpecialAbilityButton", "UseButton", "Turn180LeftButton", "Turn180RightButton", "MenuButton",
-			"InterractionButton", "ExitButton", "PanicButton", "ObjectiveHelperButton" })
-		{
-			GameObject go = Child(controls, name);
-			go.AddComponent<Button>().m_UISprite = go.AddComponent<UISprite>();
-		}
-		Child(controls, "JoystickLeft").AddComponent<Joystick>();
-		Child(controls, "JoystickRight").AddComponent<Joystick>();
-		controls.AddComponent<ControllerManager>();
+		AddButtons(controls);
+		AddSticksAndManager(controls);
 		controls.SetActive(true);
 	}
 
@@ -172,16 +136,16 @@ public class HudTests : IDisposable
 	[Fact]
 	public void BossMiniGameRunsItsSwipesInSlowedTimeAndCountsSuccesses()
 	{
-		Root("Player").AddComponent<vp_FPSPlayer>();
+		new GameObject("Player").AddComponent<vp_FPSPlayer>();
 		BuildControls();
-		GameObject hud = Root("MiniGame");
+		GameObject hud = new GameObject("MiniGame");
 		BossMiniGame game = hud.AddComponent<BossMiniGame>();
 		GameObject anchor = Child(hud, "SwipeAnchor");
 		anchor.AddComponent<UIAnchor>();
 		GameObject swipe = Child(anchor, "Swipe");
 		game.m_SwipeSprite = swipe.AddComponent<UISwipedSprite>();
 		swipe.SetActive(false);
-		Animation animation = Root("Boss").AddComponent<Animation>();
+		Animation animation = new GameObject("Boss").AddComponent<Animation>();
 		animation.AddClip(new AnimationClip { length = 3.0f }, "Attack");
 
 		List<BossMiniGame.AttackPosition> partial = new List<BossMiniGame.AttackPosition>();
@@ -221,7 +185,7 @@ public class HudTests : IDisposable
 
 	private LootRewardGUI BuildLootPanel()
 	{
-		GameObject panel = Root("Loot");
+		GameObject panel = new GameObject("Loot");
 		panel.SetActive(false);
 		panel.AddComponent<UIPanel>();
 		LootRewardGUI loot = panel.AddComponent<LootRewardGUI>();

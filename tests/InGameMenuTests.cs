@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
+using static HudScene;
 
 /// <summary>
 /// The in-game menu: the pause menu (Menu button, its buttons, after death), the augmentation room,
@@ -9,13 +10,6 @@ using Xunit;
 /// </summary>
 public class InGameMenuTests : IDisposable
 {
-	private static readonly string[] BUTTON_NAMES =
-	{
-		"FireButton", "AimButton", "ExplosionButton", "ReloadButton", "SwitchWeaponButton",
-		"SpecialAbilityButton", "UseButton", "Turn180LeftButton", "Turn180RightButton", "MenuButton",
-		"InterractionButton", "ExitButton", "PanicButton", "ObjectiveHelperButton"
-	};
-
 	/// <summary>
 	/// A mini-game that the test ends by hand.
 	/// </summary>
@@ -45,12 +39,11 @@ public class InGameMenuTests : IDisposable
 	}
 
 	/// <summary>
-	/// The scene is unloaded with its messages, so the static buttons and the menu are let go; the
-	/// Use button's static switch, left off by an overlay still open, is put back.
+	/// The Use button's static switch, left off by an overlay still open, is put back: no object
+	/// of the scene owns it.
 	/// </summary>
 	public void Dispose()
 	{
-		UnityEngine.Object.DestroyImmediate(m_Scene);
 		ControllerManager.UseEnabled = true;
 	}
 
@@ -76,28 +69,19 @@ public class InGameMenuTests : IDisposable
 		gui.m_Anchors.Add(Anchor(m_TopLeft, GUIManager.AnchorType.TopLeft));
 		gui.m_Anchors.Add(Anchor(m_Blood, GUIManager.AnchorType.Blood));
 
-		foreach (string name in BUTTON_NAMES)
-		{
-			GameObject button = Child(hud, name);
-			button.AddComponent<Button>().m_UISprite = button.AddComponent<UISprite>();
-		}
-		Child(m_Scene, "JoystickLeft").AddComponent<Joystick>();
-		Child(m_Scene, "JoystickRight").AddComponent<Joystick>();
-		Child(m_Scene, "Controls").AddComponent<ControllerManager>();
+		AddButtons(hud);
+		AddSticksAndManager(m_Scene);
 
-		GameObject menu = Child(m_Scene, "InGameMenu");
-		m_PauseMenu = Child(menu, "PauseMenu");
-		GameObject menuCamera = Child(menu, "MenuCamera");
-		m_MenuCamera = menuCamera.AddComponent<Camera>();
-		m_MenuCamera.enabled = false;
-		RenderToTextureBase render = menuCamera.AddComponent<RenderToTextureBase>();
-		render.m_Camera = m_MenuCamera;
-		render.enabled = false;
+		InGameMenu inGameMenu = AddInGameMenu(m_Scene, out m_PauseMenu, out m_Summary);
+		m_MenuCamera = inGameMenu.m_RenderToTextureMenu.m_Camera;
 
-		GameObject miniGame = Child(menu, "ShootingRange");
+		GameObject miniGame = Child(inGameMenu.gameObject, "ShootingRange");
 		m_MiniGame = miniGame.AddComponent<TestMiniGame>();
+		inGameMenu.m_MiniGames = new[]
+		{
+			new InGameMenu.MiniGameHolder { m_MiniGame = miniGame, m_Type = MiniGameBase.MiniGameType.ShootingRange, m_MiniGameScript = m_MiniGame }
+		};
 
-		m_Summary = Child(menu, "Summary").AddComponent<SummarizationMenuScript>();
 		m_StoryPanel = Child(m_Summary.gameObject, "Story");
 		m_BioHazardPanel = Child(m_Summary.gameObject, "BioHazard");
 		m_Summary.m_Panels = new[]
@@ -105,17 +89,6 @@ public class InGameMenuTests : IDisposable
 			new SummarizationMenuScript.PanelHolder { m_Mode = SummarizationMenuScript.GameMode.STORY, m_Panel = m_StoryPanel },
 			new SummarizationMenuScript.PanelHolder { m_Mode = SummarizationMenuScript.GameMode.BIOHAZARD, m_Panel = m_BioHazardPanel }
 		};
-		m_Summary.gameObject.SetActive(false);
-
-		InGameMenu inGameMenu = menu.AddComponent<InGameMenu>();
-		inGameMenu.m_MenuGameObjects = new[] { m_PauseMenu };
-		inGameMenu.m_MiniGames = new[]
-		{
-			new InGameMenu.MiniGameHolder { m_MiniGame = miniGame, m_Type = MiniGameBase.MiniGameType.ShootingRange, m_MiniGameScript = m_MiniGame }
-		};
-		inGameMenu.m_RenderToTextureMenu = render;
-		inGameMenu.m_TimeProfile = menu.AddComponent<InGameMenuTimeProfile>();
-		inGameMenu.m_Summarization = m_Summary;
 
 		m_Scene.SetActive(true);
 		Step(2);
@@ -128,13 +101,6 @@ public class InGameMenuTests : IDisposable
 			m_Type = inType, m_UIAnchor = new[] { inObject.AddComponent<UIAnchor>() },
 			m_UISprite = new UISprite[0], m_Script = new MonoBehaviour[0]
 		};
-	}
-
-	private static GameObject Child(GameObject inParent, string inName)
-	{
-		GameObject go = new GameObject(inName);
-		go.transform.parent = inParent.transform;
-		return go;
 	}
 
 	private static void Step(int inFrames)
@@ -373,6 +339,17 @@ public class InGameMenuTests : IDisposable
 		Assert.True(m_TopLeft.activeSelf);
 		Assert.False(ControllerManager.ShootingEnabled);
 		Assert.False(m_Blood.activeSelf);
+	}
+
+	[Fact]
+	public void MenuGoneWithThePauseMenuOpen_RestoresTheControls_AndLeavesNoMenuEnabled()
+	{
+		PressMenu();
+		UnityEngine.Object.Destroy(UnityEngine.Object.FindObjectOfType(typeof(InGameMenu)));
+		Step(1);
+
+		AssertControls(true);
+		Assert.False(InGameMenu.IsEnabled);
 	}
 
 	[Fact]

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
 using UnityEngine;
 using Xunit;
+using static MissionScene;
 
 /// <summary>
 /// The mission graphs AW01_03, AW02_01, AW02_04, AW02_08, AW02_09, DAY02_01_Start and
@@ -12,103 +11,23 @@ using Xunit;
 /// </summary>
 public class MissionGraphsATests : IDisposable
 {
-	#region Fields
-
-	private readonly TextWriter m_ConsoleOut = Console.Out;
-	private readonly StringWriter m_Log = new StringWriter();
-
-	#endregion
+	private readonly SpeechLog m_Speech = new SpeechLog();
 
 	public MissionGraphsATests()
 	{
 		Engine.Reset();
-		Console.SetOut(m_Log);
 	}
 
 	/// <summary>
-	/// Turns off the battle event sources still listening to BattleManager's static events, so
-	/// that no graph of this test answers the battles of the next one.
+	/// The console and BulletTime's switch, which no object of the scene owns, are given back.
 	/// </summary>
 	public void Dispose()
 	{
-		foreach (uScript_OnBattleStateChanged source in UnityEngine.Object.FindObjectsOfType(typeof(uScript_OnBattleStateChanged)))
-		{
-			source.enabled = false;
-		}
 		BulletTime.IsEnabled = true;
-		Console.SetOut(m_ConsoleOut);
+		m_Speech.Dispose();
 	}
 
 	#region Helpers
-
-	/// <summary>
-	/// A graph's component on a new object, started by a first frame.
-	/// </summary>
-	private static T AddGraph<T>(Action<T> inSetup) where T : MonoBehaviour
-	{
-		T graph = new GameObject(typeof(T).Name).AddComponent<T>();
-		inSetup(graph);
-		Engine.Step(0.1f);
-		return graph;
-	}
-
-	/// <summary>
-	/// inCount new objects, active or not.
-	/// </summary>
-	private static GameObject[] Objects(int inCount, bool inActive)
-	{
-		GameObject[] objects = new GameObject[inCount];
-		for (int idx = 0; idx < inCount; ++idx)
-		{
-			objects[idx] = new GameObject("Object" + idx);
-			objects[idx].SetActive(inActive);
-		}
-		return objects;
-	}
-
-	/// <summary>
-	/// Sends a behaviour message (MESSAGE_ON, MESSAGE_TRIGGER_ENTER ...) to the object, as the
-	/// game's triggers and graphs do.
-	/// </summary>
-	private static void Send(GameObject inTarget, string inEventName)
-	{
-		inTarget.SendMessage("CustomEvent", new uScriptCustomEvent.CustomEventData(inEventName, null, null));
-	}
-
-	/// <summary>
-	/// One enemy joins the fight and leaves it: a battle starts and ends.
-	/// </summary>
-	private static void Battle()
-	{
-		GameObject enemy = new GameObject("Enemy");
-		BattleManager.AddCombatant(enemy);
-		BattleManager.RemoveCombatant(enemy);
-	}
-
-	private static void Run(float inSeconds)
-	{
-		for (float t = 0f; t < inSeconds; t += 0.1f)
-		{
-			Engine.Step(0.1f);
-		}
-	}
-
-	/// <summary>
-	/// The ids of the speech lines played so far whose id starts with inPrefix, in order.
-	/// </summary>
-	private string[] Speeches(string inPrefix)
-	{
-		return m_Log.ToString().Split('\n')
-			.Where(l => l.StartsWith("Speech "))
-			.Select(l => l.Substring(7).Split(' ', ':')[0])
-			.Where(id => id.StartsWith(inPrefix))
-			.ToArray();
-	}
-
-	private static ObjectiveManager.ObjectiveState State(ObjectiveDefs.ObjectivesAll inObjective)
-	{
-		return ObjectiveManager.GetObjectiveState((int)inObjective);
-	}
 
 	/// <summary>
 	/// The behaviour messages that reach the object, in order.
@@ -141,18 +60,18 @@ public class MissionGraphsATests : IDisposable
 		});
 
 		Send(graph.gameObject, "MESSAGE_ON");
-		Assert.Equal(ObjectiveManager.ObjectiveState.Finished, State(ObjectiveDefs.ObjectivesAll.AW01_P_Obj2));
+		Assert.Equal(ObjectiveManager.ObjectiveState.Finished, StateOf(ObjectiveDefs.ObjectivesAll.AW01_P_Obj2));
 		Assert.True(start[0].activeSelf);
 		Run(7f);
 		Battle();
 		Run(1.4f);
-		Assert.Equal(new[] { "AWA01_001.S", "AWA01_003" }, Speeches("AWA01"));
+		Assert.Equal(new[] { "AWA01_001.S", "AWA01_003" }, m_Speech.Speeches("AWA01"));
 		Run(40f);
 
-		Assert.Equal(new[] { "AWA01_001.S", "AWA01_003", "AWA01_001.W", "AWA01_005", "AWA01_002.W", "AWA01_006", "AWA01_003.W", "AWA01_007", "AWA01_004.W" }, Speeches("AWA01"));
+		Assert.Equal(new[] { "AWA01_001.S", "AWA01_003", "AWA01_001.W", "AWA01_005", "AWA01_002.W", "AWA01_006", "AWA01_003.W", "AWA01_007", "AWA01_004.W" }, m_Speech.Speeches("AWA01"));
 		Assert.Equal(new[] { "Enable", "On" }, messages);
 		Assert.True(sloMo[0].activeSelf);
-		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, State(ObjectiveDefs.ObjectivesAll.AW01_P_Obj3));
+		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, StateOf(ObjectiveDefs.ObjectivesAll.AW01_P_Obj3));
 		Assert.True(end[0].activeSelf);
 		Assert.False(graph.gameObject.activeSelf);
 	}
@@ -175,8 +94,8 @@ public class MissionGraphsATests : IDisposable
 		Assert.False(BulletTime.IsEnabled);
 		Run(13f);
 
-		Assert.Equal(new[] { "AWA02_001", "AWA02_001.W", "AWA02_002", "AWA02_002.W" }, Speeches("AWA02"));
-		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, State(ObjectiveDefs.ObjectivesAll.AW02_P_Obj1));
+		Assert.Equal(new[] { "AWA02_001", "AWA02_001.W", "AWA02_002", "AWA02_002.W" }, m_Speech.Speeches("AWA02"));
+		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, StateOf(ObjectiveDefs.ObjectivesAll.AW02_P_Obj1));
 		Assert.Equal(new[] { "Enable" }, enabled);
 	}
 
@@ -195,7 +114,7 @@ public class MissionGraphsATests : IDisposable
 		});
 
 		Send(graph.gameObject, "MESSAGE_ON");
-		Assert.Equal(ObjectiveManager.ObjectiveState.Finished, State(ObjectiveDefs.ObjectivesAll.AW02_P_Obj2));
+		Assert.Equal(ObjectiveManager.ObjectiveState.Finished, StateOf(ObjectiveDefs.ObjectivesAll.AW02_P_Obj2));
 		Assert.True(spawner.activeSelf);
 		Run(0.3f);
 		Assert.False(particles[0].GetComponent<ParticleSystem>().isPlaying);
@@ -203,8 +122,8 @@ public class MissionGraphsATests : IDisposable
 		Run(6f);
 
 		Assert.False(particles[1].GetComponent<ParticleSystem>().isPlaying);
-		Assert.Equal(new[] { "AWA02_002.S", "AWA02_005.W" }, Speeches("AWA02"));
-		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, State(ObjectiveDefs.ObjectivesAll.AW02_P_Obj3));
+		Assert.Equal(new[] { "AWA02_002.S", "AWA02_005.W" }, m_Speech.Speeches("AWA02"));
+		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, StateOf(ObjectiveDefs.ObjectivesAll.AW02_P_Obj3));
 		Assert.True(button.activeSelf);
 	}
 
@@ -222,16 +141,16 @@ public class MissionGraphsATests : IDisposable
 
 		GameObject enemy = new GameObject("Enemy");
 		BattleManager.AddCombatant(enemy);
-		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, State(ObjectiveDefs.ObjectivesAll.AW02_P_Obj5));
+		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, StateOf(ObjectiveDefs.ObjectivesAll.AW02_P_Obj5));
 		Run(3.2f);
 		BattleManager.RemoveCombatant(enemy);
-		Assert.Equal(ObjectiveManager.ObjectiveState.Finished, State(ObjectiveDefs.ObjectivesAll.AW02_P_Obj5));
+		Assert.Equal(ObjectiveManager.ObjectiveState.Finished, StateOf(ObjectiveDefs.ObjectivesAll.AW02_P_Obj5));
 		Run(6.2f);
 		Assert.True(BulletTime.IsRunning);
 		Run(8f);
 
-		Assert.Equal(new[] { "AWA02_009.W", "AWA02_005", "AWA02_010.W" }, Speeches("AWA02"));
-		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, State(ObjectiveDefs.ObjectivesAll.AW02_P_Obj6));
+		Assert.Equal(new[] { "AWA02_009.W", "AWA02_005", "AWA02_010.W" }, m_Speech.Speeches("AWA02"));
+		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, StateOf(ObjectiveDefs.ObjectivesAll.AW02_P_Obj6));
 		Assert.True(button.activeSelf);
 		Assert.False(graph.gameObject.activeSelf);
 	}
@@ -239,9 +158,7 @@ public class MissionGraphsATests : IDisposable
 	[Fact]
 	public void AW02_09_MessageOn_PlaysBothCutscenesAndWarpsToAW02_02()
 	{
-		GameObject camera = new GameObject("CutsceneCamera");
-		Animation animation = camera.AddComponent<Animation>();
-		camera.AddComponent<Script.CameraBehavior>();
+		Animation animation = CutsceneCamera();
 		AnimationClip main = new AnimationClip { name = "Main", length = 2f };
 		AnimationClip endless = new AnimationClip { name = "Endless", length = 1000f };
 		Script_AW02_09_Component graph = AddGraph<Script_AW02_09_Component>(g =>
@@ -251,7 +168,7 @@ public class MissionGraphsATests : IDisposable
 		BulletTime.ForceStart(-1f, -1f, -1f);
 
 		Send(graph.gameObject, "MESSAGE_ON");
-		Assert.Equal(ObjectiveManager.ObjectiveState.Finished, State(ObjectiveDefs.ObjectivesAll.AW02_P_Obj6));
+		Assert.Equal(ObjectiveManager.ObjectiveState.Finished, StateOf(ObjectiveDefs.ObjectivesAll.AW02_P_Obj6));
 		Assert.False(BulletTime.IsRunning);
 		Assert.False(BulletTime.IsEnabled);
 		Assert.True(animation.IsPlaying("Main"));
@@ -260,7 +177,7 @@ public class MissionGraphsATests : IDisposable
 		Assert.Empty(Engine.LoadedLevels);
 		Run(3f);
 
-		Assert.Equal(new[] { "AWA02_003.S", "AWA02_004.S" }, Speeches("AWA02"));
+		Assert.Equal(new[] { "AWA02_003.S", "AWA02_004.S" }, m_Speech.Speeches("AWA02"));
 		Assert.Equal(new[] { "AW02_02" }, Engine.LoadedLevels);
 	}
 
@@ -275,7 +192,7 @@ public class MissionGraphsATests : IDisposable
 		});
 
 		Send(graph.gameObject, "MESSAGE_TRIGGER_ENTER");
-		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, State(ObjectiveDefs.ObjectivesAll.DAY02_P_Obj1));
+		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, StateOf(ObjectiveDefs.ObjectivesAll.DAY02_P_Obj1));
 		Assert.False(turnOff[0].activeSelf);
 		Run(13f);
 		Battle();
@@ -284,10 +201,10 @@ public class MissionGraphsATests : IDisposable
 		Assert.True(turnOn[0].activeSelf);
 		Run(0.6f);
 
-		Assert.Equal(new[] { "DAY02_001.W", "DAY02_001", "DAY02_002.W", "DAY02_001.S", "DAY02_002.S", "DAY02_003.W", "DAY02_002" }, Speeches("DAY02"));
+		Assert.Equal(new[] { "DAY02_001.W", "DAY02_001", "DAY02_002.W", "DAY02_001.S", "DAY02_002.S", "DAY02_003.W", "DAY02_002" }, m_Speech.Speeches("DAY02"));
 		Assert.Equal(new[] { "Enable", "On" }, doorMessages);
-		Assert.Equal(ObjectiveManager.ObjectiveState.Finished, State(ObjectiveDefs.ObjectivesAll.DAY02_P_Obj1));
-		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, State(ObjectiveDefs.ObjectivesAll.DAY02_P_Obj2));
+		Assert.Equal(ObjectiveManager.ObjectiveState.Finished, StateOf(ObjectiveDefs.ObjectivesAll.DAY02_P_Obj1));
+		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, StateOf(ObjectiveDefs.ObjectivesAll.DAY02_P_Obj2));
 		Assert.False(graph.gameObject.activeSelf);
 	}
 
@@ -304,9 +221,9 @@ public class MissionGraphsATests : IDisposable
 		});
 
 		Send(graph.gameObject, "MESSAGE_TRIGGER_ENTER");
-		Assert.Equal(ObjectiveManager.ObjectiveState.Finished, State(ObjectiveDefs.ObjectivesAll.DAY03_P_Obj2));
+		Assert.Equal(ObjectiveManager.ObjectiveState.Finished, StateOf(ObjectiveDefs.ObjectivesAll.DAY03_P_Obj2));
 		Run(6.1f);
-		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, State(ObjectiveDefs.ObjectivesAll.DAY03_P_Obj3));
+		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, StateOf(ObjectiveDefs.ObjectivesAll.DAY03_P_Obj3));
 		Assert.True(spawner.activeSelf);
 		Assert.Equal(new[] { "Toggle" }, doorMessages);
 		Assert.True(emitters[0].GetComponent<AudioSource>().isPlaying);
@@ -314,7 +231,7 @@ public class MissionGraphsATests : IDisposable
 		Assert.False(emitters[0].GetComponent<AudioSource>().isPlaying);
 		Battle();
 
-		Assert.Equal(new[] { "DAY03_003.W", "DAY03_003", "DAY03_003.S" }, Speeches("DAY03"));
+		Assert.Equal(new[] { "DAY03_003.W", "DAY03_003", "DAY03_003.S" }, m_Speech.Speeches("DAY03"));
 		Assert.True(fourthWave[0].activeSelf);
 		Assert.False(graph.gameObject.activeSelf);
 	}
@@ -335,9 +252,7 @@ public class MissionGraphsATests : IDisposable
 	[Fact]
 	public void Cutscene_FinishesOnceWhenTheClipEndsOrIsStopped()
 	{
-		GameObject camera = new GameObject("CutsceneCamera");
-		Animation animation = camera.AddComponent<Animation>();
-		camera.AddComponent<Script.CameraBehavior>();
+		Animation animation = CutsceneCamera();
 		AnimationClip clip = new AnimationClip { name = "Door", length = 1f };
 		uScriptAct_Cutscene cutscene = new uScriptAct_Cutscene();
 		int finished = 0;

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
+using static MissionScene;
 using Objective = ObjectiveDefs.ObjectivesAll;
 using State = ObjectiveManager.ObjectiveState;
 
@@ -17,8 +16,7 @@ public class MissionGraphsBTests : IDisposable
 {
 	#region Fields
 
-	private readonly TextWriter m_ConsoleOut = Console.Out;
-	private readonly StringWriter m_Log = new StringWriter();
+	private readonly SpeechLog m_Speech = new SpeechLog();
 	private readonly ObjectiveManager m_Objectives;
 
 	#endregion
@@ -26,46 +24,15 @@ public class MissionGraphsBTests : IDisposable
 	public MissionGraphsBTests()
 	{
 		Engine.Reset();
-		Console.SetOut(m_Log);
 		m_Objectives = new GameObject("ObjectiveManager").AddComponent<ObjectiveManager>();
 	}
 
-	/// <summary>
-	/// Turns off the battle event sources still listening to BattleManager's static events, so
-	/// that no graph of this test answers the battles of the next one.
-	/// </summary>
 	public void Dispose()
 	{
-		foreach (uScript_OnBattleStateChanged source in UnityEngine.Object.FindObjectsOfType(typeof(uScript_OnBattleStateChanged)))
-		{
-			source.enabled = false;
-		}
-		Console.SetOut(m_ConsoleOut);
+		m_Speech.Dispose();
 	}
 
 	#region Helpers
-
-	/// <summary>
-	/// A graph's component on a new object, started by a first frame.
-	/// </summary>
-	private static T AddGraph<T>(Action<T> inSetup) where T : MonoBehaviour
-	{
-		T graph = new GameObject(typeof(T).Name).AddComponent<T>();
-		inSetup(graph);
-		Engine.Step(0.1f);
-		return graph;
-	}
-
-	private static GameObject[] Objects(int inCount, bool inActive)
-	{
-		GameObject[] objects = new GameObject[inCount];
-		for (int idx = 0; idx < inCount; ++idx)
-		{
-			objects[idx] = new GameObject("Object" + idx);
-			objects[idx].SetActive(inActive);
-		}
-		return objects;
-	}
 
 	/// <summary>
 	/// A target with the behaviour event node that the game's graphs put on their objects; it
@@ -78,39 +45,6 @@ public class MissionGraphsBTests : IDisposable
 		events.OnEnable += (o, e) => inReceived.Add("ENABLE");
 		events.OnMessageOn += (o, e) => inReceived.Add("ON");
 		return events.gameObject;
-	}
-
-	/// <summary>
-	/// Sends a behaviour message (MESSAGE_ON, MESSAGE_TRIGGER_ENTER ...) to the object, as the
-	/// game's triggers and graphs do.
-	/// </summary>
-	private static void Send(Component inTarget, string inEventName)
-	{
-		inTarget.SendMessage("CustomEvent", new uScriptCustomEvent.CustomEventData(inEventName, null, null));
-	}
-
-	/// <summary>
-	/// Runs frames of 0.25 s for inSeconds.
-	/// </summary>
-	private static void Run(float inSeconds)
-	{
-		for (float time = 0f; time < inSeconds; time += 0.25f)
-		{
-			Engine.Step(0.25f);
-		}
-	}
-
-	/// <summary>
-	/// The ids of the speech lines played so far, in order.
-	/// </summary>
-	private string[] Speeches()
-	{
-		return Regex.Matches(m_Log.ToString(), @"^Speech ([^\s:]+)", RegexOptions.Multiline).Select(m => m.Groups[1].Value).ToArray();
-	}
-
-	private static State StateOf(Objective inObjective)
-	{
-		return ObjectiveManager.GetObjectiveState((int)inObjective);
 	}
 
 	/// <summary>
@@ -135,15 +69,15 @@ public class MissionGraphsBTests : IDisposable
 		GameObject helper = Helper(Objective.EXO00_P_Obj1);
 		Script_EXO00_01_Start_Component graph = AddGraph<Script_EXO00_01_Start_Component>(g => { });
 
-		Send(graph, "MESSAGE_TRIGGER_ENTER");
+		Send(graph.gameObject, "MESSAGE_TRIGGER_ENTER");
 		Assert.Equal(State.InProgress, StateOf(Objective.EXO00_P_Obj1));
 		Assert.True(helper.activeSelf);
-		Run(150f);
-		Assert.Equal(new[] { "EXO00_003.S", "EXO00_004.S", "EXO00_005.S" }, Speeches());
+		Run(150f, 0.25f);
+		Assert.Equal(new[] { "EXO00_003.S", "EXO00_004.S", "EXO00_005.S" }, m_Speech.Speeches());
 		Assert.True(graph.gameObject.activeSelf);
 
-		Run(60f);
-		Assert.Equal(new[] { "EXO00_003.S", "EXO00_004.S", "EXO00_005.S", "EXO00_006.S", "EXO00_007.S", "EXO00_008.S", "EXO00_008.S" }, Speeches());
+		Run(60f, 0.25f);
+		Assert.Equal(new[] { "EXO00_003.S", "EXO00_004.S", "EXO00_005.S", "EXO00_006.S", "EXO00_007.S", "EXO00_008.S", "EXO00_008.S" }, m_Speech.Speeches());
 		Assert.False(graph.gameObject.activeSelf);
 	}
 
@@ -161,13 +95,13 @@ public class MissionGraphsBTests : IDisposable
 		for (int shot = 0; shot < 6; ++shot) inventory.Fire();
 		Assert.Equal(State.Inactive, StateOf(Objective.SYS02_P_Obj2));
 
-		Send(graph, "MESSAGE_TRIGGER_ENTER");
+		Send(graph.gameObject, "MESSAGE_TRIGGER_ENTER");
 		inventory.Fire();
 		inventory.Fire();
 		Assert.Equal(State.Finished, StateOf(Objective.SYS02_P_Obj2));
 		Assert.False(helper.activeSelf);
-		Run(13f);
-		Assert.Equal(new[] { "SYS02_003.W", "SYS02_005.W", "SYS02_006.W", "SYS02_007.W" }, Speeches());
+		Run(13f, 0.25f);
+		Assert.Equal(new[] { "SYS02_003.W", "SYS02_005.W", "SYS02_006.W", "SYS02_007.W" }, m_Speech.Speeches());
 		Assert.Equal(new[] { "ENABLE" }, received);
 		Assert.Equal(State.InProgress, StateOf(Objective.SYS02_P_Obj3));
 	}
@@ -179,20 +113,20 @@ public class MissionGraphsBTests : IDisposable
 		GameObject[] battle = Objects(2, false);
 		Script_SYS02_06_Kill_Component graph = AddGraph<Script_SYS02_06_Kill_Component>(g => { g.Enable = Receiver(received); g.TurnOnBattle = battle; });
 
-		Send(graph, "MESSAGE_TRIGGER_ENTER");
+		Send(graph.gameObject, "MESSAGE_TRIGGER_ENTER");
 		Assert.All(battle, b => Assert.True(b.activeSelf));
-		Run(10f);
+		Run(10f, 0.25f);
 		GameObject zombie = new GameObject("Zombie");
 		BattleManager.AddCombatant(zombie);
-		Run(7f);
-		Assert.Equal(new[] { "SYS02_020.W", "SYS02_021.W", "SYS02_004", "SYS02_004.S", "SYS02_006" }, Speeches());
+		Run(7f, 0.25f);
+		Assert.Equal(new[] { "SYS02_020.W", "SYS02_021.W", "SYS02_004", "SYS02_004.S", "SYS02_006" }, m_Speech.Speeches());
 		Assert.Equal(State.Inactive, StateOf(Objective.SYS02_P_Obj5));
 
 		BattleManager.RemoveCombatant(zombie);
 		Assert.Equal(State.Finished, StateOf(Objective.SYS02_P_Obj5));
 		Assert.Equal(State.InProgress, StateOf(Objective.SYS02_P_Obj6));
-		Run(4f);
-		Assert.Equal("SYS02_005.S", Speeches().Last());
+		Run(4f, 0.25f);
+		Assert.Equal("SYS02_005.S", m_Speech.Speeches().Last());
 		Assert.Equal(new[] { "ENABLE" }, received);
 	}
 
@@ -203,16 +137,16 @@ public class MissionGraphsBTests : IDisposable
 		GameObject[] suits = Objects(1, false);
 		Script_ZER00_03_Suit_Component graph = AddGraph<Script_ZER00_03_Suit_Component>(g => { g.Enable = new[] { Receiver(received) }; g.TurnOnSuitA = suits; });
 
-		Send(graph, "MESSAGE_ONESHOT");
-		Run(3f);
+		Send(graph.gameObject, "MESSAGE_ONESHOT");
+		Run(3f, 0.25f);
 		Assert.Equal(new[] { "ENABLE" }, received);
 		Assert.Equal(State.Finished, StateOf(Objective.ZER00_P_Obj2));
-		Run(11f);
+		Run(11f, 0.25f);
 		Assert.Equal(new[] { "ENABLE", "ON" }, received);
-		Assert.Equal(new[] { "ZER00_002.S", "ZER00_003.W", "ZER00_004.W", "ZER00_002" }, Speeches());
+		Assert.Equal(new[] { "ZER00_002.S", "ZER00_003.W", "ZER00_004.W", "ZER00_002" }, m_Speech.Speeches());
 		Assert.Equal(State.InProgress, StateOf(Objective.ZER00_P_Obj3));
 
-		Send(graph, "MESSAGE_TRIGGER_ENTER");
+		Send(graph.gameObject, "MESSAGE_TRIGGER_ENTER");
 		Assert.True(suits[0].activeSelf);
 		Assert.False(graph.gameObject.activeSelf);
 	}
@@ -224,10 +158,10 @@ public class MissionGraphsBTests : IDisposable
 		GameObject[] field = Objects(2, false);
 		Script_ZER02_01a_Decont_Component graph = AddGraph<Script_ZER02_01a_Decont_Component>(g => { g.EnableDoor = new[] { Receiver(received) }; g.TurnOnField = field; });
 
-		Send(graph, "MESSAGE_TRIGGER_ENTER");
+		Send(graph.gameObject, "MESSAGE_TRIGGER_ENTER");
 		Assert.All(field, f => Assert.True(f.activeSelf));
-		Run(16f);
-		Assert.Equal(new[] { "ZER02_003.S", "ZER02_003", "ZER02_003.W", "ZER02_004", "ZER02_004.W" }, Speeches());
+		Run(16f, 0.25f);
+		Assert.Equal(new[] { "ZER02_003.S", "ZER02_003", "ZER02_003.W", "ZER02_004", "ZER02_004.W" }, m_Speech.Speeches());
 		Assert.Equal(State.InProgress, StateOf(Objective.ZER02_P_Obj2));
 		Assert.Equal(new[] { "ENABLE" }, received);
 	}
@@ -242,13 +176,11 @@ public class MissionGraphsBTests : IDisposable
 		GameObject[] zombies = Objects(2, true);
 		BattleManager.AddCombatant(zombies[0]);
 		BattleManager.AddCombatant(zombies[1]);
-		Run(40f);
-		Assert.Equal(new[] { "ZER02_006", "ZER02_007.W", "ZER02_007", "ZER02_008.W", "ZER02_008", "ZER02_009.W", "ZER02_009", "ZER02_010.W", "ZER02_010", "ZER02_011.W", "ZER02_011", "ZER02_012.W" }, Speeches());
+		Run(40f, 0.25f);
+		Assert.Equal(new[] { "ZER02_006", "ZER02_007.W", "ZER02_007", "ZER02_008.W", "ZER02_008", "ZER02_009.W", "ZER02_009", "ZER02_010.W", "ZER02_010", "ZER02_011.W", "ZER02_011", "ZER02_012.W" }, m_Speech.Speeches());
 		Assert.Equal(new[] { "ENABLE" }, received);
 		Assert.True(survive[0].activeSelf);
 		Assert.False(graph.gameObject.activeSelf);
-		BattleManager.RemoveCombatant(zombies[0]);
-		BattleManager.RemoveCombatant(zombies[1]);
 	}
 
 	[Fact]
@@ -286,11 +218,11 @@ public class MissionGraphsBTests : IDisposable
 		Assert.Equal(new[] { "ENABLE" }, received);
 
 		BattleManager.RemoveCombatant(zombie);
-		Run(1.5f);
+		Run(1.5f, 0.25f);
 		Assert.True(block[0].activeSelf);
-		Run(1f);
+		Run(1f, 0.25f);
 		Assert.False(block[0].activeSelf);
-		Assert.Equal(new[] { "ZER03_001.S" }, Speeches());
+		Assert.Equal(new[] { "ZER03_001.S" }, m_Speech.Speeches());
 		Assert.Equal(State.InProgress, StateOf(Objective.ZER03_P_Obj6));
 		Assert.False(graph.gameObject.activeSelf);
 	}

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -10,18 +9,16 @@ using Xunit;
 /// </summary>
 public class MissionRuntimeTests : IDisposable
 {
-	private readonly TextWriter m_Console = Console.Out;
-	private readonly StringWriter m_Output = new StringWriter();
+	private readonly SpeechLog m_Speech = new SpeechLog();
 
 	public MissionRuntimeTests()
 	{
 		Engine.Reset();
-		Console.SetOut(m_Output);
 	}
 
 	public void Dispose()
 	{
-		Console.SetOut(m_Console);
+		m_Speech.Dispose();
 	}
 
 	#region Helpers
@@ -76,7 +73,7 @@ public class MissionRuntimeTests : IDisposable
 	{
 		GameObject trigger = BuildAw00(out vp_FPSPlayer player, out GameObject marker);
 		Steps(8, 0.25f);
-		Assert.DoesNotContain("AWA00_S003", m_Output.ToString());
+		Assert.DoesNotContain("AWA00_S003", m_Speech.Text);
 
 		uScriptAct_SendBehaviorEventToTarget send = new uScriptAct_SendBehaviorEventToTarget();
 		send.SetParent(player.gameObject);
@@ -86,9 +83,9 @@ public class MissionRuntimeTests : IDisposable
 		Assert.Equal(ObjectiveManager.ObjectiveState.InProgress, ObjectiveManager.GetObjectiveState((int)ObjectiveDefs.ObjectivesAll.AW00_P_Obj1));
 		Assert.Equal(40f, player.GetHP());
 		Steps(3, 0.25f);
-		Assert.DoesNotContain("AWA00_S003", m_Output.ToString());
+		Assert.DoesNotContain("AWA00_S003", m_Speech.Text);
 		Engine.Step(0.25f);
-		Assert.Contains("Speech AWA00_S003: AWA00 line S003", m_Output.ToString());
+		Assert.Contains("Speech AWA00_S003: AWA00 line S003", m_Speech.Text);
 		Assert.Empty(Engine.LoggedErrors);
 	}
 
@@ -100,9 +97,9 @@ public class MissionRuntimeTests : IDisposable
 		SendEvent(null, trigger, "MESSAGE_ON");
 
 		Steps(7, 0.25f);
-		Assert.DoesNotContain("AWA00_S003", m_Output.ToString());
+		Assert.DoesNotContain("AWA00_S003", m_Speech.Text);
 		Engine.Step(0.25f);
-		Assert.Contains("AWA00_S003", m_Output.ToString());
+		Assert.Contains("AWA00_S003", m_Speech.Text);
 	}
 
 	[Fact]
@@ -118,7 +115,7 @@ public class MissionRuntimeTests : IDisposable
 		new uScriptAct_SendBehaviorEventToTarget().SendMessageOneShotEvent(new[] { owner }, true);
 
 		Assert.Equal(new[] { "Enable SecondDoor" }, doorEvents);
-		Assert.Contains("Speech SYS01_001.S: SYS01 line 001 (S)", m_Output.ToString());
+		Assert.Contains("Speech SYS01_001.S: SYS01 line 001 (S)", m_Speech.Text);
 		Steps(5, 0.5f);
 		Assert.True(owner.activeSelf);
 		Engine.Step(0.5f);

@@ -19,14 +19,10 @@ public class PlayerNodesTests
 	public PlayerNodesTests()
 	{
 		Engine.Reset();
-		m_PlayerObject = new GameObject("Player");
-		m_Inventory = m_PlayerObject.AddComponent<Inventory>();
-		m_Inventory.m_Weapons.Add(new WeaponDefs.WeaponHolder(WeaponDefs.WeaponID.Hands, WeaponDefs.WeaponSize.None, 0, 0));
-		m_Inventory.m_Weapons.Add(new WeaponDefs.WeaponHolder(WeaponDefs.WeaponID.Pistol, WeaponDefs.WeaponSize.Small, 12, 36));
-		m_Inventory.m_Weapons.Add(new WeaponDefs.WeaponHolder(WeaponDefs.WeaponID.Shotgun, WeaponDefs.WeaponSize.Large, 6, 12));
-		m_Player = m_PlayerObject.AddComponent<vp_FPSPlayer>();
+		m_PlayerObject = PlayerScene.AddPlayer();
+		m_Inventory = m_PlayerObject.GetComponent<Inventory>();
+		m_Player = m_PlayerObject.GetComponent<vp_FPSPlayer>();
 		m_PlayerObject.AddComponent<vp_FPSController>();
-		m_PlayerObject.AddComponent<PlayerStatus>();
 		GameObject camera = new GameObject("Camera");
 		camera.transform.parent = m_PlayerObject.transform;
 		camera.AddComponent<vp_FPSCamera>();

@@ -5,6 +5,7 @@ using System.Text;
 using System.Threading;
 using UnityEngine;
 using Xunit;
+using static HudScene;
 
 /// <summary>
 /// The screens: daily bonus, daily news, credits, congratulations, and the save on quit, on scenes
@@ -27,13 +28,6 @@ public class ScreensTests : IDisposable
 		{
 			m_Listener.Close();
 		}
-	}
-
-	private static GameObject Child(GameObject inParent, string inName)
-	{
-		GameObject go = new GameObject(inName);
-		go.transform.parent = inParent.transform;
-		return go;
 	}
 
 	private static void Run(float inSeconds, float inDeltaTime = 0.1f)

@@ -142,7 +142,6 @@ public static class GoogleGamesBinding
 
 		GoogleSubmitScoreResult result = new GoogleSubmitScoreResult();
 		result.leaderboardId = inLeaderboardId;
-		result.playerId = m_PlayerId;
 		result.score = inScore;
 		GoogleGamesManager.RaiseScoreSubmitted(status, result);
 	}

@@ -19,7 +19,7 @@ namespace Holoville.HOTween
 
 		/// <summary>
 		/// Tweens the properties named in inParms of inTarget to their end values over inDuration
-		/// seconds (each loop), starting at once (after the delay).
+		/// seconds (each loop), starting at once.
 		/// </summary>
 		public static Tweener To(object inTarget, float inDuration, TweenParms inParms)
 		{

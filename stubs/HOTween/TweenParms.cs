@@ -6,7 +6,7 @@ namespace Holoville.HOTween
 {
 	/// <summary>
 	/// What a tween moves and how: the properties with their end values (or plugins), the ease, the
-	/// loops, the delay and the callbacks. Each call returns the same object, so calls chain.
+	/// loops and the callback at the end. Each call returns the same object, so calls chain.
 	/// </summary>
 	public class TweenParms
 	{
@@ -14,8 +14,6 @@ namespace Holoville.HOTween
 		internal EaseType m_Ease = EaseType.EaseOutQuad;
 		internal int m_Loops = 1;
 		internal LoopType m_LoopType = LoopType.Restart;
-		internal float m_Delay;
-		internal TweenDelegate.TweenCallback m_OnStepComplete;
 		internal TweenDelegate.TweenCallback m_OnComplete;
 
 		/// <summary>
@@ -47,20 +45,6 @@ namespace Holoville.HOTween
 		{
 			m_Loops = inLoops;
 			m_LoopType = inLoopType;
-			return this;
-		}
-
-		/// <summary>Seconds to wait before the tween starts moving.</summary>
-		public TweenParms Delay(float inDelay)
-		{
-			m_Delay = inDelay;
-			return this;
-		}
-
-		/// <summary>Called each time a loop ends.</summary>
-		public TweenParms OnStepComplete(TweenDelegate.TweenCallback inCallback)
-		{
-			m_OnStepComplete = inCallback;
 			return this;
 		}
 

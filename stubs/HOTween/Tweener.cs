@@ -12,7 +12,7 @@ namespace Holoville.HOTween
 	/// <summary>
 	/// Moves the named properties or fields of its target from their values at its start to their
 	/// end values, along the ease curve, for each loop. Made by HOTween.To and advanced by it every
-	/// frame; it plays at once, after its delay.
+	/// frame; it plays at once.
 	/// </summary>
 	public class Tweener
 	{
@@ -23,11 +23,8 @@ namespace Holoville.HOTween
 		private EaseType m_Ease;
 		private int m_Loops;
 		private LoopType m_LoopType;
-		private float m_Delay;
-		private TweenDelegate.TweenCallback m_OnStepComplete;
 		private TweenDelegate.TweenCallback m_OnComplete;
 
-		private float m_DelayElapsed;
 		private float m_Elapsed;
 		private int m_CompletedLoops;
 		private bool m_Started;
@@ -41,10 +38,10 @@ namespace Holoville.HOTween
 		/// <summary>The id by which tweens are found.</summary>
 		public string id { get; set; }
 
-		/// <summary>The seconds the tween waits before it starts moving.</summary>
+		/// <summary>The seconds the tween waits before it starts moving: none is given a delay, so 0.</summary>
 		public float delay
 		{
-			get { return m_Delay; }
+			get { return 0f; }
 		}
 
 		public bool isPaused
@@ -73,8 +70,6 @@ namespace Holoville.HOTween
 			m_Ease = inParms.m_Ease;
 			m_Loops = inParms.m_Loops;
 			m_LoopType = inParms.m_LoopType;
-			m_Delay = inParms.m_Delay;
-			m_OnStepComplete = inParms.m_OnStepComplete;
 			m_OnComplete = inParms.m_OnComplete;
 			foreach (KeyValuePair<string, object> prop in inParms.m_Props)
 			{
@@ -101,7 +96,7 @@ namespace Holoville.HOTween
 			m_IsPaused = true;
 		}
 
-		/// <summary>Rewinds the tween and plays it again (after its delay).</summary>
+		/// <summary>Rewinds the tween and plays it again.</summary>
 		public void Restart()
 		{
 			Rewind();
@@ -109,12 +104,11 @@ namespace Holoville.HOTween
 		}
 
 		/// <summary>
-		/// Puts the properties back to their start values and the tween (its delay and loops
-		/// included) back to its start, paused.
+		/// Puts the properties back to their start values and the tween (its loops included) back to
+		/// its start, paused.
 		/// </summary>
 		public void Rewind()
 		{
-			m_DelayElapsed = 0f;
 			m_Elapsed = 0f;
 			m_CompletedLoops = 0;
 			m_IsComplete = false;
@@ -135,8 +129,8 @@ namespace Holoville.HOTween
 		}
 
 		/// <summary>
-		/// Advances the tween by inDeltaTime seconds: first the delay, then the loops; calls
-		/// OnStepComplete for each loop that ends and OnComplete after the last one.
+		/// Advances the tween by inDeltaTime seconds through its loops; calls OnComplete after the last
+		/// one.
 		/// </summary>
 		internal void Update(float inDeltaTime)
 		{
@@ -152,17 +146,6 @@ namespace Holoville.HOTween
 				return;
 			}
 
-			float deltaTime = inDeltaTime;
-			if (m_DelayElapsed < m_Delay)
-			{
-				m_DelayElapsed += deltaTime;
-				if (m_DelayElapsed < m_Delay)
-				{
-					return;
-				}
-				deltaTime = m_DelayElapsed - m_Delay;
-			}
-
 			if (!m_Started)
 			{
 				foreach (TweenedMember member in m_Members)
@@ -172,7 +155,7 @@ namespace Holoville.HOTween
 				m_Started = true;
 			}
 
-			m_Elapsed += deltaTime;
+			m_Elapsed += inDeltaTime;
 			int loopsDone = m_Duration > 0f ? (int)(m_Elapsed / m_Duration) : m_CompletedLoops + 1;
 			bool finite = m_Loops >= 0;
 			if (finite && loopsDone >= m_Loops)
@@ -189,14 +172,7 @@ namespace Holoville.HOTween
 				Apply(loopsDone, m_Duration > 0f ? (m_Elapsed - loopsDone * m_Duration) / m_Duration : 0f);
 			}
 
-			while (m_CompletedLoops < loopsDone)
-			{
-				m_CompletedLoops++;
-				if (m_OnStepComplete != null)
-				{
-					m_OnStepComplete();
-				}
-			}
+			m_CompletedLoops = loopsDone;
 
 			if (finite && m_CompletedLoops == m_Loops)
 			{

@@ -3,14 +3,13 @@ namespace UnityEngine
 {
 	/// <summary>
 	/// Plays a clip: isPlaying stays true until the clip's length has passed (unscaled time times pitch),
-	/// for ever while looping, or until Stop or Pause. With playOnAwake and a clip it starts when its
+	/// for ever while looping, or until Stop. With playOnAwake and a clip it starts when its
 	/// object first becomes active.
 	/// </summary>
 	public sealed class AudioSource : Behaviour
 	{
 		#region Fields
 		private bool m_Playing;
-		private bool m_Paused;
 		private float m_Time;
 		private bool m_OneShot;
 		#endregion
@@ -26,8 +25,8 @@ namespace UnityEngine
 
 		public bool playOnAwake { get; set; } = true;
 
-		/// <summary>True from Play until the clip has played to its end (never while looping), Stop or Pause.</summary>
-		public bool isPlaying { get { return m_Playing && !m_Paused; } }
+		/// <summary>True from Play until the clip has played to its end (never while looping) or Stop.</summary>
+		public bool isPlaying { get { return m_Playing; } }
 		#endregion
 
 		#region Methods
@@ -35,19 +34,14 @@ namespace UnityEngine
 		public void Play()
 		{
 			m_Playing = clip != null;
-			m_Paused = false;
 			m_Time = 0f;
 		}
 
 		public void Stop()
 		{
 			m_Playing = false;
-			m_Paused = false;
 			m_Time = 0f;
 		}
-
-		/// <summary>Holds the play position; Play starts again from the start.</summary>
-		public void Pause() { m_Paused = m_Playing; }
 
 		/// <summary>Plays the clip at a point: a "One shot audio" object that plays it and is destroyed when it ends.</summary>
 		public static void PlayClipAtPoint(AudioClip inClip, Vector3 inPosition)
@@ -70,7 +64,7 @@ namespace UnityEngine
 
 		internal override void Tick()
 		{
-			if (!m_Playing || m_Paused || !enabled)
+			if (!m_Playing || !enabled)
 				return;
 			m_Time += Time.unscaledDeltaTime * pitch;
 			float length = clip != null ? clip.length : 0f;

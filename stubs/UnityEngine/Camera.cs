@@ -4,13 +4,13 @@ namespace UnityEngine
 	/// <summary>A camera: its projection (perspective or orthographic) converts screen points to world points.</summary>
 	public sealed class Camera : Behaviour
 	{
-		/// <summary>Vertical field of view in degrees (perspective).</summary>
-		public float fieldOfView { get; set; } = 60f;
+		/// <summary>Vertical field of view in degrees (perspective): Unity's default.</summary>
+		private const float FieldOfView = 60f;
+
+		/// <summary>Half the view's height in world units (orthographic): Unity's default.</summary>
+		private const float OrthographicSize = 5f;
 
 		public bool orthographic { get; set; }
-
-		/// <summary>Half the view's height in world units (orthographic).</summary>
-		public float orthographicSize { get; set; } = 5f;
 
 		/// <summary>
 		/// The world point at screen pixel (x, y) and inPosition.z world units in front of the camera
@@ -19,7 +19,7 @@ namespace UnityEngine
 		public Vector3 ScreenToWorldPoint(Vector3 inPosition)
 		{
 			float aspect = Screen.height > 0 ? (float)Screen.width / Screen.height : 1f;
-			float halfHeight = orthographic ? orthographicSize : inPosition.z * (float)System.Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+			float halfHeight = orthographic ? OrthographicSize : inPosition.z * (float)System.Math.Tan(FieldOfView * 0.5f * Mathf.Deg2Rad);
 			float halfWidth = halfHeight * aspect;
 			float nx = Screen.width > 0 ? inPosition.x / Screen.width * 2f - 1f : 0f;
 			float ny = Screen.height > 0 ? inPosition.y / Screen.height * 2f - 1f : 0f;

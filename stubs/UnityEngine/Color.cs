@@ -15,9 +15,6 @@ namespace UnityEngine
 
 		public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
 
-		public static bool operator ==(Color inA, Color inB) { return inA.Equals(inB); }
-		public static bool operator !=(Color inA, Color inB) { return !inA.Equals(inB); }
-
 		public bool Equals(Color inOther) { return r.Equals(inOther.r) && g.Equals(inOther.g) && b.Equals(inOther.b) && a.Equals(inOther.a); }
 		public override bool Equals(object inOther) { return inOther is Color other && Equals(other); }
 		public override int GetHashCode() { return HashCode.Combine(r, g, b, a); }

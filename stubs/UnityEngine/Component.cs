@@ -1,6 +1,4 @@
 // Stand-in for the Unity engine's Component.
-using System;
-
 namespace UnityEngine
 {
 	/// <summary>
@@ -36,10 +34,6 @@ namespace UnityEngine
 		/// <summary>What the engine's own components do when their object first becomes active (play on awake).</summary>
 		internal virtual void Awaken() { }
 
-		public bool CompareTag(string inTag) { return m_GameObject.CompareTag(inTag); }
-
-		public Component GetComponent(Type inType) { return m_GameObject.GetComponent(inType); }
-
 		public T GetComponent<T>() where T : class { return m_GameObject.GetComponent<T>(); }
 
 		public T GetComponentInChildren<T>() where T : class { return m_GameObject.GetComponentInChildren<T>(); }
@@ -50,13 +44,7 @@ namespace UnityEngine
 
 		public T GetComponentInParent<T>() where T : class { return m_GameObject.GetComponentInParent<T>(); }
 
-		public void SendMessage(string inMethodName) { m_GameObject.SendMessage(inMethodName); }
-
-		public void SendMessage(string inMethodName, object inValue) { m_GameObject.SendMessage(inMethodName, inValue); }
-
 		public void SendMessage(string inMethodName, object inValue, SendMessageOptions inOptions) { m_GameObject.SendMessage(inMethodName, inValue, inOptions); }
-
-		public void BroadcastMessage(string inMethodName) { m_GameObject.BroadcastMessage(inMethodName); }
 
 		public void BroadcastMessage(string inMethodName, object inValue, SendMessageOptions inOptions) { m_GameObject.BroadcastMessage(inMethodName, inValue, inOptions); }
 		#endregion

@@ -12,8 +12,6 @@ namespace UnityEngine
 	{
 		#region Fields
 		internal MonoBehaviour m_Owner;
-		internal IEnumerator m_Root;
-		internal string m_MethodName;
 		internal readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
 		internal bool m_Done;
 		/// <summary>What the coroutine waits for: null (next frame), a WaitForSeconds end time, a Coroutine, ...</summary>

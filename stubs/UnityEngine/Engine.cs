@@ -154,12 +154,6 @@ namespace UnityEngine
 
 		/// <summary>Sets the names that Input.GetJoystickNames returns.</summary>
 		public static void SetJoystickNames(params string[] inNames) { Input.s_JoystickNames = inNames ?? new string[0]; }
-
-		/// <summary>Sets the accelerometer reading (Input.acceleration).</summary>
-		public static void SetAcceleration(Vector3 inAcceleration) { Input.s_Acceleration = inAcceleration; }
-
-		/// <summary>Sets the screen size (Screen.width / Screen.height).</summary>
-		public static void SetScreenSize(int inWidth, int inHeight) { Screen.s_Width = inWidth; Screen.s_Height = inHeight; }
 		#endregion
 
 		private static void SendToAll(string inName, object inValue)
@@ -233,7 +227,7 @@ namespace UnityEngine
 				if (component is Behaviour behaviour && behaviour.m_Enabled && behaviour.m_Awoken)
 					Invoke(component, "OnDisable");
 				if (component is MonoBehaviour mono)
-					StopCoroutines(mono, c => true);
+					StopCoroutines(mono);
 			}
 		}
 
@@ -298,17 +292,6 @@ namespace UnityEngine
 		/// <summary>Calls the message on the component if it has it; a returned IEnumerator runs as a coroutine.</summary>
 		internal static bool Invoke(Component inComponent, string inName) { return Invoke(inComponent, inName, null, out _); }
 
-		internal static object InvokeWithResult(Component inComponent, string inName, object inValue)
-		{
-			MethodInfo method = PickMethod(inComponent.GetType(), inName, inValue, out object[] args);
-			if (method == null)
-			{
-				Debug.LogError("Coroutine '" + inName + "' couldn't be started!");
-				return null;
-			}
-			return Call(inComponent, method, args);
-		}
-
 		private static bool Invoke(Component inComponent, string inName, object inValue, out object outResult)
 		{
 			outResult = null;
@@ -317,7 +300,7 @@ namespace UnityEngine
 				return false;
 			outResult = Call(inComponent, method, args);
 			if (outResult is IEnumerator routine && inComponent is MonoBehaviour mono)
-				StartCoroutine(mono, routine, inName);
+				StartCoroutine(mono, routine);
 			return true;
 		}
 
@@ -404,12 +387,10 @@ namespace UnityEngine
 		#endregion
 
 		#region Coroutines
-		internal static Coroutine StartCoroutine(MonoBehaviour inOwner, IEnumerator inRoutine, string inMethodName)
+		internal static Coroutine StartCoroutine(MonoBehaviour inOwner, IEnumerator inRoutine)
 		{
 			Coroutine coroutine = new Coroutine();
 			coroutine.m_Owner = inOwner;
-			coroutine.m_Root = inRoutine;
-			coroutine.m_MethodName = inMethodName;
 			coroutine.m_Stack.Push(inRoutine);
 			if (inRoutine == null || inOwner.m_Destroyed || !inOwner.m_GameObject.activeInHierarchy)
 			{
@@ -423,10 +404,11 @@ namespace UnityEngine
 			return coroutine;
 		}
 
-		internal static void StopCoroutines(MonoBehaviour inOwner, Predicate<Coroutine> inMatch)
+		/// <summary>Ends every coroutine of the owner.</summary>
+		internal static void StopCoroutines(MonoBehaviour inOwner)
 		{
 			foreach (Coroutine coroutine in s_Coroutines.ToArray())
-				if (coroutine.m_Owner == (object)inOwner && inMatch(coroutine))
+				if (coroutine.m_Owner == (object)inOwner)
 					Finish(coroutine);
 		}
 
@@ -588,7 +570,7 @@ namespace UnityEngine
 			inComponent.m_Destroyed = true;
 			if (inComponent is MonoBehaviour mono)
 			{
-				StopCoroutines(mono, c => true);
+				StopCoroutines(mono);
 			}
 		}
 		#endregion

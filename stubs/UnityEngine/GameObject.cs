@@ -34,8 +34,6 @@ namespace UnityEngine
 		#endregion
 
 		#region Properties
-		public GameObject gameObject { get { return this; } }
-
 		public Transform transform { get { return m_Transform; } }
 
 		public string tag
@@ -174,9 +172,6 @@ namespace UnityEngine
 				Debug.LogError("BroadcastMessage " + inMethodName + " has no receiver!");
 		}
 
-		public void BroadcastMessage(string inMethodName) { BroadcastMessage(inMethodName, null, SendMessageOptions.RequireReceiver); }
-
-
 		#endregion
 
 		#region Finding
@@ -202,25 +197,6 @@ namespace UnityEngine
 					return candidate;
 			}
 			return null;
-		}
-
-		/// <summary>The first active object with the tag.</summary>
-		public static GameObject FindWithTag(string inTag)
-		{
-			foreach (GameObject candidate in Engine.SceneObjects())
-				if (candidate.activeInHierarchy && candidate.m_Tag == inTag)
-					return candidate;
-			return null;
-		}
-
-		/// <summary>Every active object with the tag.</summary>
-		public static GameObject[] FindGameObjectsWithTag(string inTag)
-		{
-			List<GameObject> result = new List<GameObject>();
-			foreach (GameObject candidate in Engine.SceneObjects())
-				if (candidate.activeInHierarchy && candidate.m_Tag == inTag)
-					result.Add(candidate);
-			return result.ToArray();
 		}
 		#endregion
 	}

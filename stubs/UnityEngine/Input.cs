@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	/// <summary>
-	/// Touches, keys, axes, joystick names and acceleration as the host set them (Engine.SetTouches,
-	/// SetKey, SetAxis, SetJoystickNames, SetAcceleration). A key pressed or released shows in
+	/// Touches, keys, axes and joystick names as the host set them (Engine.SetTouches, SetKey,
+	/// SetAxis, SetJoystickNames); there is no accelerometer. A key pressed or released shows in
 	/// GetKeyDown/GetKeyUp for the frame that follows.
 	/// </summary>
 	public static class Input
@@ -14,7 +14,6 @@ namespace UnityEngine
 		internal static Touch[] s_Touches = new Touch[0];
 		internal static readonly Dictionary<string, float> s_Axes = new Dictionary<string, float>();
 		internal static string[] s_JoystickNames = new string[0];
-		internal static Vector3 s_Acceleration = Vector3.zero;
 		private static readonly HashSet<KeyCode> s_Held = new HashSet<KeyCode>();
 		private static readonly HashSet<KeyCode> s_Down = new HashSet<KeyCode>();
 		private static readonly HashSet<KeyCode> s_Up = new HashSet<KeyCode>();
@@ -23,7 +22,8 @@ namespace UnityEngine
 		#region Properties
 		public static Touch[] touches { get { return (Touch[])s_Touches.Clone(); } }
 
-		public static Vector3 acceleration { get { return s_Acceleration; } }
+		/// <summary>The accelerometer reading: always zero, as there is no accelerometer.</summary>
+		public static Vector3 acceleration { get { return Vector3.zero; } }
 
 		/// <summary>True while a key is held or a finger touches the screen.</summary>
 		public static bool anyKey { get { return s_Held.Count > 0 || s_Touches.Length > 0; } }
@@ -88,7 +88,6 @@ namespace UnityEngine
 			s_Touches = new Touch[0];
 			s_Axes.Clear();
 			s_JoystickNames = new string[0];
-			s_Acceleration = Vector3.zero;
 			s_Held.Clear();
 			s_Down.Clear();
 			s_Up.Clear();

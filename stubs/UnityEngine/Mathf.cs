@@ -11,7 +11,6 @@ namespace UnityEngine
 		public const float Rad2Deg = 180f / PI;
 
 		public static float Abs(float inF) { return Math.Abs(inF); }
-		public static int Abs(int inI) { return Math.Abs(inI); }
 		public static float Min(float inA, float inB) { return inA < inB ? inA : inB; }
 		public static int Min(int inA, int inB) { return inA < inB ? inA : inB; }
 		public static float Max(float inA, float inB) { return inA > inB ? inA : inB; }

@@ -174,9 +174,6 @@ namespace UnityEngine
 			return inV + inQ.w * t + Vector3.Cross(q, t);
 		}
 
-		public static bool operator ==(Quaternion inA, Quaternion inB) { return Dot(inA, inB) > 0.999999f; }
-		public static bool operator !=(Quaternion inA, Quaternion inB) { return !(inA == inB); }
-
 		public bool Equals(Quaternion inOther) { return x.Equals(inOther.x) && y.Equals(inOther.y) && z.Equals(inOther.z) && w.Equals(inOther.w); }
 		public override bool Equals(object inOther) { return inOther is Quaternion other && Equals(other); }
 		public override int GetHashCode() { return HashCode.Combine(x, y, z, w); }

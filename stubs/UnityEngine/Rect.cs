@@ -13,7 +13,5 @@ namespace UnityEngine
 
 		/// <summary>True when the point lies inside (the far edges excluded).</summary>
 		public bool Contains(Vector2 inPoint) { return inPoint.x >= x && inPoint.x < x + width && inPoint.y >= y && inPoint.y < y + height; }
-
-		public override string ToString() { return string.Format("(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height); }
 	}
 }

@@ -23,7 +23,5 @@ namespace UnityEngine
 				return text.Length > 0 && text[0] == '\uFEFF' ? text.Substring(1) : text;
 			}
 		}
-
-		public override string ToString() { return text; }
 	}
 }

@@ -16,8 +16,6 @@ namespace UnityEngine
 
 		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
 
-		public float sqrMagnitude { get { return x * x + y * y; } }
-
 		/// <summary>This direction with length 1 (zero when too short).</summary>
 		public Vector2 normalized
 		{
@@ -30,13 +28,7 @@ namespace UnityEngine
 
 		public static Vector2 operator +(Vector2 inA, Vector2 inB) { return new Vector2(inA.x + inB.x, inA.y + inB.y); }
 		public static Vector2 operator -(Vector2 inA, Vector2 inB) { return new Vector2(inA.x - inB.x, inA.y - inB.y); }
-		public static Vector2 operator -(Vector2 inA) { return new Vector2(-inA.x, -inA.y); }
-		public static Vector2 operator *(Vector2 inA, float inD) { return new Vector2(inA.x * inD, inA.y * inD); }
-		public static Vector2 operator *(float inD, Vector2 inA) { return new Vector2(inA.x * inD, inA.y * inD); }
 		public static Vector2 operator /(Vector2 inA, float inD) { return new Vector2(inA.x / inD, inA.y / inD); }
-		/// <summary>Equal when closer than 1e-5, as Unity compares them.</summary>
-		public static bool operator ==(Vector2 inA, Vector2 inB) { return (inA - inB).sqrMagnitude < 9.99999944E-11f; }
-		public static bool operator !=(Vector2 inA, Vector2 inB) { return !(inA == inB); }
 
 		public bool Equals(Vector2 inOther) { return x.Equals(inOther.x) && y.Equals(inOther.y); }
 		public override bool Equals(object inOther) { return inOther is Vector2 other && Equals(other); }

@@ -61,16 +61,12 @@ namespace UnityEngine
 
 		public static Vector3 operator +(Vector3 inA, Vector3 inB) { return new Vector3(inA.x + inB.x, inA.y + inB.y, inA.z + inB.z); }
 		public static Vector3 operator -(Vector3 inA, Vector3 inB) { return new Vector3(inA.x - inB.x, inA.y - inB.y, inA.z - inB.z); }
-		public static Vector3 operator -(Vector3 inA) { return new Vector3(-inA.x, -inA.y, -inA.z); }
 		public static Vector3 operator *(Vector3 inA, float inD) { return new Vector3(inA.x * inD, inA.y * inD, inA.z * inD); }
 		public static Vector3 operator *(float inD, Vector3 inA) { return new Vector3(inA.x * inD, inA.y * inD, inA.z * inD); }
 		public static Vector3 operator /(Vector3 inA, float inD) { return new Vector3(inA.x / inD, inA.y / inD, inA.z / inD); }
 		/// <summary>Equal when closer than 1e-5, as Unity compares them.</summary>
 		public static bool operator ==(Vector3 inA, Vector3 inB) { return (inA - inB).sqrMagnitude < 9.99999944E-11f; }
 		public static bool operator !=(Vector3 inA, Vector3 inB) { return !(inA == inB); }
-
-		public static implicit operator Vector2(Vector3 inV) { return new Vector2(inV.x, inV.y); }
-		public static implicit operator Vector3(Vector2 inV) { return new Vector3(inV.x, inV.y, 0f); }
 
 		public bool Equals(Vector3 inOther) { return x.Equals(inOther.x) && y.Equals(inOther.y) && z.Equals(inOther.z); }
 		public override bool Equals(object inOther) { return inOther is Vector3 other && Equals(other); }

@@ -3,19 +3,12 @@ using System;
 
 /// <summary>
 /// The value that the editor puts in a socket by default.
+/// Only the editor reads it: the stand-in keeps nothing.
 /// </summary>
 [AttributeUsage(AttributeTargets.All)]
 public class DefaultValueAttribute : Attribute
 {
-	private object m_Value;
-
 	public DefaultValueAttribute(object inValue)
 	{
-		m_Value = inValue;
-	}
-
-	public object Value
-	{
-		get { return m_Value; }
 	}
 }

@@ -3,31 +3,16 @@ using System;
 
 /// <summary>
 /// The name (and optional description) under which the editor shows a node, socket or event.
+/// Only the editor reads it: the stand-in keeps nothing.
 /// </summary>
 [AttributeUsage(AttributeTargets.All)]
 public class FriendlyNameAttribute : Attribute
 {
-	private string m_Name;
-	private string m_Description;
-
 	public FriendlyNameAttribute(string inName)
-		: this(inName, "")
 	{
 	}
 
 	public FriendlyNameAttribute(string inName, string inDescription)
 	{
-		m_Name = inName;
-		m_Description = inDescription;
-	}
-
-	public string Name
-	{
-		get { return m_Name; }
-	}
-
-	public string Description
-	{
-		get { return m_Description; }
 	}
 }

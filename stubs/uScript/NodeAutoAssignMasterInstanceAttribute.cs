@@ -3,19 +3,12 @@ using System;
 
 /// <summary>
 /// Whether the editor assigns the uScript master object as the node's instance.
+/// Only the editor reads it: the stand-in keeps nothing.
 /// </summary>
 [AttributeUsage(AttributeTargets.All)]
 public class NodeAutoAssignMasterInstanceAttribute : Attribute
 {
-	private bool m_AutoAssign;
-
 	public NodeAutoAssignMasterInstanceAttribute(bool inAutoAssign)
 	{
-		m_AutoAssign = inAutoAssign;
-	}
-
-	public bool AutoAssign
-	{
-		get { return m_AutoAssign; }
 	}
 }

@@ -3,19 +3,12 @@ using System;
 
 /// <summary>
 /// The copyright line of the node.
+/// Only the editor reads it: the stand-in keeps nothing.
 /// </summary>
 [AttributeUsage(AttributeTargets.All)]
 public class NodeCopyrightAttribute : Attribute
 {
-	private string m_Copyright;
-
 	public NodeCopyrightAttribute(string inCopyright)
 	{
-		m_Copyright = inCopyright;
-	}
-
-	public string Copyright
-	{
-		get { return m_Copyright; }
 	}
 }

@@ -3,19 +3,12 @@ using System;
 
 /// <summary>
 /// The address of the node's help page.
+/// Only the editor reads it: the stand-in keeps nothing.
 /// </summary>
 [AttributeUsage(AttributeTargets.All)]
 public class NodeHelpAttribute : Attribute
 {
-	private string m_Url;
-
 	public NodeHelpAttribute(string inUrl)
 	{
-		m_Url = inUrl;
-	}
-
-	public string Url
-	{
-		get { return m_Url; }
 	}
 }

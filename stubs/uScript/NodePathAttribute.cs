@@ -3,19 +3,12 @@ using System;
 
 /// <summary>
 /// The menu path under which the editor lists the node.
+/// Only the editor reads it: the stand-in keeps nothing.
 /// </summary>
 [AttributeUsage(AttributeTargets.All)]
 public class NodePathAttribute : Attribute
 {
-	private string m_Path;
-
 	public NodePathAttribute(string inPath)
 	{
-		m_Path = inPath;
-	}
-
-	public string Path
-	{
-		get { return m_Path; }
 	}
 }

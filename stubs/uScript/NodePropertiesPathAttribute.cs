@@ -3,19 +3,12 @@ using System;
 
 /// <summary>
 /// The path under which the editor shows the node's properties.
+/// Only the editor reads it: the stand-in keeps nothing.
 /// </summary>
 [AttributeUsage(AttributeTargets.All)]
 public class NodePropertiesPathAttribute : Attribute
 {
-	private string m_Path;
-
 	public NodePropertiesPathAttribute(string inPath)
 	{
-		m_Path = inPath;
-	}
-
-	public string Path
-	{
-		get { return m_Path; }
 	}
 }

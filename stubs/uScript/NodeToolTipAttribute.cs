@@ -3,19 +3,12 @@ using System;
 
 /// <summary>
 /// The tool tip that the editor shows for the node.
+/// Only the editor reads it: the stand-in keeps nothing.
 /// </summary>
 [AttributeUsage(AttributeTargets.All)]
 public class NodeToolTipAttribute : Attribute
 {
-	private string m_ToolTip;
-
 	public NodeToolTipAttribute(string inToolTip)
 	{
-		m_ToolTip = inToolTip;
-	}
-
-	public string ToolTip
-	{
-		get { return m_ToolTip; }
 	}
 }

@@ -7,18 +7,17 @@ using UnityEngine;
 public static class uScriptCustomEvent
 {
 	/// <summary>
-	/// A custom event: its name, the value it carries and the game object that sent it.
+	/// A custom event: its name and the game object that sent it. The value it carries is not kept:
+	/// no receiver reads it.
 	/// </summary>
 	public class CustomEventData
 	{
 		private string m_EventName;
-		private object m_EventValue;
 		private GameObject m_Sender;
 
 		public CustomEventData(string inEventName, object inEventValue, GameObject inSender)
 		{
 			m_EventName = inEventName;
-			m_EventValue = inEventValue;
 			m_Sender = inSender;
 		}
 

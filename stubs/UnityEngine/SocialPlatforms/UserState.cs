@@ -1,13 +1,8 @@
 // Stand-in for the Unity engine's UnityEngine.SocialPlatforms.UserState.
 namespace UnityEngine.SocialPlatforms
 {
-	/// <summary>A player's presence.</summary>
+	/// <summary>A player's presence (the game only names the type).</summary>
 	public enum UserState
 	{
-		Online = 0,
-		OnlineAndAway = 1,
-		OnlineAndBusy = 2,
-		Offline = 3,
-		Playing = 4
 	}
 }
