@@ -74,16 +74,17 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Unloads the scene (every object destroyed with OnDisable and OnDestroy), drops every coroutine
-		/// and pending destroy; resets time, the random seed, input, PlayerPrefs, the screen size, the
-		/// levels loaded, loaded resources, Social.Active, registered scenes, the logged errors, HasQuit
-		/// and WwwHost.
+		/// Unloads the scene (OnDisable to every object, then OnDestroy), drops every coroutine
+		/// and pending destroy; resets time, the random seed, input, PlayerPrefs, the levels loaded,
+		/// loaded resources, Social.Active, registered scenes, the logged errors, HasQuit and WwwHost.
 		/// </summary>
 		public static void Reset()
 		{
-			foreach (GameObject root in s_Objects.ToArray())
-				if (!root.m_Destroyed && root.transform.m_Parent == null)
-					DestroyNow(root);
+			GameObject[] roots = s_Objects.FindAll(o => !o.m_Destroyed && o.transform.m_Parent == null).ToArray();
+			foreach (GameObject root in roots)
+				root.SetActive(false);
+			foreach (GameObject root in roots)
+				DestroyNow(root);
 			foreach (GameObject gameObject in s_Objects)
 			{
 				gameObject.m_Destroyed = true;
@@ -105,7 +106,6 @@ namespace UnityEngine
 			Random.Reset();
 			Input.Reset();
 			PlayerPrefs.DeleteAll();
-			Screen.Reset();
 			Application.Reset();
 			Resources.Reset();
 			Social.Active = null;

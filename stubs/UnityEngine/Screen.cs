@@ -7,8 +7,5 @@ namespace UnityEngine
 		public static int width { get { return 1280; } }
 
 		public static int height { get { return 720; } }
-
-		/// <summary>Nothing to reset: the size is fixed (Engine.Reset calls it).</summary>
-		internal static void Reset() { }
 	}
 }
