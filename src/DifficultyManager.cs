@@ -13,8 +13,6 @@ public static class DifficultyManager
 	/// </summary>
 	public class DifficultyInfo
 	{
-		public DifficultyDefs.Difficulty m_Difficulty;
-
 		/// <summary>
 		/// Multiplies credits rewards.
 		/// </summary>
@@ -25,9 +23,8 @@ public static class DifficultyManager
 		/// </summary>
 		public float m_GoldMul;
 
-		public DifficultyInfo(DifficultyDefs.Difficulty inDifficulty, float inMoneyMul, float inGoldMul)
+		public DifficultyInfo(float inMoneyMul, float inGoldMul)
 		{
-			m_Difficulty = inDifficulty;
 			m_MoneyMul = inMoneyMul;
 			m_GoldMul = inGoldMul;
 		}
@@ -43,10 +40,10 @@ public static class DifficultyManager
 	private static readonly Dictionary<DifficultyDefs.Difficulty, DifficultyInfo> m_Infos =
 		new Dictionary<DifficultyDefs.Difficulty, DifficultyInfo>()
 	{
-		{ DifficultyDefs.Difficulty.Easy, new DifficultyInfo(DifficultyDefs.Difficulty.Easy, 0.75f, 0.5f) },
-		{ DifficultyDefs.Difficulty.Normal, new DifficultyInfo(DifficultyDefs.Difficulty.Normal, 1.0f, 1.0f) },
-		{ DifficultyDefs.Difficulty.Hard, new DifficultyInfo(DifficultyDefs.Difficulty.Hard, 1.25f, 1.5f) },
-		{ DifficultyDefs.Difficulty.Pro, new DifficultyInfo(DifficultyDefs.Difficulty.Pro, 1.5f, 2.0f) }
+		{ DifficultyDefs.Difficulty.Easy, new DifficultyInfo(0.75f, 0.5f) },
+		{ DifficultyDefs.Difficulty.Normal, new DifficultyInfo(1.0f, 1.0f) },
+		{ DifficultyDefs.Difficulty.Hard, new DifficultyInfo(1.25f, 1.5f) },
+		{ DifficultyDefs.Difficulty.Pro, new DifficultyInfo(1.5f, 2.0f) }
 	};
 
 	#endregion
@@ -59,14 +56,11 @@ public static class DifficultyManager
 	}
 
 	/// <summary>
-	/// Makes inDifficulty the difficulty played now: DifficultyDefs takes it and its multipliers.
+	/// Makes inDifficulty the difficulty played now (DifficultyDefs.CurrentDifficulty).
 	/// </summary>
 	public static void UpdateDifficultyToDefs(DifficultyDefs.Difficulty inDifficulty)
 	{
-		DifficultyInfo info = GetDifficultyInfo(inDifficulty);
 		DifficultyDefs.CurrentDifficulty = inDifficulty;
-		DifficultyDefs.MoneyMultiplier = info.m_MoneyMul;
-		DifficultyDefs.GoldMultiplier = info.m_GoldMul;
 	}
 
 	#endregion

@@ -9,7 +9,7 @@ public class vp_FPSController : MonoBehaviour
 	#region Variables
 
 	/// <summary>
-	/// Share of the external velocity lost per second (0 keeps it, 1 loses it within a second).
+	/// Rate at which the external velocity dies down, per second (0 keeps it).
 	/// </summary>
 	public float m_ForceDamping = 0.9f;
 

@@ -148,7 +148,6 @@ public class BioHazardTests : IDisposable
 		Assert.Equal(1.5f, PlayerStatus.DamageReceivedMultiplier);
 		Assert.Equal(1f / 1.5f, PlayerStatus.DamageDealtMultiplier);
 		Assert.Equal(DifficultyDefs.Difficulty.Hard, DifficultyDefs.CurrentDifficulty);
-		Assert.Equal(1.25f, DifficultyDefs.MoneyMultiplier);
 	}
 
 	/// <summary>

@@ -465,6 +465,27 @@ public class EffectNodesTests
 	}
 
 	[Fact]
+	public void PlaySoundTimeManaged_FinishesWhenItsSpeakerIsTurnedOff()
+	{
+		GameObject speaker = new GameObject("Speaker");
+		GameObject off = new GameObject("Off");
+		off.SetActive(false);
+		AudioClip clip = AudioClip.Create("Alarm", 44100 * 10, 1, 44100, false);
+		uScriptAct_PlaySoundTimeManaged node = new uScriptAct_PlaySoundTimeManaged();
+		int finished = 0;
+		node.Finished += (s, e) => finished++;
+
+		node.Play(clip, new[] { speaker, off }, 1f, false, uScriptAct_PlaySoundTimeManaged.TimeMode.World);
+		Run(0.5f);
+		node.Update();
+		Assert.Equal(0, finished);
+		speaker.SetActive(false);
+		node.Update();
+
+		Assert.Equal(1, finished);
+	}
+
+	[Fact]
 	public void GiveReward_PutsTheLevelsGoldIntoThePlayersGold()
 	{
 		uScriptAct_GiveReward node = new uScriptAct_GiveReward();

@@ -3,8 +3,9 @@ namespace UnityEngine
 {
 	/// <summary>
 	/// Plays a clip: isPlaying stays true until the clip's length has passed (unscaled time times pitch),
-	/// for ever while looping, or until Stop. With playOnAwake and a clip it starts when its
-	/// object first becomes active.
+	/// for ever while looping, or until Stop, or until it is disabled or its object deactivated (as
+	/// Unity's, it does not play while so). With playOnAwake and a clip it starts when its object
+	/// first becomes active.
 	/// </summary>
 	public sealed class AudioSource : Behaviour
 	{
@@ -30,10 +31,10 @@ namespace UnityEngine
 		#endregion
 
 		#region Methods
-		/// <summary>Plays the clip from its start (nothing without a clip).</summary>
+		/// <summary>Plays the clip from its start (nothing without a clip, or while disabled or inactive).</summary>
 		public void Play()
 		{
-			m_Playing = clip != null;
+			m_Playing = clip != null && enabled && gameObject.activeInHierarchy;
 			m_Time = 0f;
 		}
 
@@ -54,6 +55,12 @@ namespace UnityEngine
 			source.clip = inClip;
 			source.m_OneShot = true;
 			source.Play();
+		}
+
+		/// <summary>Sent by the engine when it is disabled or its object deactivated or destroyed: the sound stops.</summary>
+		private void OnDisable()
+		{
+			Stop();
 		}
 
 		internal override void Awaken()
