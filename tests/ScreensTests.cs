@@ -282,6 +282,7 @@ public class ScreensTests : IDisposable
 
 		Run(1.0f);
 		Assert.True(NewGamePlus.IsNewGamePlus());
+		Assert.Equal((object)1, Engine.SavedPrefs["NEW_GAME_PLUS"]);
 		Assert.Equal(new[] { "Desert_Congratulations" }, Engine.LoadedLevels);
 		Assert.Empty(Engine.LoggedErrors);
 	}
@@ -309,7 +310,7 @@ public class ScreensTests : IDisposable
 		Engine.Quit();
 
 		Assert.True(Engine.HasQuit);
-		Assert.True(NewGamePlus.IsNewGamePlus());
+		Assert.Equal((object)1, Engine.SavedPrefs["NEW_GAME_PLUS"]);
 		Assert.Empty(Engine.LoggedErrors);
 	}
 }

@@ -106,6 +106,7 @@ namespace UnityEngine
 			Random.Reset();
 			Input.Reset();
 			PlayerPrefs.DeleteAll();
+			PlayerPrefs.s_Saved.Clear();
 			Application.Reset();
 			Resources.Reset();
 			Social.Active = null;
@@ -123,6 +124,9 @@ namespace UnityEngine
 
 		/// <summary>Every level asked for with Application.LoadLevel* since the last Reset, in order.</summary>
 		public static IList<string> LoadedLevels { get { return Application.s_LoadedLevels; } }
+
+		/// <summary>The PlayerPrefs values as the last PlayerPrefs.Save wrote them out.</summary>
+		public static IReadOnlyDictionary<string, object> SavedPrefs { get { return PlayerPrefs.s_Saved; } }
 
 		/// <summary>True once Quit was called (since the last Reset).</summary>
 		public static bool HasQuit { get; private set; }

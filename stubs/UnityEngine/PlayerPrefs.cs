@@ -3,10 +3,15 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	/// <summary>Saved ints and strings by key, kept in memory (Engine.Reset empties them).</summary>
+	/// <summary>
+	/// Saved ints and strings by key, kept in memory; Save writes a copy of them out where Unity writes
+	/// to disk (Engine.SavedPrefs). Engine.Reset empties both.
+	/// </summary>
 	public static class PlayerPrefs
 	{
 		private static readonly Dictionary<string, object> s_Values = new Dictionary<string, object>();
+
+		internal static Dictionary<string, object> s_Saved = new Dictionary<string, object>();
 
 		public static void SetInt(string inKey, int inValue) { s_Values[inKey] = inValue; }
 
@@ -22,7 +27,6 @@ namespace UnityEngine
 
 		public static void DeleteAll() { s_Values.Clear(); }
 
-		/// <summary>Writes to disk in Unity; the values here live in memory only.</summary>
-		public static void Save() { }
+		public static void Save() { s_Saved = new Dictionary<string, object>(s_Values); }
 	}
 }
