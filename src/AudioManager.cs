@@ -271,9 +271,11 @@ public class AudioManager : MonoBehaviour
 	private IEnumerator
 	ChangeMusic(MusicType inType, int inCoroutineID)
 	{
-		// Asking for the track already playing leaves it alone, so it does not restart.
+		// Asking for the track already playing leaves it alone, so it does not restart; a fade-out
+		// begun for another track is turned back up.
 		if(inType == m_CurrentlyPlaying)
 		{
+			yield return StartCoroutine(ChangeVolumeTo(m_AudioSource, 1.0f, m_FadeInDuration, inCoroutineID));
 			yield break;
 		}
 

@@ -95,6 +95,19 @@ public class AudioManagerTests
 	}
 
 	[Fact]
+	public void PlayMusic_PlayingTrackAskedAgainDuringFadeOut_ComesBackToFullVolume()
+	{
+		AudioManager.PlayMusic(AudioManager.MusicType.Ambient);
+		Run(0.1f);
+		AudioManager.PlayMusic(AudioManager.MusicType.BattleLow);
+		Run(1.0f);
+		AudioManager.PlayMusic(AudioManager.MusicType.Ambient);
+		Run(4.0f);
+		Assert.Same(m_Ambient, m_Source.clip);
+		Assert.Equal(1f, m_Source.volume);
+	}
+
+	[Fact]
 	public void PlayMusic_SlowWorld_FadesInRealTime()
 	{
 		AudioManager.PlayMusic(AudioManager.MusicType.Ambient);
