@@ -4,8 +4,8 @@ using UnityEngine;
 /// <summary>
 /// Keeps the fight that the player is in: the combatants (enemies) that fight the player. The first
 /// combatant starts a battle (OnBattleStart), each later change updates it (OnBattleUpdate), and
-/// the battle ends when the last combatant leaves (OnBattleEnd). Destroyed combatants drop out
-/// without a word.
+/// the battle ends when the last combatant leaves (OnBattleEnd). A combatant whose object is
+/// destroyed leaves as RemoveCombatant does.
 /// </summary>
 public static class BattleManager
 {
@@ -22,6 +22,23 @@ public static class BattleManager
 	public static event OnBattleStartDelegate OnBattleStart;
 	public static event OnBattleUpdateDelegate OnBattleUpdate;
 	public static event OnBattleEndDelegate OnBattleEnd;
+
+	#endregion
+
+	#region Classes
+
+	/// <summary>
+	/// Sits on a combatant's object: when the object is destroyed, the combatant leaves the fight.
+	/// </summary>
+	private class CombatantWatcher : MonoBehaviour
+	{
+		public Object m_Combatant;
+
+		void OnDestroy()
+		{
+			RemoveCombatant(m_Combatant);
+		}
+	}
 
 	#endregion
 
@@ -60,6 +77,8 @@ public static class BattleManager
 		bool starting = Combatants == 0;
 		if (m_Combatants.Contains(inCombatant)) return;
 		m_Combatants.Add(inCombatant);
+		GameObject owner = inCombatant is Component ? ((Component)inCombatant).gameObject : inCombatant as GameObject;
+		if (owner != null) owner.AddComponent<CombatantWatcher>().m_Combatant = inCombatant;
 
 		if (starting)
 		{

@@ -32,6 +32,7 @@ public class BioHazardSelector : MonoBehaviour
 
 	private bool m_Loaded = false;
 	private bool m_WaveRunning = false;
+	private bool m_AllWavesFinished = false;
 	private List<GameObject> m_Spawned = new List<GameObject>();
 
 	#endregion
@@ -78,12 +79,13 @@ public class BioHazardSelector : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Begins the current wave, once loading has finished; ignored while a wave is running.
+	/// Begins the current wave, once loading has finished; ignored while a wave is running and
+	/// once the last wave has finished.
 	/// </summary>
 	public void
 	Begin()
 	{
-		if (m_WaveRunning) return;
+		if (m_WaveRunning || m_AllWavesFinished) return;
 		m_WaveRunning = true;
 		StartCoroutine(RunWave());
 	}
@@ -112,6 +114,7 @@ public class BioHazardSelector : MonoBehaviour
 		// which stays current so the statistics count it as played.
 		bool has_next = index + 1 < count;
 		if (has_next) m_Container.SetCurrentWaveIndex(index + 1);
+		else m_AllWavesFinished = true;
 
 		if (OnWaveFinished != null)
 			OnWaveFinished(index + 1, count, m_Container.GetMoneyReward(index), m_Container.GetGoldReward(index));

@@ -30,6 +30,12 @@ namespace Script
 
 		private bool m_Playing;
 
+		/// <summary>
+		/// The clip that Play started last: a new m_AnimationClip given while it plays is played
+		/// from its start.
+		/// </summary>
+		private AnimationClip m_PlayedClip;
+
 		#endregion
 
 		#region Public interface
@@ -80,7 +86,11 @@ namespace Script
 
 		void Update()
 		{
-			if (m_Playing && !GetComponent<Animation>().IsPlaying(m_AnimationClip.name))
+			if (m_Playing && m_PlayedClip != m_AnimationClip)
+			{
+				Play();
+			}
+			else if (m_Playing && !GetComponent<Animation>().IsPlaying(m_AnimationClip.name))
 			{
 				enabled = false;
 			}
@@ -119,6 +129,7 @@ namespace Script
 			}
 
 			m_Playing = true;
+			m_PlayedClip = m_AnimationClip;
 
 			Animation anim = GetComponent<Animation>();
 			if (anim == null)

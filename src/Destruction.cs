@@ -58,13 +58,15 @@ public class Destruction : MonoBehaviour
 	private float m_ActualHP;
 	private float m_ActualSP;
 	private bool m_Destroyed = false;
+	private bool m_Awoken = false;
 
 	#endregion
 
 	#region Accessors
 
 	public float MaxHP { get { return m_MaxHP; } }
-	public float ActualHP { get { return m_ActualHP; } }
+	/// <summary>The HP left: full until Awake sets it.</summary>
+	public float ActualHP { get { return m_Awoken ? m_ActualHP : m_MaxHP; } }
 
 	#endregion
 
@@ -74,6 +76,7 @@ public class Destruction : MonoBehaviour
 	{
 		m_ActualHP = m_MaxHP;
 		m_ActualSP = m_MaxSP;
+		m_Awoken = true;
 	}
 
 	#endregion

@@ -18,6 +18,11 @@ public static class LevelLoader
 	/// </summary>
 	private static readonly string KEY_MISSIONS_FAILED = "MISSIONS_FAILED";
 
+	/// <summary>
+	/// The level that loads when the player leaves the statistics screen; null when none waits.
+	/// </summary>
+	private static LevelLoaderData.Levels? m_WaitingLevel;
+
 	#endregion
 
 	#region Public interface
@@ -34,14 +39,30 @@ public static class LevelLoader
 	}
 
 	/// <summary>
-	/// Ends the level as a successful mission, opens the story statistics screen when an in-game
-	/// menu is up (InGameMenu.IsEnabled), and loads inNextLevel.
+	/// Ends the level as a successful mission. With an in-game menu up (InGameMenu.IsEnabled) it
+	/// opens the story statistics screen and inNextLevel waits until the player leaves it
+	/// (LoadWaitingLevel); with none, inNextLevel loads at once.
 	/// </summary>
 	public static void FinishLevelAndShowStats(LevelLoaderData.Levels inNextLevel)
 	{
 		HandleMissionFinished(true);
-		if (InGameMenu.IsEnabled) InGameMenu.StartStatistics(SummarizationMenuScript.GameMode.STORY, 0, 0, 1.0f);
-		LoadLevel(inNextLevel);
+		if (InGameMenu.IsEnabled)
+		{
+			InGameMenu.StartStatistics(SummarizationMenuScript.GameMode.STORY, 0, 0, 1.0f);
+			m_WaitingLevel = inNextLevel;
+		}
+		else
+		{
+			LoadLevel(inNextLevel);
+		}
+	}
+
+	/// <summary>
+	/// Loads the level that waits behind the statistics screen; with none waiting, nothing loads.
+	/// </summary>
+	public static void LoadWaitingLevel()
+	{
+		if (m_WaitingLevel != null) LoadLevel(m_WaitingLevel.Value);
 	}
 
 	/// <summary>
@@ -64,6 +85,7 @@ public static class LevelLoader
 	private static void LoadLevel(LevelLoaderData.Levels inLevel)
 	{
 		Debug.Log("Loading level " + inLevel);
+		m_WaitingLevel = null;
 		Application.LoadLevel(inLevel.ToString());
 	}
 

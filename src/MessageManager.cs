@@ -2,10 +2,10 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Shows animated messages on the HUD, one after another: each message is queued and, when its turn
-/// comes, shown on the manager's label for its duration. The manager lives on the HUD; the static
-/// calls create one when the level has none. Messages run in real time, so slowed time does not
-/// hold them on screen.
+/// Shows animated messages on the HUD's label, each for its duration, from the frame it is added: a
+/// message added while another shows takes its place at once, and messages added in one frame show
+/// one after another. The manager lives on the HUD; the static calls create one when the level has
+/// none. Messages run in real time, so slowed time does not hold them on screen.
 /// </summary>
 public class MessageManager : SingletonBehaviour<MessageManager>
 {
@@ -56,7 +56,8 @@ public class MessageManager : SingletonBehaviour<MessageManager>
 	#region Public interface
 
 	/// <summary>
-	/// Queues a message. When its turn comes it shows for inDuration seconds: it stays at
+	/// Shows a message, in place of the one on screen, or after those added in the same frame. It
+	/// shows for inDuration seconds: it stays at
 	/// inStartPosition, inStartScale times the label's size, for inStayTime seconds, then in
 	/// inMoveTime seconds moves to inEndPosition, scales to inEndScale and fades out. A negative
 	/// span counts as none.
@@ -73,7 +74,13 @@ public class MessageManager : SingletonBehaviour<MessageManager>
 		message.m_EndScale = inEndScale;
 		message.m_StayTime = Mathf.Max(0.0f, inStayTime);
 		message.m_MoveTime = Mathf.Max(0.0f, inMoveTime);
-		GetOrCreate().m_Queue.Enqueue(message);
+		MessageManager manager = GetOrCreate();
+		if (manager.m_Actual != null)
+		{
+			manager.m_Actual = null;
+			manager.m_Queue.Clear();
+		}
+		manager.m_Queue.Enqueue(message);
 	}
 
 	/// <summary>

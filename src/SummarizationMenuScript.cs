@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// The end-of-mission summary screen. The in-game menu fills the statistics, then shows the panel
-/// of the game mode that was played.
+/// of the game mode that was played; its continue button goes on to the level that waits.
 /// </summary>
 public class SummarizationMenuScript : MonoBehaviour
 {
@@ -85,6 +85,16 @@ public class SummarizationMenuScript : MonoBehaviour
 	{
 		foreach (PanelHolder holder in m_Panels)
 			if (holder.m_Panel != null) holder.m_Panel.SetActive(holder.m_Mode == inMode);
+	}
+
+	/// <summary>
+	/// Sent by NGUI when the screen's continue button is clicked: the level that waits behind the
+	/// statistics loads (none waits after a survival).
+	/// </summary>
+	private void
+	OnClick()
+	{
+		LevelLoader.LoadWaitingLevel();
 	}
 
 	#endregion

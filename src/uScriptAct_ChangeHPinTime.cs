@@ -62,6 +62,8 @@ public class uScriptAct_ChangeHPinTime : uScriptLogic
         // Subscribed per coroutine and removed when it ends, so death stops the loop via StopAll.
         PlayerStatus.OnDeath += OnDeath;
 
+        // Only the icon of the run in force shows: an older run's goes.
+        PlayerStatusUpdater.HideAllIcons();
         switch ( m_DamageType )
         {
             case DamageType.BioHazard: PlayerStatusUpdater.ShowBioHazard();

@@ -182,6 +182,30 @@ public class BioHazardTests : IDisposable
 		Assert.Equal(new[] { "SYS02_004", "BIO00_001.S", "SYS02_004", "BIO00_001.S" }, m_Speech.Speeches());
 	}
 
+	/// <summary>
+	/// Each message shows when it is added: the second countdown's numbers take the place of the
+	/// first wave's message, a second each, and "Wave started!" shows at the spawn.
+	/// </summary>
+	[Fact]
+	public void SecondCountdown_ShowsItsNumbersAtTheirSeconds_AndTheWaveStartAtTheSpawn()
+	{
+		BuildScene();
+		Run(11f);
+		KillWave();
+		RunUntil(() => m_Label.text == "5");
+		foreach (string number in new[] { "4", "3", "2", "1" })
+		{
+			Run(1f);
+			Assert.Equal(number, m_Label.text);
+		}
+		Run(1f);
+		Assert.False(m_Label.enabled);
+
+		RunUntil(() => Clones("Zombie").Count > 0);
+		Run(0.1f);
+		Assert.Equal("[DBFEFE]Wave started! (2/2)", m_Label.text);
+	}
+
 	[Fact]
 	public void PlayerDeath_FailsTheMission_AndOpensTheStatisticsAtHalfScore()
 	{
@@ -214,7 +238,7 @@ public class BioHazardTests : IDisposable
 
 	/// <summary>
 	/// The last wave pays too; its message has no gold line, as it pays none, and "Mission Success!"
-	/// follows it; the box of the first wave was not picked up, so no second one comes. The rewards
+	/// follows it before the statistics open; the box of the first wave was not picked up, so no second one comes. The rewards
 	/// are not counted as credits collected.
 	/// </summary>
 	[Fact]
@@ -225,10 +249,8 @@ public class BioHazardTests : IDisposable
 		KillWave();
 		Run(11f);
 		KillWave();
-		RunUntil(() => Time.timeScale < 1f);
-		Run(6f);
+		RunUntil(() => m_Summary.gameObject.activeSelf);
 
-		Assert.True(m_Summary.gameObject.activeSelf);
 		Assert.Equal(200, m_Summary.MissionScore);
 		Assert.Equal(1f, m_Summary.SurviveScoreMultiplier);
 		Assert.Equal(2, m_Summary.WavesCompleted);
@@ -287,6 +309,29 @@ public class BioHazardTests : IDisposable
 		Assert.DoesNotContain("[6DD96F]Mission Success!", m_Messages);
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal(0, SlotManager.GetIntLocal("MISSIONS_SUCCEEDED", 0));
+	}
+
+	/// <summary>
+	/// A one-wave survival, disabled and enabled while the wave runs: once the wave is killed, the
+	/// new run's countdown begins nothing, and the statistics count the wave as played.
+	/// </summary>
+	[Fact]
+	public void DisableAndEnable_DuringTheLastWave_SpawnsItNoMore()
+	{
+		BuildScene();
+		BioHazardResourceContainer container = (BioHazardResourceContainer)UnityEngine.Object.FindObjectOfType(typeof(BioHazardResourceContainer));
+		container.m_Waves = new[] { container.m_Waves[0] };
+		Run(11f);
+		m_Manager.enabled = false;
+		m_Manager.enabled = true;
+		Run(2f);
+		KillWave();
+		Run(10f);
+		RunUntil(() => m_Summary.gameObject.activeSelf);
+
+		Assert.True(m_Summary.gameObject.activeSelf);
+		Assert.Empty(Clones("Zombie"));
+		Assert.Equal(1, m_Summary.WavesCompleted);
 	}
 
 	#endregion

@@ -89,7 +89,7 @@ public class EffectNodesTests
 	}
 
 	[Fact]
-	public void ToggleHOTween_TurnsTweensOnOffAndTogglesById()
+	public void ToggleHOTween_TurnsTweensOnOffAndTogglesById_AndPlaysFinishedOnesAgain()
 	{
 		GameObject owner = new GameObject("Platform");
 		HOTweenComponent tweens = owner.AddComponent<HOTweenComponent>();
@@ -128,6 +128,13 @@ public class EffectNodesTests
 		node.TurnOn(new Component[] { tweens }, "lift", false);
 		Run(0.5f);
 		AssertNear(new Vector3(0f, 2f, 0f), lift.transform.position);
+		// Complete, it is paused: Toggle plays it again from the start too.
+		Run(1f);
+		events.Clear();
+		node.Toggle(new Component[] { tweens }, "lift", false);
+		Run(0.5f);
+		AssertNear(new Vector3(0f, 2f, 0f), lift.transform.position);
+		Assert.Equal(new[] { "toggled", "on" }, events);
 	}
 
 	[Fact]
@@ -300,21 +307,27 @@ public class EffectNodesTests
 	}
 
 	[Fact]
-	public void PlayAnimationWithCameraBehavior_PlaysTheClipToItsEnd()
+	public void PlayAnimationWithCameraBehavior_PlaysTheClipToItsEnd_AndANewOneFromItsStart()
 	{
 		Animation animation = MissionScene.CutsceneCamera();
 		CameraBehavior behavior = animation.GetComponent<CameraBehavior>();
-		AnimationClip clip = new AnimationClip();
-		clip.name = "Intro";
-		clip.length = 2f;
+		AnimationClip intro = new AnimationClip();
+		intro.name = "Intro";
+		intro.length = 2f;
+		AnimationClip outro = new AnimationClip();
+		outro.name = "Outro";
+		outro.length = 2f;
 		uScriptAct_PlayAnimationWithtCameraBehavior node = new uScriptAct_PlayAnimationWithtCameraBehavior();
 		int finished = 0;
 		node.Finished += (s, e) => finished++;
 
-		node.In(behavior, clip);
+		node.In(behavior, intro);
+		Run(1f);
+		Assert.True(animation.IsPlaying("Intro"));
+		node.In(behavior, outro);
 		Run(1.5f);
 		node.Update();
-		Assert.True(animation.IsPlaying("Intro"));
+		Assert.True(animation.IsPlaying("Outro"));
 		Assert.Equal(0, finished);
 		Run(0.7f);
 		node.Update();

@@ -113,6 +113,25 @@ public class HudTests
 		Assert.False(gui.m_NameLabel.enabled);
 	}
 
+	[Fact]
+	public void BossBarIsFullWhenTheBossWakesAfterItsUpdater()
+	{
+		GameObject hud = new GameObject("BossBar");
+		BossHpUpdaterGUI gui = hud.AddComponent<BossHpUpdaterGUI>();
+		gui.m_HPBar = Child(hud, "Bar").AddComponent<UIFilledSprite>();
+		gui.m_HPBorders = new UISprite[0];
+		gui.m_NameLabel = Child(hud, "Name").AddComponent<UILabel>();
+		GameObject boss = new GameObject("Boss");
+		boss.SetActive(false);
+		Child(boss, "Body").AddComponent<Destruction>().m_MaxHP = 400.0f;
+		boss.AddComponent<BossHpUpdater>();
+
+		boss.SetActive(true);
+
+		Assert.True(gui.m_HPBar.enabled);
+		Assert.Equal(1.0f, gui.m_HPBar.fillAmount);
+	}
+
 
 	/// <summary>
 	/// The HUD's controls as ControllerManager finds them (its buttons by name, both sticks), so

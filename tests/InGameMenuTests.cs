@@ -310,14 +310,18 @@ public class InGameMenuTests : IDisposable
 	}
 
 	[Fact]
-	public void ChangeLevel_ShowsStoryStatistics_AndLoadsTheNextLevel()
+	public void ChangeLevel_ShowsStoryStatistics_AndLoadsTheNextLevelOnContinue()
 	{
 		new uScriptAct_ChangeLevel().Warp(LevelLoaderData.Levels.Desert_Congratulations);
 		Step(2);
 
 		Assert.True(m_StoryPanel.activeSelf);
 		Assert.False(m_BioHazardPanel.activeSelf);
+		Assert.NotNull(m_Summary.Achievements);
 		Assert.Equal(1, SlotManager.GetIntLocal("MISSIONS_SUCCEEDED", 0));
+		Assert.Empty(Engine.LoadedLevels);
+
+		m_Summary.gameObject.SendMessage("OnClick");
 		Assert.Equal(new[] { "Desert_Congratulations" }, Engine.LoadedLevels);
 	}
 

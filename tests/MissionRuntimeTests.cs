@@ -183,15 +183,24 @@ public class MissionRuntimeTests : IDisposable
 		Assert.Equal(new[] { "Enter Player", "Exit Player" }, fired);
 	}
 
-	[Fact]
-	public void OnBattleStateChangedRelaysTheBattleWhileEnabled()
+	/// <summary>
+	/// A battle-state node on inOwner, noting each battle event that it relays.
+	/// </summary>
+	private static List<string> RelayBattle(GameObject inOwner)
 	{
-		GameObject go = new GameObject("Battle");
-		uScript_OnBattleStateChanged node = go.AddComponent<uScript_OnBattleStateChanged>();
+		uScript_OnBattleStateChanged node = inOwner.AddComponent<uScript_OnBattleStateChanged>();
 		List<string> fired = new List<string>();
 		node.BattleStart += (o, e) => fired.Add("Start " + e.Combatants);
 		node.BattleUpdate += (o, e) => fired.Add("Update " + e.Combatants);
 		node.BattleEnd += (o, e) => fired.Add("End " + e.Combatants);
+		return fired;
+	}
+
+	[Fact]
+	public void OnBattleStateChangedRelaysTheBattleWhileEnabled()
+	{
+		GameObject go = new GameObject("Battle");
+		List<string> fired = RelayBattle(go);
 		GameObject a = new GameObject("A"), b = new GameObject("B");
 
 		BattleManager.AddCombatant(a);
@@ -203,6 +212,23 @@ public class MissionRuntimeTests : IDisposable
 		BattleManager.RemoveCombatant(a);
 
 		Assert.Equal(new[] { "Start 1", "Update 2", "Update 1", "End 0" }, fired);
+	}
+
+	[Fact]
+	public void DestroyedCombatantsLeaveTheBattleAndTheLastOneEndsIt()
+	{
+		List<string> fired = RelayBattle(new GameObject("Battle"));
+		GameObject a = new GameObject("A"), b = new GameObject("B");
+		BattleManager.AddCombatant(a.transform);
+		BattleManager.AddCombatant(b);
+
+		UnityEngine.Object.Destroy(a);
+		Engine.Step(0.1f);
+		UnityEngine.Object.Destroy(b);
+		Engine.Step(0.1f);
+		BattleManager.AddCombatant(new GameObject("C"));
+
+		Assert.Equal(new[] { "Start 1", "Update 2", "Update 1", "End 0", "Start 1" }, fired);
 	}
 
 	[Fact]

@@ -353,7 +353,7 @@ public class PlayerNodesTests
 	}
 
 	[Fact]
-	public void ChangeHPinTime_ASecondStartKeepsItsIconShown()
+	public void ChangeHPinTime_ASecondStartShowsOnlyItsIcon()
 	{
 		Engine.Step(0.02f);
 		uScriptAct_ChangeHPinTime node = new uScriptAct_ChangeHPinTime();
@@ -364,6 +364,7 @@ public class PlayerNodesTests
 		Run(0.2f);
 
 		Assert.True(m_RadiationIcon.enabled);
+		Assert.False(m_BioHazardIcon.enabled);
 	}
 
 	[Fact]

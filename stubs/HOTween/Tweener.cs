@@ -176,7 +176,9 @@ namespace Holoville.HOTween
 
 			if (finite && m_CompletedLoops == m_Loops)
 			{
+				// As HOTween does, a completed tween is paused.
 				m_IsComplete = true;
+				m_IsPaused = true;
 				if (m_OnComplete != null)
 				{
 					m_OnComplete();
