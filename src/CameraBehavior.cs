@@ -28,11 +28,9 @@ namespace Script
 		/// </summary>
 		public AnimationClip m_AnimationClip;
 
-		private bool m_Playing;
-
 		/// <summary>
-		/// The clip that Play started last: a new m_AnimationClip given while it plays is played
-		/// from its start.
+		/// The clip that Play started, null when none plays: a new m_AnimationClip given while it
+		/// plays is played from its start.
 		/// </summary>
 		private AnimationClip m_PlayedClip;
 
@@ -86,11 +84,11 @@ namespace Script
 
 		void Update()
 		{
-			if (m_Playing && m_PlayedClip != m_AnimationClip)
+			if (m_PlayedClip != null && m_PlayedClip != m_AnimationClip)
 			{
 				Play();
 			}
-			else if (m_Playing && !GetComponent<Animation>().IsPlaying(m_AnimationClip.name))
+			else if (m_PlayedClip != null && !GetComponent<Animation>().IsPlaying(m_AnimationClip.name))
 			{
 				enabled = false;
 			}
@@ -98,12 +96,12 @@ namespace Script
 
 		void OnDisable()
 		{
-			if (!m_Playing)
+			if (m_PlayedClip == null)
 			{
 				return;
 			}
 
-			m_Playing = false;
+			m_PlayedClip = null;
 			Animation anim = GetComponent<Animation>();
 			if (anim != null)
 			{
@@ -128,7 +126,6 @@ namespace Script
 				return;
 			}
 
-			m_Playing = true;
 			m_PlayedClip = m_AnimationClip;
 
 			Animation anim = GetComponent<Animation>();
