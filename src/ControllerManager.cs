@@ -144,7 +144,7 @@ public class ControllerManager : MonoBehaviour
         {
             // Touch zones are recomputed because resetting the joysticks can move the layout that
             // the zones were taken from.
-            kvp.Value.m_Button.ComputeTouchZone();
+            if (kvp.Value.m_Button != null) kvp.Value.m_Button.ComputeTouchZone();
         }
     }
 
@@ -567,8 +567,9 @@ public class ControllerManager : MonoBehaviour
             button_pressed |= JoystickManager.GetAxis(inButtonHolder.m_JoystickAxis) > 0.0f;
         }
 
-        // A disabled button always reports released, even while a key or gamepad axis holds it.
-        bool new_pressed = inButtonHolder.m_Button.enabled && (button_pressed || inButtonHolder.m_Button.IsPressed);
+        // A disabled button, or one the scene lacks, always reports released, even while a key or
+        // gamepad axis holds it.
+        bool new_pressed = inButtonHolder.m_Button != null && inButtonHolder.m_Button.enabled && (button_pressed || inButtonHolder.m_Button.IsPressed);
 
         // An event fires only on a change, Began when pressed and Ended when released.
         if (inButtonHolder.m_IsButtonPressed != new_pressed)

@@ -27,6 +27,8 @@ public class FireButton : Button
 		this.m_Paralyzer1.enabled = false;
 		this.m_Paralyzer2.enabled = false;
 		this.m_UISprite.enabled = false;
+		// Kept while disabled (see WeaponChanged), so it is taken off before it is added again.
+		PlayerStatus.Inventory.OnCurrentWeaponChanged -= new Inventory.OnWeaponChangedDelegate(this.WeaponChanged);
 		PlayerStatus.Inventory.OnCurrentWeaponChanged += new Inventory.OnWeaponChangedDelegate(this.WeaponChanged);
 		PlayerStatus.Inventory.OnCurrentAmmoChanged += new Inventory.OnAmmoChangedDelegate(this.AmmoChanged);
 		if (this.m_IsInitialized)
@@ -50,10 +52,17 @@ public class FireButton : Button
 		}
 		if (PlayerStatus.Inventory != null)
 		{
-			PlayerStatus.Inventory.OnCurrentWeaponChanged -= new Inventory.OnWeaponChangedDelegate(this.WeaponChanged);
 			PlayerStatus.Inventory.OnCurrentAmmoChanged -= new Inventory.OnAmmoChangedDelegate(this.AmmoChanged);
 		}
 		base.OnDisable();
+	}
+
+	private void OnDestroy()
+	{
+		if (PlayerStatus.Inventory != null)
+		{
+			PlayerStatus.Inventory.OnCurrentWeaponChanged -= new Inventory.OnWeaponChangedDelegate(this.WeaponChanged);
+		}
 	}
 
 	protected override void OnInitialize()
@@ -74,14 +83,19 @@ public class FireButton : Button
 
 	private void WeaponChanged(WeaponDefs.WeaponID inWID)
 	{
-		this.ShowCorrectButton(inWID);
+		// Hidden for auto-shoot, the button still hears a change to a weapon that needs it; hidden
+		// because shooting is off, it waits for shooting to come back.
+		if (base.enabled || ControllerManager.ShootingEnabled)
+		{
+			this.ShowCorrectButton(inWID);
+		}
 	}
 
 	private void ShowCorrectButton(WeaponDefs.WeaponID inWeaponID)
 	{
 		bool flag = this.CheckAutoShoot(inWeaponID);
-		// With auto-shoot, disabling this component runs OnDisable, which unsubscribes from
-		// inventory events until the button is enabled again.
+		// With auto-shoot, disabling this component runs OnDisable, which unsubscribes from the
+		// ammo events until the button is enabled again; weapon changes are still heard.
 		base.enabled = !flag;
 		if (flag)
 		{
@@ -130,7 +144,9 @@ public class FireButton : Button
 		// Waits one frame so the first fill is drawn after the state that started the timer has
 		// settled.
 		yield return null;
-		this.m_Paralyzer2.enabled = true;
+		// Shown only with the Paralyzer's own sprite, that is with the Paralyzer held and the
+		// button shown.
+		this.m_Paralyzer2.enabled = this.m_Paralyzer1.enabled;
 		while (this.m_CoroutinrID == inCoroutinrID)
 		{
 			// With no cooldown object, the fill counts as full and the timer ends at once.

@@ -494,8 +494,9 @@ public class InGameMenu : MonoBehaviour
 
         m_Summarization.KilledTotal = PlayerStatus.MissionStatistic.m_Shooting.ZombiesKilled;
         m_Summarization.HeadShots = PlayerStatus.MissionStatistic.m_Shooting.HeadShots;
-        // Hit rate, e.g. 30 hits of 40 shots gives 0.75.
-        m_Summarization.Accuracy = (float)PlayerStatus.MissionStatistic.m_Shooting.ShotsHit /
+        // Hit rate, e.g. 30 hits of 40 shots gives 0.75; no shot fired gives 0.
+        m_Summarization.Accuracy = (PlayerStatus.MissionStatistic.m_Shooting.ShotsFired == 0) ? 0.0f :
+                                    (float)PlayerStatus.MissionStatistic.m_Shooting.ShotsHit /
                                     (float)PlayerStatus.MissionStatistic.m_Shooting.ShotsFired;
         m_Summarization.SecretOrbsDestroyed = PlayerStatus.MissionStatistic.m_Other.OrbDestroyed;
         m_Summarization.SecretOrbsTotal = PlayerStatus.MissionStatistic.m_Other.OrbTotal;

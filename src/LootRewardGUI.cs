@@ -26,7 +26,8 @@ public class LootRewardGUI : MonoBehaviour
 
     private void Start()
     {
-        m_Panel.gameObject.SetActive(false);
+        // A reward already showing (given after Awake) keeps the panel up.
+        m_Panel.gameObject.SetActive(m_IsRunning);
         m_Panel.enabled = true;
     }
 

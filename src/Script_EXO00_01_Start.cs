@@ -105,10 +105,7 @@ public class Script_EXO00_01_Start : uScriptLogic
         System.String logic_uScriptAct_PlaySpeech_inSpeechID_13 = "EXO00_008.S";
         System.Boolean logic_uScriptAct_PlaySpeech_Out_13 = true;
         uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_14 = new uScriptAct_PlaySpeech( );
-        /// <summary>
-        /// Speech 13 and speech 14 use the same ID string.
-        /// </summary>
-        System.String logic_uScriptAct_PlaySpeech_inSpeechID_14 = "EXO00_008.S";
+        System.String logic_uScriptAct_PlaySpeech_inSpeechID_14 = "EXO00_009.S";
         System.Boolean logic_uScriptAct_PlaySpeech_Out_14 = true;
         uScriptAct_UpdateObjective logic_uScriptAct_UpdateObjective_uScriptAct_UpdateObjective_15 = new uScriptAct_UpdateObjective( );
         /// <summary>

@@ -23,7 +23,9 @@ public class uScriptAct_Cutscene : uScriptLogic
    public void Activate( AnimationClip AnimationClip )
    {
       // The handler is attached before ForceStart, so a finish raised during ForceStart is still
-      // caught. OnAnimationFinished is static, so the handler stays attached until it runs.
+      // caught. OnAnimationFinished is static, so the handler stays attached until it runs; a
+      // second Activate before then keeps a single one.
+      CameraBehavior.OnAnimationFinished -= new CameraBehavior.OnAnimationFinishedDelegate(OnFinished);
       CameraBehavior.OnAnimationFinished += new CameraBehavior.OnAnimationFinishedDelegate(OnFinished);
       CameraBehavior.ForceStart(AnimationClip);
    }

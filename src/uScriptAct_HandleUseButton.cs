@@ -16,6 +16,7 @@ public class uScriptAct_HandleUseButton : uScriptLogic
 		bool m_TargetEnabledChanged = false;
 		bool m_IsInValidRangeAndAngle = false;
         int m_CourutineID = 0;
+        int m_NewestLoopID = 0;
 		
         [FriendlyName("Out")]
         public bool Out { get {return true;} }
@@ -74,8 +75,10 @@ public class uScriptAct_HandleUseButton : uScriptLogic
 		
 		IEnumerator HandlePlayerInTrigger(Transform inPlayer, Transform inTrigger, int inCourutineID)
 		{
-			// The handler is added once per loop and removed when that loop ends, so overlapping
-			// loops each hold their own subscription until their ID goes stale.
+			// The newest loop takes over the one handler (and the prompt) from a loop still running;
+			// the last loop removes it when it ends.
+			m_NewestLoopID = inCourutineID;
+			ControllerManager.GetButton(ControllerManager.ButtonType.Use).OnButtonStateChanged -= new ControllerManager.ButtonStateChangedDelegate(OnButtonPressed);
 			ControllerManager.GetButton(ControllerManager.ButtonType.Use).OnButtonStateChanged += new ControllerManager.ButtonStateChangedDelegate(OnButtonPressed);
 			
 			// Starting from the opposite of the current check forces the first pass to push a
@@ -104,6 +107,9 @@ public class uScriptAct_HandleUseButton : uScriptLogic
 				// The facing check is polled every 0.2 seconds, not every frame.
 				yield return new WaitForSeconds(0.2f);
 			}
+
+            // A loop replaced by a newer one leaves the prompt, the flag and the handler to it.
+            if(m_NewestLoopID != inCourutineID) yield break;
 
             // On exit the prompt is hidden and presses are ignored before the handler is removed.
             UseButtonUpdater.Visible = UseButtonUpdater.UseButtonState.Disabled;

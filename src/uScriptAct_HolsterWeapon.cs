@@ -22,15 +22,16 @@ public class uScriptAct_HolsterWeapon : uScriptLogic
     [FriendlyNameAttribute("Holster")]
     public void Holster()
     {
-        // The current weapon is stored before switching to slot 0, so Unholster can bring it back.
-        m_OldWeapon = PlayerStatus.Player.Camera.CurrentWeaponID;
+        // The current weapon is stored before switching to slot 0, so Unholster can bring it back;
+        // a second Holster (slot 0 in hand) keeps the one stored.
+        if ( PlayerStatus.Player.Camera.CurrentWeaponID != 0 )
+            m_OldWeapon = PlayerStatus.Player.Camera.CurrentWeaponID;
         PlayerStatus.Player.SetWeapon( 0, false );
     }
 
     [FriendlyNameAttribute("Unholster")]
     public void Unholster()
     {
-        // A second Holster before Unholster overwrites the stored weapon with slot 0.
         if ( m_OldWeapon != -1 ) {
             PlayerStatus.Player.SetWeapon( m_OldWeapon, false );
         }

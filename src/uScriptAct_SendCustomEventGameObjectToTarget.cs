@@ -31,9 +31,8 @@ public class uScriptAct_SendCustomEventGameObjectToTarget : uScriptLogic
 
         uScriptCustomEvent.CustomEventData rec = new uScriptCustomEvent.CustomEventData(inEventName, inEventValue, servedSender);
 
-        // The target must already have a MonoBehaviour, because no fallback is added here.
-        MonoBehaviour me = inTarget.GetComponent<MonoBehaviour>();
-        me.SendMessage("CustomEvent", rec, SendMessageOptions.RequireReceiver);
+        // Sent to the target object itself, so a target with no script logs a missing receiver.
+        inTarget.SendMessage("CustomEvent", rec, SendMessageOptions.RequireReceiver);
 	}
 
 	public override void SetParent(GameObject parent)

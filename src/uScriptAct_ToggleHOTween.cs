@@ -123,8 +123,11 @@ public class uScriptAct_ToggleHOTween : uScriptLogic
                 continue;
             }
 
-            // Unlike TurnOn, null entries here are not skipped.
             foreach ( Tweener t in h.generatedTweeners ) {
+                if ( null == t ) {
+                    continue;
+                }
+
                 if ( t.id != TweenID ) {
                     continue;
                 }
@@ -135,12 +138,6 @@ public class uScriptAct_ToggleHOTween : uScriptLogic
 
                 UScriptUtilityBehavior.Get().StartCoroutine( FireOffEvent( t.delay ) );
             }
-        }
-
-        // Turned Off fires at once here and again after each matching tween's delay through
-        // FireOffEvent.
-        if ( OffOut != null ) {
-            OffOut( this, new EventArgs() );
         }
     }
 
@@ -169,6 +166,10 @@ public class uScriptAct_ToggleHOTween : uScriptLogic
             }
 
             foreach ( Tweener t in h.generatedTweeners ) {
+                if ( null == t ) {
+                    continue;
+                }
+
                 if ( t.id != TweenID ) {
                     continue;
                 }

@@ -205,6 +205,9 @@ public class ControlsTests : IDisposable
 		m_Inventory.ActivateWeapon(WeaponDefs.WeaponID.Pistol, true);
 		Assert.False(m_FireButton.enabled);
 		Assert.False(m_FireButton.m_UISprite.enabled);
+		// Hidden, it still shows again for the bow.
+		m_Inventory.ActivateWeapon(WeaponDefs.WeaponID.Bow, true);
+		Assert.True(m_FireButton.m_UISprite.enabled);
 	}
 
 	[Fact]
@@ -287,6 +290,17 @@ public class ControlsTests : IDisposable
 		Engine.SetAxis("Use", 1.0f);
 		Step(2);
 		Assert.Equal(1, pressed);
+
+		// Facing it again and entering twice in a row: the prompt stays once the old loops end.
+		Engine.SetAxis("Use", 0.0f);
+		player.transform.rotation = Quaternion.identity;
+		node.Inside(player, target, true);
+		node.Inside(player, target, true);
+		Step(3);
+		Assert.True(Sprite(ControllerManager.ButtonType.Use).enabled);
+		Engine.SetAxis("Use", 1.0f);
+		Step(2);
+		Assert.Equal(2, pressed);
 	}
 
 	[Fact]
@@ -337,5 +351,22 @@ public class ControlsTests : IDisposable
 		Step(1);
 
 		Assert.Equal(new[] { TouchPhase.Began, TouchPhase.Ended, TouchPhase.Began }, phases);
+	}
+
+	[Fact]
+	public void SceneLackingAButtonStillReadsTheOthers()
+	{
+		GameObject scene = new GameObject("Scene");
+		scene.SetActive(false);
+		AddButtons(scene)[11].name = "Unnamed";
+		AddSticksAndManager(scene);
+		scene.SetActive(true);
+		List<TouchPhase> phases = Record(ControllerManager.ButtonType.SpecialAbility);
+		Engine.SetAxis("SpecialAbility", 1.0f);
+		Engine.SetAxis("Cancel", 1.0f);
+		Step(2);
+
+		Assert.Equal(new[] { TouchPhase.Began }, phases);
+		Assert.Empty(Engine.LoggedErrors);
 	}
 }

@@ -102,6 +102,7 @@ public class EffectNodesTests
 		gateTween.id = "gate";
 		liftTween.Pause();
 		gateTween.Pause();
+		tweens.generatedTweeners.Add(null);
 		tweens.generatedTweeners.Add(liftTween);
 		tweens.generatedTweeners.Add(gateTween);
 		uScriptAct_ToggleHOTween node = new uScriptAct_ToggleHOTween();
@@ -123,7 +124,7 @@ public class EffectNodesTests
 
 		AssertNear(new Vector3(0f, 4f, 0f), lift.transform.position);
 		AssertNear(Vector3.zero, gate.transform.position);
-		Assert.Equal(new[] { "on", "off", "off", "toggled", "on", "finished" }, events.GetRange(0, 6));
+		Assert.Equal(new[] { "on", "off", "toggled", "on", "finished" }, events.GetRange(0, 5));
 		// Turned on, the tween is kept once complete, so Turn On plays it again from the start.
 		node.TurnOn(new Component[] { tweens }, "lift", false);
 		Run(0.5f);

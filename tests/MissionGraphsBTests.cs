@@ -77,7 +77,7 @@ public class MissionGraphsBTests : IDisposable
 		Assert.True(graph.gameObject.activeSelf);
 
 		Run(60f, 0.25f);
-		Assert.Equal(new[] { "EXO00_003.S", "EXO00_004.S", "EXO00_005.S", "EXO00_006.S", "EXO00_007.S", "EXO00_008.S", "EXO00_008.S" }, m_Speech.Speeches());
+		Assert.Equal(new[] { "EXO00_003.S", "EXO00_004.S", "EXO00_005.S", "EXO00_006.S", "EXO00_007.S", "EXO00_008.S", "EXO00_009.S" }, m_Speech.Speeches());
 		Assert.False(graph.gameObject.activeSelf);
 	}
 

@@ -368,7 +368,7 @@ public class PlayerNodesTests
 	}
 
 	[Fact]
-	public void HolsterWeapon_HolsteringTwiceStoresNothingToBringBack()
+	public void HolsterWeapon_HolsteringTwiceStillBringsBackTheWeapon()
 	{
 		Engine.Step(0.02f);
 		m_Player.SetWeapon((int)WeaponDefs.WeaponID.Pistol, false);
@@ -378,8 +378,8 @@ public class PlayerNodesTests
 		node.Holster();
 		node.Unholster();
 
-		Assert.Equal(WeaponDefs.WeaponID.Default, m_Inventory.CurrentWeapon);
-		Assert.Equal(0, m_Player.Camera.CurrentWeaponID);
+		Assert.Equal(WeaponDefs.WeaponID.Pistol, m_Inventory.CurrentWeapon);
+		Assert.Equal((int)WeaponDefs.WeaponID.Pistol, m_Player.Camera.CurrentWeaponID);
 	}
 
 	[Fact]
