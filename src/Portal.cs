@@ -24,7 +24,7 @@ public class Portal : MonoBehaviour
 		m_Opened = false;
 	}
 
-	public bool InOpened()
+	public bool IsOpened()
 	{
 		return m_Opened;
 	}

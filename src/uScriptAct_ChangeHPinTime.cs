@@ -48,7 +48,7 @@ public class uScriptAct_ChangeHPinTime : uScriptLogic
         MonoBehaviour mono = UScriptUtilityBehavior.Get();
         // The incremented id lets the new coroutine run and makes any older one exit on its next
         // check.
-        mono.StartCoroutine( HandlePHChange( ++m_CoroutineID ) );
+        mono.StartCoroutine( HandleHPChange( ++m_CoroutineID ) );
     }
 
     [FriendlyNameAttribute("Stop")]
@@ -57,7 +57,7 @@ public class uScriptAct_ChangeHPinTime : uScriptLogic
         StopAll();
     }
 
-    private IEnumerator  HandlePHChange( int inCoroutineID )
+    private IEnumerator  HandleHPChange( int inCoroutineID )
     {
         // Subscribed per coroutine and removed when it ends, so death stops the loop via StopAll.
         PlayerStatus.OnDeath += OnDeath;

@@ -57,7 +57,7 @@ public class uScriptAct_EarthQuake : uScriptLogic
         ++m_CoroutineID;
     }
 
-    private IEnumerator Shake( float inDuration, float inStrength, bool inWithPlayer, int inCourutineID )
+    private IEnumerator Shake( float inDuration, float inStrength, bool inWithPlayer, int inCoroutineID )
     {
         vp_FPSPlayer player = PlayerStatus.Player;
         vp_FPSCamera camera = player.Camera;
@@ -68,7 +68,7 @@ public class uScriptAct_EarthQuake : uScriptLogic
 
         float end_time = Time.time + inDuration;
 
-        while ( Time.time < end_time && inCourutineID == m_CoroutineID )
+        while ( Time.time < end_time && inCoroutineID == m_CoroutineID )
         {
             if ( inWithPlayer )
             {

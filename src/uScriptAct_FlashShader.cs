@@ -25,10 +25,10 @@ public class uScriptAct_FlashShader : uScriptLogic
 	[FriendlyName("Flash")]
 	public void Flash(Color inColor, float inDuration, int inLoops)
     {
-        UScriptUtilityBehavior.Get().StartCoroutine(FlasDelayed(inColor, inDuration, inLoops));
+        UScriptUtilityBehavior.Get().StartCoroutine(FlashDelayed(inColor, inDuration, inLoops));
 	}
 
-    IEnumerator FlasDelayed(Color inColor, float inDuration, int inLoops)
+    IEnumerator FlashDelayed(Color inColor, float inDuration, int inLoops)
     {
         TweenParms ht_params = new TweenParms();
         ht_params.Prop("color", inColor);

@@ -51,7 +51,7 @@ public class uScriptAct_HOTMove : uScriptLogic
 
 		// A loop count of 0 would play nothing, so it is treated as a single run. A value of -1
 		// means infinite.
-		ht_params = ht_params.Loops(inLoops == 0 ? 1 : inLoops).Ease(inEasyType).OnComplete(OnStepComplete);
+		ht_params = ht_params.Loops(inLoops == 0 ? 1 : inLoops).Ease(inEasyType).OnComplete(OnComplete);
 
         m_Tweener = HOTween.To(inTarget.transform, inDuration, ht_params);
         // This is a global HOTween setting, so it turns on path gizmos for every tween.
@@ -72,7 +72,7 @@ public class uScriptAct_HOTMove : uScriptLogic
         }
     }
 
-    private void OnStepComplete()
+    private void OnComplete()
     {
         // Runs once, when the last loop has ended (never for endless loops), so Cancel can stop a
         // looping move until then.

@@ -15,7 +15,7 @@ public class uScriptAct_HandleUseButton : uScriptLogic
 		bool m_TargetEnabled = true;
 		bool m_TargetEnabledChanged = false;
 		bool m_IsInValidRangeAndAngle = false;
-        int m_CourutineID = 0;
+        int m_CoroutineID = 0;
         int m_NewestLoopID = 0;
 		
         [FriendlyName("Out")]
@@ -36,7 +36,7 @@ public class uScriptAct_HandleUseButton : uScriptLogic
 			m_TargetEnabledChanged = true;
 			
 			UScriptUtilityBehavior.Get().StartCoroutine(
-				HandlePlayerInTrigger(Player.transform, Target.transform, ++m_CourutineID)
+				HandlePlayerInTrigger(Player.transform, Target.transform, ++m_CoroutineID)
 			);
 		}
 
@@ -46,7 +46,7 @@ public class uScriptAct_HandleUseButton : uScriptLogic
 			m_TargetEnabled = TargetEnabled;
 			m_TargetEnabledChanged = true;
 			
-            ++m_CourutineID;
+            ++m_CoroutineID;
 		}
 		
 		[FriendlyName("Update Enabled/Disabled")]
@@ -73,11 +73,11 @@ public class uScriptAct_HandleUseButton : uScriptLogic
 			return (fDot > 0.85f);
 		}
 		
-		IEnumerator HandlePlayerInTrigger(Transform inPlayer, Transform inTrigger, int inCourutineID)
+		IEnumerator HandlePlayerInTrigger(Transform inPlayer, Transform inTrigger, int inCoroutineID)
 		{
 			// The newest loop takes over the one handler (and the prompt) from a loop still running;
 			// the last loop removes it when it ends.
-			m_NewestLoopID = inCourutineID;
+			m_NewestLoopID = inCoroutineID;
 			ControllerManager.GetButton(ControllerManager.ButtonType.Use).OnButtonStateChanged -= new ControllerManager.ButtonStateChangedDelegate(OnButtonPressed);
 			ControllerManager.GetButton(ControllerManager.ButtonType.Use).OnButtonStateChanged += new ControllerManager.ButtonStateChangedDelegate(OnButtonPressed);
 			
@@ -87,17 +87,17 @@ public class uScriptAct_HandleUseButton : uScriptLogic
 
 			// Each Inside call bumps the ID, so any older loop sees a mismatch and ends; Outside
 			// bumps it too, which stops the loop without starting another.
-			while(inCourutineID == m_CourutineID)
+			while(inCoroutineID == m_CoroutineID)
 			{
                 bool act_state = CheckCorrectPositionAndDirection(inPlayer, inTrigger);
 				// Runs on a change of facing or after any of the three inputs set the enabled
 				// flag, so a toggle while still facing the target updates the prompt.
 				if((prev_state != act_state) || m_TargetEnabledChanged)
 				{
-                    UseButtonUpdater.UseButtonState enbaled_state = m_TargetEnabled ? UseButtonUpdater.UseButtonState.Enabled : UseButtonUpdater.UseButtonState.Disabled;
+                    UseButtonUpdater.UseButtonState enabled_state = m_TargetEnabled ? UseButtonUpdater.UseButtonState.Enabled : UseButtonUpdater.UseButtonState.Disabled;
                     // The prompt can only show Enabled while the player faces the target;
                     // otherwise it is Disabled whatever the target flag says.
-                    UseButtonUpdater.Visible = act_state ? enbaled_state : UseButtonUpdater.UseButtonState.Disabled;
+                    UseButtonUpdater.Visible = act_state ? enabled_state : UseButtonUpdater.UseButtonState.Disabled;
 
 					prev_state = act_state;
 					m_IsInValidRangeAndAngle = act_state;
@@ -109,7 +109,7 @@ public class uScriptAct_HandleUseButton : uScriptLogic
 			}
 
             // A loop replaced by a newer one leaves the prompt, the flag and the handler to it.
-            if(m_NewestLoopID != inCourutineID) yield break;
+            if(m_NewestLoopID != inCoroutineID) yield break;
 
             // On exit the prompt is hidden and presses are ignored before the handler is removed.
             UseButtonUpdater.Visible = UseButtonUpdater.UseButtonState.Disabled;

@@ -23,13 +23,13 @@ public class uScriptAct_SendCustomEventGameObjectToTarget : uScriptLogic
     public void SendCustomEvent( [FriendlyName("Event Name", "The string-based event name.")] string inEventName, [FriendlyName("Event Value", "The value to pass in the event.")] GameObject inEventValue, [FriendlyName("Send To", "Where to send this event,")] GameObject inTarget, [SocketState(false, false)][FriendlyName("Event Sender", "The GameObject responsible for sending the event. If not specified, the sender will be the owner of this uScript.")] GameObject inEventSender )
 	{
         // The owner of this uScript is the sender unless an explicit sender is wired in.
-        GameObject servedSender = m_Parent;
+        GameObject sender = m_Parent;
         if (inEventSender != null)
         {
-            servedSender = inEventSender;
+            sender = inEventSender;
         }
 
-        uScriptCustomEvent.CustomEventData rec = new uScriptCustomEvent.CustomEventData(inEventName, inEventValue, servedSender);
+        uScriptCustomEvent.CustomEventData rec = new uScriptCustomEvent.CustomEventData(inEventName, inEventValue, sender);
 
         // Sent to the target object itself, so a target with no script logs a missing receiver.
         inTarget.SendMessage("CustomEvent", rec, SendMessageOptions.RequireReceiver);

@@ -21,14 +21,14 @@ public class uScriptAct_SendCustomEventToTarget : uScriptLogic
 	[FriendlyName("Send Custom Event")]
 	public void SendCustomEvent([FriendlyName("Event Name","The string-based event name.")] string inEventName,[FriendlyName("Send To","Where to send this event,")] GameObject[] inTarget, [SocketState(false, false)][FriendlyName("Event Sender", "The GameObject responsible for sending the event. If not specified, the sender will be the owner of this uScript.")]GameObject inEventSender, [FriendlyName("Send To Children", "Send To Children")] bool inToChildren)
 	{
-		GameObject servedSender = m_Parent;
+		GameObject sender = m_Parent;
        	if( inEventSender != null )
 		{
-            servedSender = inEventSender;
+            sender = inEventSender;
         }
 
         // No value is carried, only the event name and the sender.
-        uScriptCustomEvent.CustomEventData ced = new uScriptCustomEvent.CustomEventData( inEventName, null, servedSender );
+        uScriptCustomEvent.CustomEventData ced = new uScriptCustomEvent.CustomEventData( inEventName, null, sender );
 
         foreach( GameObject Target in inTarget )
         {

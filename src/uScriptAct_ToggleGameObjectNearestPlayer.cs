@@ -30,7 +30,7 @@ public class uScriptAct_ToggleGameObjectNearestPlayer : uScriptLogic
         {
             // Exactly one target stays active and the rest are disabled. With id -1 (no player)
             // all of them are disabled.
-            int id = FindNearesObject(Target);
+            int id = FindNearestObject(Target);
 
             for (int idx = 0; idx < Target.Length; ++idx)
             {
@@ -61,7 +61,7 @@ public class uScriptAct_ToggleGameObjectNearestPlayer : uScriptLogic
 		}
 	}
 
-    private int FindNearesObject(GameObject[] Target)
+    private int FindNearestObject(GameObject[] Target)
     {
         if (Target.Length <= 0)
             return -1;
@@ -82,13 +82,13 @@ public class uScriptAct_ToggleGameObjectNearestPlayer : uScriptLogic
         for (int idx = 0; idx < Target.Length; ++idx)
         {
             GameObject obj = Target[idx];
-            float obj_dist_qr = (player_position - obj.transform.position).sqrMagnitude;
+            float obj_dist_sqr = (player_position - obj.transform.position).sqrMagnitude;
             // The strict less-than means the earliest index wins ties. Squared distances avoid the
             // square root but keep the same order.
-            if (obj_dist_qr < closest_dist_sqr)
+            if (obj_dist_sqr < closest_dist_sqr)
             {
                 closest = idx;
-                closest_dist_sqr = obj_dist_qr;
+                closest_dist_sqr = obj_dist_sqr;
             }
         }
 

@@ -96,7 +96,7 @@ public class uScriptAct_TogglePortal : uScriptLogic
                     continue;
                 }
 
-                if (go.InOpened())
+                if (go.IsOpened())
                 {
                     go.Close();
                 }

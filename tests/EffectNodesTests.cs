@@ -402,13 +402,13 @@ public class EffectNodesTests
 		node.Toggled += (s, e) => events.Add("toggled");
 
 		node.Open(new[] { left, null });
-		Assert.True(left.InOpened());
+		Assert.True(left.IsOpened());
 		node.Toggle(new[] { left, right });
-		Assert.False(left.InOpened());
-		Assert.True(right.InOpened());
+		Assert.False(left.IsOpened());
+		Assert.True(right.IsOpened());
 		node.Close(new[] { right });
 
-		Assert.False(right.InOpened());
+		Assert.False(right.IsOpened());
 		Assert.Equal(new[] { "opened", "toggled", "closed" }, events);
 		Assert.Contains("Graph has some invalid Portals!", Engine.LoggedErrors);
 	}
