@@ -257,7 +257,7 @@ public class uScript_TriggersCustom : uScriptEvent
     /// </summary>
     private bool m_AlwaysTrigger;
     private int m_TimesToTrigger = 0;
-    private PhysX.LayerMask m_LayerMask = (PhysX.LayerMask)0xFFFF;
+    private UnityEngine.LayerMask m_LayerMask = (UnityEngine.LayerMask)0xFFFF;
 
     public class TriggerEventArgs : System.EventArgs
     {
@@ -290,14 +290,14 @@ public class uScript_TriggersCustom : uScriptEvent
     }
 
     [FriendlyNameAttribute("Layer Mask", "Layer Filter.")]
-    public PhysX.LayerMask LayerMask
+    public UnityEngine.LayerMask LayerMask
     {
         // A mask of zero is widened to the low 16 layers, so layers 16 and above never pass the
         // filter.
         set
         {
             m_LayerMask = value;
-            if (m_LayerMask == 0) m_LayerMask = (PhysX.LayerMask)0xFFFF;
+            if (m_LayerMask == 0) m_LayerMask = (UnityEngine.LayerMask)0xFFFF;
         }
     }
     
@@ -338,15 +338,15 @@ public class AW00_Objective_P01 : uScriptLogic
 	private uScript_GUI thisScriptsOnGuiListener;
 	bool m_RegisteredForEvents = false;
 	UnityEngine.GameObject owner_Connection_4 = null;
-	bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_1 = (bool) false;
-	float logic_uScriptAct_SetHP_inHP_5 = (float) 100;
+	bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_1 = false;
+	float logic_uScriptAct_SetHP_inHP_5 = 100f;
 	bool logic_uScriptAct_Delay_DrivenDelay_7 = true;
-	UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_8 = (UnityEngine.GameObject) null;
-	float logic_uScriptAct_PlaySpeech_SpeechDuration_8 = (float) 0;
-	int event_UnityEngine_GameObject_TimesToTrigger_3 = (int) 0;
-	UnityEngine.GameObject event_UnityEngine_GameObject_GameObject_3 = (UnityEngine.GameObject) null;
+	UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_8 = null;
+	float logic_uScriptAct_PlaySpeech_SpeechDuration_8 = 0f;
+	int event_UnityEngine_GameObject_TimesToTrigger_3 = 0;
+	UnityEngine.GameObject event_UnityEngine_GameObject_GameObject_3 = null;
 	public OneShotMonoBehaviour[] OneShotMonobehaviours = {};
-	public float SetPlayerHP = (float) 100f;
+	public float SetPlayerHP = 100f;
 	uScriptAct_UpdateObjective logic_uScriptAct_UpdateObjective_uScriptAct_UpdateObjective_1 = new uScriptAct_UpdateObjective( );
 	ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_1 = ObjectiveDefs.ObjectivesAll.AW00_P_Obj1;
 	ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_1 = ObjectiveManager.ObjectiveState.InProgress;
@@ -357,8 +357,8 @@ public class AW00_Objective_P01 : uScriptLogic
 	uScriptAct_SetHP logic_uScriptAct_SetHP_uScriptAct_SetHP_5 = new uScriptAct_SetHP( );
 	bool logic_uScriptAct_SetHP_Out_5 = true;
 	uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_7 = new uScriptAct_Delay( );
-	System.Single logic_uScriptAct_Delay_Duration_7 = (float) 1f;
-	bool logic_uScriptAct_Delay_Immediate_7 = (bool) true;
+	System.Single logic_uScriptAct_Delay_Duration_7 = 1f;
+	bool logic_uScriptAct_Delay_Immediate_7 = true;
 	bool logic_uScriptAct_Delay_AfterDelay_7 = true;
 	uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_8 = new uScriptAct_PlaySpeech( );
 	System.String logic_uScriptAct_PlaySpeech_inSpeechID_8 = "AWA00_S003";

@@ -22,8 +22,8 @@ public class Script_AW01_03 : uScriptLogic
     uScript_GUI thisScriptsOnGuiListener;
 
     // PRIVATE MEMBERS
-    private bool local_battle_ended_System_Boolean = (bool)false;
-    private bool local_speech_done_System_Boolean = (bool)false;
+    private bool local_battle_ended_System_Boolean = false;
+    private bool local_speech_done_System_Boolean = false;
     private GameObject owner_Connection_0 = default(GameObject);
     private GameObject owner_Connection_1 = default(GameObject);
     private GameObject owner_Connection_10 = default(GameObject);
@@ -32,23 +32,23 @@ public class Script_AW01_03 : uScriptLogic
     private bool logic_uScriptCon_CompareBool_Bool_2 = false;
     
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_4 = default(GameObject);
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_4 = (float)0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_4 = 0f;
     
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_5 = default(GameObject);
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_5 = (float)0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_5 = 0f;
     
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_7 = default(GameObject);
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_7 = (float)0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_7 = 0f;
     
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_8 = default(GameObject);
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_8 = (float)0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_8 = 0f;
     
-    private bool logic_uScriptAct_SetBool_Target_9 = (bool)(bool)false;
+    private bool logic_uScriptAct_SetBool_Target_9 = false;
     
-    private bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_11 = (bool)false;
+    private bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_11 = false;
     
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_13 = default(GameObject);
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_13 = (float)0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_13 = 0f;
     
     /// <summary>
     /// While true, Update polls the 1.5 s delay node. The flag is set in Relay_In_14 and replaced
@@ -57,20 +57,20 @@ public class Script_AW01_03 : uScriptLogic
     private bool logic_uScriptAct_Delay_DrivenDelay_14 = false;
     
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_15 = default(GameObject);
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_15 = (float)0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_15 = 0f;
     
-    private bool logic_uScriptAct_SetBool_Target_16 = (bool)(bool)false;
+    private bool logic_uScriptAct_SetBool_Target_16 = false;
     
     private bool logic_uScriptCon_CompareBool_Bool_19 = false;
     
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_22 = default(GameObject);
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_22 = (float)0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_22 = 0f;
     
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_24 = default(GameObject);
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_24 = (float)0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_24 = 0f;
     
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_25 = default(GameObject);
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_25 = (float)0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_25 = 0f;
     
     private bool logic_uScriptCon_CompareBool_Bool_27 = false;
     
@@ -80,10 +80,10 @@ public class Script_AW01_03 : uScriptLogic
     private bool logic_uScriptAct_Delay_DrivenDelay_71 = false;
     
     //event Owner, int TimesToTrigger, ref GameObject GameObject
-    private int event_UnityEngine_GameObject_TimesToTrigger_23 = (int)0;
+    private int event_UnityEngine_GameObject_TimesToTrigger_23 = 0;
     private GameObject event_UnityEngine_GameObject_GameObject_23 = default(GameObject);
     //event Owner, ref int Combatants
-    private int event_UnityEngine_GameObject_Combatants_6 = (int)0;
+    private int event_UnityEngine_GameObject_Combatants_6 = 0;
     uScriptCon_CompareBool logic_uScriptCon_CompareBool_uScriptCon_CompareBool_2 = new uScriptCon_CompareBool( );
     bool logic_uScriptCon_CompareBool_True_2 = true;
     bool logic_uScriptCon_CompareBool_False_2 = true;
@@ -117,7 +117,7 @@ public class Script_AW01_03 : uScriptLogic
     /// <summary>
     /// 1.5 s between the later of battle end and speech done, and the first closing speech.
     /// </summary>
-    System.Single logic_uScriptAct_Delay_Duration_14 = (float)1.5;
+    System.Single logic_uScriptAct_Delay_Duration_14 = 1.5f;
     bool logic_uScriptAct_Delay_Immediate_14 = true;
     bool logic_uScriptAct_Delay_AfterDelay_14 = true;
     uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_15 = new uScriptAct_PlaySpeech( );
@@ -129,14 +129,14 @@ public class Script_AW01_03 : uScriptLogic
     bool logic_uScriptAct_SetBool_SetFalse_16 = true;
     uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_18 = new uScriptAct_ToggleGameObject( );
     GameObject[] logic_uScriptAct_ToggleGameObject_Target_18 = new GameObject[]{};
-    System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_18 = (bool)true;
+    System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_18 = true;
     bool logic_uScriptAct_ToggleGameObject_Out_18 = true;
     uScriptCon_CompareBool logic_uScriptCon_CompareBool_uScriptCon_CompareBool_19 = new uScriptCon_CompareBool( );
     bool logic_uScriptCon_CompareBool_True_19 = true;
     bool logic_uScriptCon_CompareBool_False_19 = true;
     uScriptAct_SendBehaviorEventToTarget logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_20 = new uScriptAct_SendBehaviorEventToTarget( );
     GameObject[] logic_uScriptAct_SendBehaviorEventToTarget_inTarget_20 = new GameObject[]{};
-    System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_20 = (bool)(bool)true;
+    System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_20 = true;
     bool logic_uScriptAct_SendBehaviorEventToTarget_Out_20 = true;
     uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_22 = new uScriptAct_PlaySpeech( );
     System.String logic_uScriptAct_PlaySpeech_inSpeechID_22 = "AWA01_003.W";
@@ -149,30 +149,30 @@ public class Script_AW01_03 : uScriptLogic
     bool logic_uScriptAct_PlaySpeech_Out_25 = true;
     uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_26 = new uScriptAct_ToggleGameObject( );
     GameObject[] logic_uScriptAct_ToggleGameObject_Target_26 = new GameObject[]{};
-    System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_26 = (bool)true;
+    System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_26 = true;
     bool logic_uScriptAct_ToggleGameObject_Out_26 = true;
     uScriptCon_CompareBool logic_uScriptCon_CompareBool_uScriptCon_CompareBool_27 = new uScriptCon_CompareBool( );
     bool logic_uScriptCon_CompareBool_True_27 = true;
     bool logic_uScriptCon_CompareBool_False_27 = true;
     uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_28 = new uScriptAct_ToggleGameObject( );
     GameObject[] logic_uScriptAct_ToggleGameObject_Target_28 = new GameObject[]{};
-    System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_28 = (bool)true;
+    System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_28 = true;
     bool logic_uScriptAct_ToggleGameObject_Out_28 = true;
     uScriptAct_UpdateObjective logic_uScriptAct_UpdateObjective_uScriptAct_UpdateObjective_29 = new uScriptAct_UpdateObjective( );
     ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_29 = ObjectiveDefs.ObjectivesAll.AW01_P_Obj3;
     ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_29 = ObjectiveManager.ObjectiveState.InProgress;
-    bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_29 = (bool)true;
+    bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_29 = true;
     bool logic_uScriptAct_UpdateObjective_Out_29 = true;
     uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_33 = new uScriptAct_ToggleGameObject( );
     GameObject[] logic_uScriptAct_ToggleGameObject_Target_33 = new GameObject[]{};
-    System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_33 = (bool)true;
+    System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_33 = true;
     bool logic_uScriptAct_ToggleGameObject_Out_33 = true;
     uScriptAct_SendBehaviorEventToTarget logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_69 = new uScriptAct_SendBehaviorEventToTarget( );
     GameObject[] logic_uScriptAct_SendBehaviorEventToTarget_inTarget_69 = new GameObject[]{};
-    System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_69 = (bool)(bool)true;
+    System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_69 = true;
     bool logic_uScriptAct_SendBehaviorEventToTarget_Out_69 = true;
     uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_71 = new uScriptAct_Delay( );
-    System.Single logic_uScriptAct_Delay_Duration_71 = (float)0.1;
+    System.Single logic_uScriptAct_Delay_Duration_71 = 0.1f;
     bool logic_uScriptAct_Delay_Immediate_71 = true;
     bool logic_uScriptAct_Delay_AfterDelay_71 = true;
 

@@ -22,7 +22,7 @@ public class Script_AW02_01 : uScriptLogic
     private float logic_uScriptAct_PlaySpeech_SpeechDuration_9;
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_10;
     private float logic_uScriptAct_PlaySpeech_SpeechDuration_10;
-    private int event_UnityEngine_GameObject_TimesToTrigger_1 = (int)0;
+    private int event_UnityEngine_GameObject_TimesToTrigger_1 = 0;
     private GameObject event_UnityEngine_GameObject_GameObject_1;
     public GameObject[] Disable = new GameObject[]{};
     public GameObject[] Enable = new GameObject[]{};
@@ -37,19 +37,19 @@ public class Script_AW02_01 : uScriptLogic
     /// </summary>
     private ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_0 = ObjectiveDefs.ObjectivesAll.AW02_P_Obj1;
     private ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_0 = ObjectiveManager.ObjectiveState.InProgress;
-    private System.Boolean logic_uScriptAct_UpdateObjective_inActivateFirstHelper_0 = (bool)true;
+    private System.Boolean logic_uScriptAct_UpdateObjective_inActivateFirstHelper_0 = true;
     private System.Boolean logic_uScriptAct_UpdateObjective_Out_0 = true;
 
     //pointer to script instanced logic node
     private uScriptAct_SendBehaviorEventToTarget logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3 = new uScriptAct_SendBehaviorEventToTarget( );
     private UnityEngine.GameObject[] logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = new GameObject[]{};
-    private System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_3 = (bool)true;
+    private System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_3 = true;
     private System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_Out_3 = true;
 
     //pointer to script instanced logic node
     private uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_5 = new uScriptAct_ToggleGameObject( );
     private UnityEngine.GameObject[] logic_uScriptAct_ToggleGameObject_Target_5 = new GameObject[]{};
-    private System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_5 = (bool)true;
+    private System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_5 = true;
     private System.Boolean logic_uScriptAct_ToggleGameObject_Out_5 = true;
 
     //pointer to script instanced logic node
@@ -58,22 +58,22 @@ public class Script_AW02_01 : uScriptLogic
     /// The speech IDs are played in the order 7, 8, 9, 10 through the FinishedPlaying chain.
     /// Swapping strings here changes the order of the lines.
     /// </summary>
-    private System.String logic_uScriptAct_PlaySpeech_inSpeechID_7 = (string)"AWA02_001";
+    private System.String logic_uScriptAct_PlaySpeech_inSpeechID_7 = "AWA02_001";
     private System.Boolean logic_uScriptAct_PlaySpeech_Out_7 = true;
 
     //pointer to script instanced logic node
     private uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_8 = new uScriptAct_PlaySpeech( );
-    private System.String logic_uScriptAct_PlaySpeech_inSpeechID_8 = (string)"AWA02_001.W";
+    private System.String logic_uScriptAct_PlaySpeech_inSpeechID_8 = "AWA02_001.W";
     private System.Boolean logic_uScriptAct_PlaySpeech_Out_8 = true;
 
     //pointer to script instanced logic node
     private uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_9 = new uScriptAct_PlaySpeech( );
-    private System.String logic_uScriptAct_PlaySpeech_inSpeechID_9 = (string)"AWA02_002";
+    private System.String logic_uScriptAct_PlaySpeech_inSpeechID_9 = "AWA02_002";
     private System.Boolean logic_uScriptAct_PlaySpeech_Out_9 = true;
 
     //pointer to script instanced logic node
     private uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_10 = new uScriptAct_PlaySpeech( );
-    private System.String logic_uScriptAct_PlaySpeech_inSpeechID_10 = (string)"AWA02_002.W";
+    private System.String logic_uScriptAct_PlaySpeech_inSpeechID_10 = "AWA02_002.W";
     private System.Boolean logic_uScriptAct_PlaySpeech_Out_10 = true;
 
     //pointer to script instanced logic node
@@ -87,7 +87,7 @@ public class Script_AW02_01 : uScriptLogic
     //pointer to script instanced logic node
     private uScriptAct_SendBehaviorEventToTarget logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_12 = new uScriptAct_SendBehaviorEventToTarget( );
     private UnityEngine.GameObject[] logic_uScriptAct_SendBehaviorEventToTarget_inTarget_12 = new GameObject[]{};
-    private System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_12 = (bool)true;
+    private System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_12 = true;
     private System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_Out_12 = true;
 
     private void SyncUnityHooks()

@@ -31,14 +31,14 @@ public class Script_AW02_04 : uScriptLogic
     /// <summary>
     /// With this set, starting objective 3 also activates its first helper.
     /// </summary>
-    private bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_2 = (bool)true;
+    private bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_2 = true;
     private bool logic_uScriptAct_UpdateObjective_Out_2 = true;
     private uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_4 = new uScriptAct_ToggleGameObject();
     private GameObject[] logic_uScriptAct_ToggleGameObject_Target_4 = new GameObject[]{};
     /// <summary>
     /// With this set, toggling a target also applies to its children.
     /// </summary>
-    private bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_4 = (bool)true;
+    private bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_4 = true;
     private bool logic_uScriptAct_ToggleGameObject_Out_4 = true;
     private uScriptAct_ParticlesAll logic_uScriptAct_ParticlesAll_uScriptAct_ParticlesAll_6 = new uScriptAct_ParticlesAll();
     private GameObject[] logic_uScriptAct_ParticlesAll_Target_6 = new GameObject[]{};
@@ -46,7 +46,7 @@ public class Script_AW02_04 : uScriptLogic
     private bool logic_uScriptAct_ParticlesAll_Out_6 = true;
     private uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_8 = new uScriptAct_ToggleGameObject();
     private GameObject[] logic_uScriptAct_ToggleGameObject_Target_8 = new GameObject[]{};
-    private bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_8 = (bool)true;
+    private bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_8 = true;
     private bool logic_uScriptAct_ToggleGameObject_Out_8 = true;
     private uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_10 = new uScriptAct_PlaySpeech();
     private string logic_uScriptAct_PlaySpeech_inSpeechID_10 = @"AWA02_002.S";
@@ -65,7 +65,7 @@ public class Script_AW02_04 : uScriptLogic
     /// <summary>
     /// With this set, each In call hands out the next item at once instead of waiting.
     /// </summary>
-    private bool logic_uScriptAct_ForEachListGameObject_Immediate_12 = (bool)true;
+    private bool logic_uScriptAct_ForEachListGameObject_Immediate_12 = true;
     private bool logic_uScriptAct_ForEachListGameObject_Done_12 = true;
     private bool logic_uScriptAct_ForEachListGameObject_Iteration_12 = true;
     private uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_14 = new uScriptAct_Delay();
@@ -73,8 +73,8 @@ public class Script_AW02_04 : uScriptLogic
     /// Pause in seconds between stopping one particle effect and the next; for example, five
     /// effects take about 1 s in all.
     /// </summary>
-    private float logic_uScriptAct_Delay_Duration_14 = (float)0.2;
-    private bool logic_uScriptAct_Delay_Immediate_14 = (bool)true;
+    private float logic_uScriptAct_Delay_Duration_14 = 0.2f;
+    private bool logic_uScriptAct_Delay_Immediate_14 = true;
     private bool logic_uScriptAct_Delay_DrivenDelay_14 = default(bool);
     private bool logic_uScriptAct_Delay_AfterDelay_14 = true;
     private int event_UnityEngine_GameObject_TimesToTrigger_1 = default(int);
@@ -123,7 +123,7 @@ public class Script_AW02_04 : uScriptLogic
                     if (null != component)
                     {
                         // TimesToTrigger is copied from a field left at its default of zero.
-                        component.TimesToTrigger = (int)event_UnityEngine_GameObject_TimesToTrigger_1;
+                        component.TimesToTrigger = event_UnityEngine_GameObject_TimesToTrigger_1;
                     }
                 }
                 {
@@ -184,7 +184,7 @@ public class Script_AW02_04 : uScriptLogic
 
                 if (null != component)
                 {
-                    component.TimesToTrigger = (int)event_UnityEngine_GameObject_TimesToTrigger_1;
+                    component.TimesToTrigger = event_UnityEngine_GameObject_TimesToTrigger_1;
                 }
             }
             {

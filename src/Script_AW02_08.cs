@@ -29,15 +29,15 @@ public class Script_AW02_08 : uScriptLogic
    bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_2 = false;
    bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_3 = false;
    GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_9 = default(GameObject);
-   float logic_uScriptAct_PlaySpeech_SpeechDuration_9 = (float)0;
+   float logic_uScriptAct_PlaySpeech_SpeechDuration_9 = 0f;
    bool logic_uScriptAct_Delay_DrivenDelay_10 = false;
    GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_11 = default(GameObject);
-   float logic_uScriptAct_PlaySpeech_SpeechDuration_11 = (float)0;
+   float logic_uScriptAct_PlaySpeech_SpeechDuration_11 = 0f;
    GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_12 = default(GameObject);
-   float logic_uScriptAct_PlaySpeech_SpeechDuration_12 = (float)0;
+   float logic_uScriptAct_PlaySpeech_SpeechDuration_12 = 0f;
    bool logic_uScriptAct_Delay_DrivenDelay_13 = false;
    bool logic_uScriptAct_Delay_DrivenDelay_15 = false;
-   int event_UnityEngine_GameObject_Combatants_1 = (int)0;
+   int event_UnityEngine_GameObject_Combatants_1 = 0;
    uScriptAct_UpdateObjective logic_uScriptAct_UpdateObjective_uScriptAct_UpdateObjective_2 = new uScriptAct_UpdateObjective( );
    ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_2 = ObjectiveDefs.ObjectivesAll.AW02_P_Obj5;
    ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_2 = ObjectiveManager.ObjectiveState.InProgress;
@@ -74,7 +74,7 @@ public class Script_AW02_08 : uScriptLogic
    /// Delays 10 and 13 both use 3 seconds and delay 15 uses 1 second. Each one is finished by
    /// Update polling DrivenDelay, not by a callback.
    /// </summary>
-   System.Single logic_uScriptAct_Delay_Duration_10 = (float)3;
+   System.Single logic_uScriptAct_Delay_Duration_10 = 3f;
    bool logic_uScriptAct_Delay_Immediate_10 = true;
    bool logic_uScriptAct_Delay_AfterDelay_10 = true;
    uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_11 = new uScriptAct_PlaySpeech( );
@@ -84,17 +84,17 @@ public class Script_AW02_08 : uScriptLogic
    System.String logic_uScriptAct_PlaySpeech_inSpeechID_12 = "AWA02_010.W";
    bool logic_uScriptAct_PlaySpeech_Out_12 = true;
    uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_13 = new uScriptAct_Delay( );
-   System.Single logic_uScriptAct_Delay_Duration_13 = (float)3;
+   System.Single logic_uScriptAct_Delay_Duration_13 = 3f;
    bool logic_uScriptAct_Delay_Immediate_13 = true;
    bool logic_uScriptAct_Delay_AfterDelay_13 = true;
    uScriptAct_BulletTime logic_uScriptAct_BulletTime_uScriptAct_BulletTime_14 = new uScriptAct_BulletTime( );
    /// <summary>
    /// Passed unchanged to Activate, Deactivate, Enable and Disable on the bullet time node.
    /// </summary>
-   System.Single logic_uScriptAct_BulletTime_Duration_14 = (float)10000;
+   System.Single logic_uScriptAct_BulletTime_Duration_14 = 10000f;
    bool logic_uScriptAct_BulletTime_Out_14 = true;
    uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_15 = new uScriptAct_Delay( );
-   System.Single logic_uScriptAct_Delay_Duration_15 = (float)1;
+   System.Single logic_uScriptAct_Delay_Duration_15 = 1f;
    bool logic_uScriptAct_Delay_Immediate_15 = true;
    bool logic_uScriptAct_Delay_AfterDelay_15 = true;
    

@@ -14,11 +14,11 @@ public class Script_AW02_09 : uScriptLogic
   private bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_2 = false;
   private AnimationClip logic_uScriptAct_Cutscene_AnimationClip_3;
   private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_5 = null;
-  private float logic_uScriptAct_PlaySpeech_SpeechDuration_5 = (float)0;
+  private float logic_uScriptAct_PlaySpeech_SpeechDuration_5 = 0f;
   private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_6 = null;
-  private float logic_uScriptAct_PlaySpeech_SpeechDuration_6 = (float)0;
+  private float logic_uScriptAct_PlaySpeech_SpeechDuration_6 = 0f;
   private AnimationClip logic_uScriptAct_Cutscene_AnimationClip_8;
-  private int event_UnityEngine_GameObject_TimesToTrigger_0 = (int)0;
+  private int event_UnityEngine_GameObject_TimesToTrigger_0 = 0;
   private GameObject event_UnityEngine_GameObject_GameObject_0 = null;
   
   uScriptAct_UpdateObjective logic_uScriptAct_UpdateObjective_uScriptAct_UpdateObjective_2 = new uScriptAct_UpdateObjective( );
@@ -54,7 +54,7 @@ public class Script_AW02_09 : uScriptLogic
   /// <summary>
   /// -1 is handed unchanged to every bullet time call in this script.
   /// </summary>
-  float logic_uScriptAct_BulletTime_Duration_19 = (float)-1;
+  float logic_uScriptAct_BulletTime_Duration_19 = -1f;
   bool logic_uScriptAct_BulletTime_Out_19 = true;
   
   

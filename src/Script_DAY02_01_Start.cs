@@ -19,23 +19,23 @@ public class Script_DAY02_01_Start : uScriptLogic {
     
     private GameObject owner_Connection_1 = null;
     private GameObject owner_Connection_48 = null;
-    private bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_2 = (bool) false;
+    private bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_2 = false;
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_3 = null;
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_3 = (float) 0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_3 = 0f;
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_4 = null;
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_4 = (float) 0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_4 = 0f;
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_5 = null;
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_5 = (float) 0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_5 = 0f;
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_6 = null;
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_6 = (float) 0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_6 = 0f;
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_7 = null;
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_7 = (float) 0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_7 = 0f;
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_8 = null;
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_8 = (float) 0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_8 = 0f;
     private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_9 = null;
-    private float logic_uScriptAct_PlaySpeech_SpeechDuration_9 = (float) 0;
+    private float logic_uScriptAct_PlaySpeech_SpeechDuration_9 = 0f;
     private AnimationClip logic_uScriptAct_Cutscene_AnimationClip_13 = null;
-    private bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_15 = (bool) false;
+    private bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_15 = false;
     private bool logic_uScriptAct_Delay_DrivenDelay_19 = false;
     
     //event parameters

@@ -20,66 +20,66 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
    private uScriptAct_UpdateObjective logic_uScriptAct_UpdateObjective_uScriptAct_UpdateObjective_2 = new uScriptAct_UpdateObjective( );
    private ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_2 = ObjectiveDefs.ObjectivesAll.DAY03_P_Obj3;
    private ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_2 = ObjectiveManager.ObjectiveState.InProgress;
-   private bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_2 = (bool)false;
+   private bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_2 = false;
    private bool logic_uScriptAct_UpdateObjective_Out_2 = true;
    private uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_4 = new uScriptAct_ToggleGameObject( );
    private UnityEngine.GameObject[] logic_uScriptAct_ToggleGameObject_Target_4 = new UnityEngine.GameObject[]{};
-   private bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_4 = (bool)true;
+   private bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_4 = true;
    private bool logic_uScriptAct_ToggleGameObject_Out_4 = true;
    private uScriptAct_SendBehaviorEventToTarget logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_6 = new uScriptAct_SendBehaviorEventToTarget( );
    private UnityEngine.GameObject[] logic_uScriptAct_SendBehaviorEventToTarget_inTarget_6 = new UnityEngine.GameObject[]{};
-   private bool logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_6 = (bool)true;
+   private bool logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_6 = true;
    private bool logic_uScriptAct_SendBehaviorEventToTarget_Out_6 = true;
    private uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_7 = new uScriptAct_PlaySpeech( );
-   private UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_7 = (UnityEngine.GameObject)null;
+   private UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_7 = null;
    private string logic_uScriptAct_PlaySpeech_inSpeechID_7 = "DAY03_003.W";
-   private float logic_uScriptAct_PlaySpeech_SpeechDuration_7 = (float)0;
+   private float logic_uScriptAct_PlaySpeech_SpeechDuration_7 = 0f;
    private bool logic_uScriptAct_PlaySpeech_Out_7 = true;
    private uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_8 = new uScriptAct_PlaySpeech( );
-   private UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_8 = (UnityEngine.GameObject)null;
+   private UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_8 = null;
    private string logic_uScriptAct_PlaySpeech_inSpeechID_8 = "DAY03_003";
-   private float logic_uScriptAct_PlaySpeech_SpeechDuration_8 = (float)0;
+   private float logic_uScriptAct_PlaySpeech_SpeechDuration_8 = 0f;
    private bool logic_uScriptAct_PlaySpeech_Out_8 = true;
    private uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_10 = new uScriptAct_ToggleGameObject( );
    private UnityEngine.GameObject[] logic_uScriptAct_ToggleGameObject_Target_10 = new UnityEngine.GameObject[]{};
-   private bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_10 = (bool)true;
+   private bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_10 = true;
    private bool logic_uScriptAct_ToggleGameObject_Out_10 = true;
    private uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_12 = new uScriptAct_ToggleGameObject( );
    private UnityEngine.GameObject[] logic_uScriptAct_ToggleGameObject_Target_12 = new UnityEngine.GameObject[]{};
-   private bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_12 = (bool)true;
+   private bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_12 = true;
    private bool logic_uScriptAct_ToggleGameObject_Out_12 = true;
    private uScriptAct_UpdateObjective logic_uScriptAct_UpdateObjective_uScriptAct_UpdateObjective_14 = new uScriptAct_UpdateObjective( );
    private ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_14 = ObjectiveDefs.ObjectivesAll.DAY03_P_Obj2;
    private ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_14 = ObjectiveManager.ObjectiveState.Finished;
-   private bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_14 = (bool)false;
+   private bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_14 = false;
    private bool logic_uScriptAct_UpdateObjective_Out_14 = true;
    private uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_15 = new uScriptAct_Delay( );
-   private float logic_uScriptAct_Delay_Duration_15 = (float)3;
-   private bool logic_uScriptAct_Delay_Immediate_15 = (bool)true;
+   private float logic_uScriptAct_Delay_Duration_15 = 3f;
+   private bool logic_uScriptAct_Delay_Immediate_15 = true;
    private bool logic_uScriptAct_Delay_DrivenDelay_15 = false;
    private bool logic_uScriptAct_Delay_AfterDelay_15 = true;
    private uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_16 = new uScriptAct_PlaySpeech( );
-   private UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_16 = (UnityEngine.GameObject)null;
+   private UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_16 = null;
    private string logic_uScriptAct_PlaySpeech_inSpeechID_16 = "DAY03_003.S";
-   private float logic_uScriptAct_PlaySpeech_SpeechDuration_16 = (float)0;
+   private float logic_uScriptAct_PlaySpeech_SpeechDuration_16 = 0f;
    private bool logic_uScriptAct_PlaySpeech_Out_16 = true;
    private uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_18 = new uScriptAct_Delay( );
-   private float logic_uScriptAct_Delay_Duration_18 = (float)6;
-   private bool logic_uScriptAct_Delay_Immediate_18 = (bool)true;
+   private float logic_uScriptAct_Delay_Duration_18 = 6f;
+   private bool logic_uScriptAct_Delay_Immediate_18 = true;
    private bool logic_uScriptAct_Delay_DrivenDelay_18 = false;
    private bool logic_uScriptAct_Delay_AfterDelay_18 = true;
    private uScriptAct_PlaySound logic_uScriptAct_PlaySound_uScriptAct_PlaySound_20 = new uScriptAct_PlaySound( );
    private UnityEngine.AudioClip logic_uScriptAct_PlaySound_audioClip_20;
    private UnityEngine.GameObject[] logic_uScriptAct_PlaySound_target_20 = new UnityEngine.GameObject[]{};
-   private float logic_uScriptAct_PlaySound_volume_20 = (float)1;
-   private bool logic_uScriptAct_PlaySound_loop_20 = (bool)true;
+   private float logic_uScriptAct_PlaySound_volume_20 = 1f;
+   private bool logic_uScriptAct_PlaySound_loop_20 = true;
    private bool logic_uScriptAct_PlaySound_Out_20 = true;
 
   public Script_DAY03_03_ThirdWave()
   {
   }
 
-   private int event_UnityEngine_GameObject_TimesToTrigger_0 = (int)0;
+   private int event_UnityEngine_GameObject_TimesToTrigger_0 = 0;
    private UnityEngine.GameObject event_UnityEngine_GameObject_GameObject_0;
    private int event_UnityEngine_GameObject_Combatants_9;
    private UnityEngine.GameObject owner_Connection_1;
@@ -94,7 +94,7 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
       // null and RegisterForUnityHooks subscribes nothing. This call is where the first
       // subscription happens. Keep m_RegisteredForEvents false until it returns, or every branch
       // below is skipped.
-      if( (UnityEngine.Object)ThirdSpawner_previous != (UnityEngine.Object)ThirdSpawner || !m_RegisteredForEvents )
+      if( ThirdSpawner_previous != ThirdSpawner || !m_RegisteredForEvents )
       {
          ThirdSpawner_previous = ThirdSpawner;
       }
@@ -102,7 +102,7 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
       // Rebinds when the cached owner is null or destroyed, and also whenever registration has not
       // happened yet. The Unity-aware cast catches a destroyed object that a plain reference check
       // would still see as non-null.
-      if( null == owner_Connection_1 || (UnityEngine.Object)null == (UnityEngine.Object)owner_Connection_1 || !m_RegisteredForEvents )
+      if( null == owner_Connection_1 || !m_RegisteredForEvents )
       {
          // The owner is always the graph's parent, set through SetParent. If SetParent has not run
          // yet, this stays null and no event source is created.
@@ -115,10 +115,10 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
                // second block fetches the same component again to attach handlers. Both blocks add
                // the component if it is missing, so the owner always ends up with one
                // uScript_BehaviorCustom.
-               uScript_BehaviorCustom tmpEventSource = ((UnityEngine.GameObject)owner_Connection_1).GetComponent<uScript_BehaviorCustom>();
+               uScript_BehaviorCustom tmpEventSource = owner_Connection_1.GetComponent<uScript_BehaviorCustom>();
                if( null == tmpEventSource )
                {
-                  tmpEventSource = ((UnityEngine.GameObject)owner_Connection_1).AddComponent<uScript_BehaviorCustom>();
+                  tmpEventSource = owner_Connection_1.AddComponent<uScript_BehaviorCustom>();
                }
                
                if( null != tmpEventSource )
@@ -130,10 +130,10 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
                }
             }
             {
-               uScript_BehaviorCustom tmpEventSource = ((UnityEngine.GameObject)owner_Connection_1).GetComponent<uScript_BehaviorCustom>();
+               uScript_BehaviorCustom tmpEventSource = owner_Connection_1.GetComponent<uScript_BehaviorCustom>();
                if( null == tmpEventSource )
                {
-                  tmpEventSource = ((UnityEngine.GameObject)owner_Connection_1).AddComponent<uScript_BehaviorCustom>();
+                  tmpEventSource = owner_Connection_1.AddComponent<uScript_BehaviorCustom>();
                }
                
                if( null != tmpEventSource )
@@ -152,10 +152,10 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
                }
             }
             {
-               uScript_OnBattleStateChanged tmpEventSource = ((UnityEngine.GameObject)owner_Connection_1).GetComponent<uScript_OnBattleStateChanged>();
+               uScript_OnBattleStateChanged tmpEventSource = owner_Connection_1.GetComponent<uScript_OnBattleStateChanged>();
                if( null == tmpEventSource )
                {
-                  tmpEventSource = ((UnityEngine.GameObject)owner_Connection_1).AddComponent<uScript_OnBattleStateChanged>();
+                  tmpEventSource = owner_Connection_1.AddComponent<uScript_OnBattleStateChanged>();
                }
                
                if( null != tmpEventSource )
@@ -173,7 +173,7 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
       // owner_Connection_13 is the object this step switches off at the end. It is bound to the
       // same parent as owner_Connection_1 but cached separately, so it needs its own
       // destroyed-object check.
-      if( null == owner_Connection_13 || (UnityEngine.Object)null == (UnityEngine.Object)owner_Connection_13 || !m_RegisteredForEvents )
+      if( null == owner_Connection_13 || !m_RegisteredForEvents )
       {
          owner_Connection_13 = this.parentGameObject;
       }
@@ -185,7 +185,7 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
       // OnDisable restores. A re-enable therefore adds each handler once, not twice.
       SyncEventListeners();
       
-      if( (UnityEngine.Object)ThirdSpawner_previous != (UnityEngine.Object)ThirdSpawner || !m_RegisteredForEvents )
+      if( ThirdSpawner_previous != ThirdSpawner || !m_RegisteredForEvents )
       {
          ThirdSpawner_previous = ThirdSpawner;
       }
@@ -197,10 +197,10 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
          if( null != owner_Connection_1 )
          {
             {
-               uScript_BehaviorCustom tmpEventSource = ((UnityEngine.GameObject)owner_Connection_1).GetComponent<uScript_BehaviorCustom>();
+               uScript_BehaviorCustom tmpEventSource = owner_Connection_1.GetComponent<uScript_BehaviorCustom>();
                if( null == tmpEventSource )
                {
-                  tmpEventSource = ((UnityEngine.GameObject)owner_Connection_1).AddComponent<uScript_BehaviorCustom>();
+                  tmpEventSource = owner_Connection_1.AddComponent<uScript_BehaviorCustom>();
                }
                
                if( null != tmpEventSource )
@@ -209,10 +209,10 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
                }
             }
             {
-               uScript_BehaviorCustom tmpEventSource = ((UnityEngine.GameObject)owner_Connection_1).GetComponent<uScript_BehaviorCustom>();
+               uScript_BehaviorCustom tmpEventSource = owner_Connection_1.GetComponent<uScript_BehaviorCustom>();
                if( null == tmpEventSource )
                {
-                  tmpEventSource = ((UnityEngine.GameObject)owner_Connection_1).AddComponent<uScript_BehaviorCustom>();
+                  tmpEventSource = owner_Connection_1.AddComponent<uScript_BehaviorCustom>();
                }
                
                if( null != tmpEventSource )
@@ -228,10 +228,10 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
                }
             }
             {
-               uScript_OnBattleStateChanged tmpEventSource = ((UnityEngine.GameObject)owner_Connection_1).GetComponent<uScript_OnBattleStateChanged>();
+               uScript_OnBattleStateChanged tmpEventSource = owner_Connection_1.GetComponent<uScript_OnBattleStateChanged>();
                if( null == tmpEventSource )
                {
-                  tmpEventSource = ((UnityEngine.GameObject)owner_Connection_1).AddComponent<uScript_OnBattleStateChanged>();
+                  tmpEventSource = owner_Connection_1.AddComponent<uScript_OnBattleStateChanged>();
                }
                
                if( null != tmpEventSource )
@@ -256,7 +256,7 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
       // owner changed while subscribed, the old source keeps its handlers.
       if( null != owner_Connection_1 )
       {
-         uScript_BehaviorCustom tmpSource_0 = ((UnityEngine.GameObject)owner_Connection_1).GetComponent<uScript_BehaviorCustom>();
+         uScript_BehaviorCustom tmpSource_0 = owner_Connection_1.GetComponent<uScript_BehaviorCustom>();
          if( null != tmpSource_0 )
          {
             // If this step is re-enabled without removing these, every trigger or battle event
@@ -271,7 +271,7 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
             tmpSource_0.OnDisable -= new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnDisable_0 );
          }
          
-         uScript_OnBattleStateChanged tmpSource_9 = ((UnityEngine.GameObject)owner_Connection_1).GetComponent<uScript_OnBattleStateChanged>();
+         uScript_OnBattleStateChanged tmpSource_9 = owner_Connection_1.GetComponent<uScript_OnBattleStateChanged>();
          if( null != tmpSource_9 )
          {
             tmpSource_9.BattleStart -= new uScript_OnBattleStateChanged.uScriptEventHandler( Instance_BattleStart_9 );
@@ -585,7 +585,7 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
       
       // ThirdSpawner_previous only records the last value seen. Nothing shown reads it to change
       // behaviour.
-      if( (UnityEngine.Object)ThirdSpawner_previous != (UnityEngine.Object)ThirdSpawner || !m_RegisteredForEvents )
+      if( ThirdSpawner_previous != ThirdSpawner || !m_RegisteredForEvents )
       {
          ThirdSpawner_previous = ThirdSpawner;
       }
@@ -609,7 +609,7 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
    {
       System.Collections.Generic.List<UnityEngine.GameObject> tmpList = new System.Collections.Generic.List<UnityEngine.GameObject>();
       
-      if( (UnityEngine.Object)ThirdSpawner_previous != (UnityEngine.Object)ThirdSpawner || !m_RegisteredForEvents )
+      if( ThirdSpawner_previous != ThirdSpawner || !m_RegisteredForEvents )
       {
          ThirdSpawner_previous = ThirdSpawner;
       }
@@ -629,7 +629,7 @@ public class Script_DAY03_03_ThirdWave : uScriptLogic
    {
       System.Collections.Generic.List<UnityEngine.GameObject> tmpList = new System.Collections.Generic.List<UnityEngine.GameObject>();
       
-      if( (UnityEngine.Object)ThirdSpawner_previous != (UnityEngine.Object)ThirdSpawner || !m_RegisteredForEvents )
+      if( ThirdSpawner_previous != ThirdSpawner || !m_RegisteredForEvents )
       {
          ThirdSpawner_previous = ThirdSpawner;
       }

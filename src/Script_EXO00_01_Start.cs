@@ -32,11 +32,11 @@ public class Script_EXO00_01_Start : uScriptLogic
         /// The out durations are filled by each speech node's In call. They do not drive any timing
         /// in this graph.
         /// </summary>
-        float logic_uScriptAct_PlaySpeech_SpeechDuration_2  = (float)0;
+        float logic_uScriptAct_PlaySpeech_SpeechDuration_2  = 0f;
         private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_4  = default(GameObject );
-        float logic_uScriptAct_PlaySpeech_SpeechDuration_4  = (float)0;
+        float logic_uScriptAct_PlaySpeech_SpeechDuration_4  = 0f;
         private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_5  = default(GameObject );
-        float logic_uScriptAct_PlaySpeech_SpeechDuration_5  = (float)0;
+        float logic_uScriptAct_PlaySpeech_SpeechDuration_5  = 0f;
         /// <summary>
         /// These flags are true only while their delay is being polled from Update.
         /// </summary>
@@ -44,15 +44,15 @@ public class Script_EXO00_01_Start : uScriptLogic
         bool logic_uScriptAct_Delay_DrivenDelay_7  = false;
         bool logic_uScriptAct_Delay_DrivenDelay_8  = false;
         private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_9  = default(GameObject );
-        float logic_uScriptAct_PlaySpeech_SpeechDuration_9  = (float)0;
+        float logic_uScriptAct_PlaySpeech_SpeechDuration_9  = 0f;
         private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_10  = default(GameObject );
-        float logic_uScriptAct_PlaySpeech_SpeechDuration_10  = (float)0;
+        float logic_uScriptAct_PlaySpeech_SpeechDuration_10  = 0f;
         bool logic_uScriptAct_Delay_DrivenDelay_11  = false;
         bool logic_uScriptAct_Delay_DrivenDelay_12  = false;
         private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_13  = default(GameObject );
-        float logic_uScriptAct_PlaySpeech_SpeechDuration_13  = (float)0;
+        float logic_uScriptAct_PlaySpeech_SpeechDuration_13  = 0f;
         private GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_14  = default(GameObject );
-        float logic_uScriptAct_PlaySpeech_SpeechDuration_14  = (float)0;
+        float logic_uScriptAct_PlaySpeech_SpeechDuration_14  = 0f;
 
     //pointer to script instanced logic node
         uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_2 = new uScriptAct_PlaySpeech( );
@@ -63,7 +63,7 @@ public class Script_EXO00_01_Start : uScriptLogic
         /// <summary>
         /// True is passed through every toggle call on this node.
         /// </summary>
-        System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_3 = (bool)true;
+        System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_3 = true;
         System.Boolean logic_uScriptAct_ToggleGameObject_Out_3 = true;
         uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_4 = new uScriptAct_PlaySpeech( );
         System.String logic_uScriptAct_PlaySpeech_inSpeechID_4 = "EXO00_004.S";
@@ -76,17 +76,17 @@ public class Script_EXO00_01_Start : uScriptLogic
         /// Delay lengths are in the units the delay node uses. Their order sets the rhythm: 60, 60,
         /// 30, 10, 10.
         /// </summary>
-        System.Single logic_uScriptAct_Delay_Duration_6 = (float)60;
-        System.Boolean logic_uScriptAct_Delay_Immediate_6 = (bool)true;
-        System.Boolean logic_uScriptAct_Delay_AfterDelay_6 = (bool)true;
+        System.Single logic_uScriptAct_Delay_Duration_6 = 60f;
+        System.Boolean logic_uScriptAct_Delay_Immediate_6 = true;
+        System.Boolean logic_uScriptAct_Delay_AfterDelay_6 = true;
         uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_7 = new uScriptAct_Delay( );
-        System.Single logic_uScriptAct_Delay_Duration_7 = (float)60;
-        System.Boolean logic_uScriptAct_Delay_Immediate_7 = (bool)true;
-        System.Boolean logic_uScriptAct_Delay_AfterDelay_7 = (bool)true;
+        System.Single logic_uScriptAct_Delay_Duration_7 = 60f;
+        System.Boolean logic_uScriptAct_Delay_Immediate_7 = true;
+        System.Boolean logic_uScriptAct_Delay_AfterDelay_7 = true;
         uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_8 = new uScriptAct_Delay( );
-        System.Single logic_uScriptAct_Delay_Duration_8 = (float)30;
-        System.Boolean logic_uScriptAct_Delay_Immediate_8 = (bool)true;
-        System.Boolean logic_uScriptAct_Delay_AfterDelay_8 = (bool)true;
+        System.Single logic_uScriptAct_Delay_Duration_8 = 30f;
+        System.Boolean logic_uScriptAct_Delay_Immediate_8 = true;
+        System.Boolean logic_uScriptAct_Delay_AfterDelay_8 = true;
         uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_9 = new uScriptAct_PlaySpeech( );
         System.String logic_uScriptAct_PlaySpeech_inSpeechID_9 = "EXO00_006.S";
         System.Boolean logic_uScriptAct_PlaySpeech_Out_9 = true;
@@ -94,13 +94,13 @@ public class Script_EXO00_01_Start : uScriptLogic
         System.String logic_uScriptAct_PlaySpeech_inSpeechID_10 = "EXO00_007.S";
         System.Boolean logic_uScriptAct_PlaySpeech_Out_10 = true;
         uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_11 = new uScriptAct_Delay( );
-        System.Single logic_uScriptAct_Delay_Duration_11 = (float)10;
-        System.Boolean logic_uScriptAct_Delay_Immediate_11 = (bool)true;
-        System.Boolean logic_uScriptAct_Delay_AfterDelay_11 = (bool)true;
+        System.Single logic_uScriptAct_Delay_Duration_11 = 10f;
+        System.Boolean logic_uScriptAct_Delay_Immediate_11 = true;
+        System.Boolean logic_uScriptAct_Delay_AfterDelay_11 = true;
         uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_12 = new uScriptAct_Delay( );
-        System.Single logic_uScriptAct_Delay_Duration_12 = (float)10;
-        System.Boolean logic_uScriptAct_Delay_Immediate_12 = (bool)true;
-        System.Boolean logic_uScriptAct_Delay_AfterDelay_12 = (bool)true;
+        System.Single logic_uScriptAct_Delay_Duration_12 = 10f;
+        System.Boolean logic_uScriptAct_Delay_Immediate_12 = true;
+        System.Boolean logic_uScriptAct_Delay_AfterDelay_12 = true;
         uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_13 = new uScriptAct_PlaySpeech( );
         System.String logic_uScriptAct_PlaySpeech_inSpeechID_13 = "EXO00_008.S";
         System.Boolean logic_uScriptAct_PlaySpeech_Out_13 = true;
@@ -114,7 +114,7 @@ public class Script_EXO00_01_Start : uScriptLogic
         /// </summary>
         ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_15 = ObjectiveDefs.ObjectivesAll.EXO00_P_Obj1;
         ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_15 = ObjectiveManager.ObjectiveState.InProgress;
-        System.Boolean logic_uScriptAct_UpdateObjective_inActivateFirstHelper_15 = (bool)true;
+        System.Boolean logic_uScriptAct_UpdateObjective_inActivateFirstHelper_15 = true;
         System.Boolean logic_uScriptAct_UpdateObjective_Out_15 = true;
 
 

@@ -21,9 +21,9 @@ public class Script_SYS01_01b_SecondDoor : uScriptLogic
 	/// Speech identifier passed to the speech node; the node resolves it.
 	/// </summary>
 	string logic_uScriptAct_PlaySpeech_inSpeechID_2 = "SYS01_001.S";
-	float logic_uScriptAct_PlaySpeech_SpeechDuration_2 = (float)0;
+	float logic_uScriptAct_PlaySpeech_SpeechDuration_2 = 0f;
 	//pout
-	bool logic_uScriptAct_PlaySpeech_Out_2 = (bool)true;
+	bool logic_uScriptAct_PlaySpeech_Out_2 = true;
 	uScriptAct_SendBehaviorEventToTarget logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3 = new uScriptAct_SendBehaviorEventToTarget( );
 	//pin
 	GameObject[] logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = new GameObject[] {};
@@ -31,9 +31,9 @@ public class Script_SYS01_01b_SecondDoor : uScriptLogic
 	/// Passed as the to-children flag, so the event also goes to the children of each target
 	/// object.
 	/// </summary>
-	bool logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_3 = (bool)true;
+	bool logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_3 = true;
 	//pout
-	bool logic_uScriptAct_SendBehaviorEventToTarget_Out_3 = (bool)true;
+	bool logic_uScriptAct_SendBehaviorEventToTarget_Out_3 = true;
 	uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_5 = new uScriptAct_ToggleGameObject( );
 	//pin
 	GameObject[] logic_uScriptAct_ToggleGameObject_Target_5 = new GameObject[] {};
@@ -41,11 +41,11 @@ public class Script_SYS01_01b_SecondDoor : uScriptLogic
 	/// Passed along with the target on every turn on, off or toggle call, so the owner's children
 	/// are included.
 	/// </summary>
-	bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_5 = (bool)true;
+	bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_5 = true;
 	//pout
-	bool logic_uScriptAct_ToggleGameObject_Out_5 = (bool)true;
+	bool logic_uScriptAct_ToggleGameObject_Out_5 = true;
 	//evt
-	int event_UnityEngine_GameObject_TimesToTrigger_0 = (int)0;
+	int event_UnityEngine_GameObject_TimesToTrigger_0 = 0;
 	GameObject event_UnityEngine_GameObject_GameObject_0 = default(GameObject);
    
 #region Variables

@@ -19,54 +19,54 @@ bool local_shotFired_System_Boolean= false;
 /// Never reset, so it only grows. After the sixth event, every later ammo event passes the count
 /// test, and only the armed flag stops the sequence from restarting.
 /// </summary>
-int local_Shots_System_Int32= (int)0;
+int local_Shots_System_Int32= 0;
 /// <summary>
 /// Stays null until Start, because it is copied from parentGameObject in SyncUnityHooks. While it
 /// is null, RegisterForUnityHooks and UnregisterEventListeners do nothing.
 /// </summary>
 UnityEngine.GameObject owner_Connection_0 = null;
 UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_2 = default(UnityEngine.GameObject);
-System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_2 = (float)0;
+System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_2 = 0f;
 UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_3 = default(UnityEngine.GameObject);
-System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_3 = (float)0;
+System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_3 = 0f;
 UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_4 = default(UnityEngine.GameObject);
-System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_4 = (float)0;
+System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_4 = 0f;
 UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_5 = default(UnityEngine.GameObject);
-System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_5 = (float)0;
-System.Boolean logic_uScriptAct_SetBool_Target_9 = (bool)false;
-System.Boolean logic_uScriptCon_CompareBool_Bool_10 = (bool)true;
-System.Boolean logic_uScriptCon_CompareBool_True_10 = (bool)true;
-System.Boolean logic_uScriptCon_CompareBool_False_10 = (bool)true;
-System.Boolean logic_uScriptAct_SetBool_Target_14 = (bool)false;
-ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_15 = (ObjectiveDefs.ObjectivesAll)ObjectiveDefs.ObjectivesAll.SYS02_P_Obj2;
-ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_15 = (ObjectiveManager.ObjectiveState)ObjectiveManager.ObjectiveState.Finished;
-System.Boolean logic_uScriptAct_UpdateObjective_inActivateFirstHelper_15 = (bool)false;
-ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_16 = (ObjectiveDefs.ObjectivesAll)ObjectiveDefs.ObjectivesAll.SYS02_P_Obj3;
-ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_16 = (ObjectiveManager.ObjectiveState)ObjectiveManager.ObjectiveState.InProgress;
-System.Boolean logic_uScriptAct_UpdateObjective_inActivateFirstHelper_16 = (bool)true;
+System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_5 = 0f;
+System.Boolean logic_uScriptAct_SetBool_Target_9 = false;
+System.Boolean logic_uScriptCon_CompareBool_Bool_10 = true;
+System.Boolean logic_uScriptCon_CompareBool_True_10 = true;
+System.Boolean logic_uScriptCon_CompareBool_False_10 = true;
+System.Boolean logic_uScriptAct_SetBool_Target_14 = false;
+ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_15 = ObjectiveDefs.ObjectivesAll.SYS02_P_Obj2;
+ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_15 = ObjectiveManager.ObjectiveState.Finished;
+System.Boolean logic_uScriptAct_UpdateObjective_inActivateFirstHelper_15 = false;
+ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_16 = ObjectiveDefs.ObjectivesAll.SYS02_P_Obj3;
+ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_16 = ObjectiveManager.ObjectiveState.InProgress;
+System.Boolean logic_uScriptAct_UpdateObjective_inActivateFirstHelper_16 = true;
 System.Int32[] logic_uScriptAct_AddInt_A_18 = new System.Int32[] {};
 /// <summary>
 /// The increment added to the shot counter on each ammo event.
 /// </summary>
-System.Int32[] logic_uScriptAct_AddInt_B_18 = new System.Int32[] {(int)1};
-System.Int32 logic_uScriptAct_AddInt_IntResult_18 = (int)0;
-System.Single logic_uScriptAct_AddInt_FloatResult_18 = (float)0;
-System.Int32 logic_uScriptCon_CompareInt_A_19 = (int)0;
+System.Int32[] logic_uScriptAct_AddInt_B_18 = new System.Int32[] {1};
+System.Int32 logic_uScriptAct_AddInt_IntResult_18 = 0;
+System.Single logic_uScriptAct_AddInt_FloatResult_18 = 0f;
+System.Int32 logic_uScriptCon_CompareInt_A_19 = 0;
 /// <summary>
 /// The threshold is compared with GreaterThan, so five events are not enough and the sixth is the
 /// first to pass.
 /// </summary>
-System.Int32 logic_uScriptCon_CompareInt_B_19 = (int)5;
-System.Boolean logic_uScriptCon_CompareInt_GreaterThan_19 = (bool)true;
-System.Boolean logic_uScriptCon_CompareInt_GreaterThanOrEqualTo_19 = (bool)true;
-System.Boolean logic_uScriptCon_CompareInt_EqualTo_19 = (bool)true;
-System.Boolean logic_uScriptCon_CompareInt_NotEqualTo_19 = (bool)true;
-System.Boolean logic_uScriptCon_CompareInt_LessThanOrEqualTo_19 = (bool)true;
-System.Boolean logic_uScriptCon_CompareInt_LessThan_19 = (bool)true;
+System.Int32 logic_uScriptCon_CompareInt_B_19 = 5;
+System.Boolean logic_uScriptCon_CompareInt_GreaterThan_19 = true;
+System.Boolean logic_uScriptCon_CompareInt_GreaterThanOrEqualTo_19 = true;
+System.Boolean logic_uScriptCon_CompareInt_EqualTo_19 = true;
+System.Boolean logic_uScriptCon_CompareInt_NotEqualTo_19 = true;
+System.Boolean logic_uScriptCon_CompareInt_LessThanOrEqualTo_19 = true;
+System.Boolean logic_uScriptCon_CompareInt_LessThan_19 = true;
 /// <summary>
 /// Copied into the behaviour component's TimesToTrigger on every hook pass.
 /// </summary>
-int event_UnityEngine_GameObject_TimesToTrigger_13 = (int)0;
+int event_UnityEngine_GameObject_TimesToTrigger_13 = 0;
 UnityEngine.GameObject event_UnityEngine_GameObject_GameObject_13 = default(UnityEngine.GameObject);
 uScriptCon_CompareBool logic_uScriptCon_CompareBool_uScriptCon_CompareBool_10 = new uScriptCon_CompareBool();
 uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_9 = new uScriptAct_SetBool();
@@ -87,11 +87,11 @@ System.String logic_uScriptAct_PlaySpeech_inSpeechID_5 = "SYS02_007.W";
 bool logic_uScriptAct_PlaySpeech_Out_5 = true;
 uScriptAct_SendBehaviorEventToTarget logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_7 = new uScriptAct_SendBehaviorEventToTarget();
 UnityEngine.GameObject[] logic_uScriptAct_SendBehaviorEventToTarget_inTarget_7 = new UnityEngine.GameObject[] {};
-bool logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_7 = (bool)true;
+bool logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_7 = true;
 bool logic_uScriptAct_SendBehaviorEventToTarget_Out_7 = true;
 WeaponDefs.WeaponID event_UnityEngine_GameObject_WeaponID_8;
-int event_UnityEngine_GameObject_AmmoInClip_8 = (int)0;
-int event_UnityEngine_GameObject_AmmoTotal_8 = (int)0;
+int event_UnityEngine_GameObject_AmmoInClip_8 = 0;
+int event_UnityEngine_GameObject_AmmoTotal_8 = 0;
 uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_14 = new uScriptAct_SetBool();
 bool logic_uScriptAct_SetBool_Out_14 = true;
 bool logic_uScriptAct_SetBool_SetTrue_14 = true;

@@ -57,7 +57,7 @@ public class Script_SYS02_06_Kill : uScriptLogic
 	/// The target array starts empty and is rebuilt each time a send relay runs.
 	/// </summary>
 	UnityEngine.GameObject[] logic_uScriptAct_SendBehaviorEventToTarget_inTarget_9 = new UnityEngine.GameObject[]{};
-	bool logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_9 = (bool)true;
+	bool logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_9 = true;
 	bool logic_uScriptAct_SendBehaviorEventToTarget_Out_9 = true;
 	uScriptAct_UpdateObjective logic_uScriptAct_UpdateObjective_uScriptAct_UpdateObjective_11 = new uScriptAct_UpdateObjective( );
 	/// <summary>
@@ -65,22 +65,22 @@ public class Script_SYS02_06_Kill : uScriptLogic
 	/// </summary>
 	ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_11 = ObjectiveDefs.ObjectivesAll.SYS02_P_Obj5;
 	ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_11 = ObjectiveManager.ObjectiveState.Finished;
-	bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_11 = (bool)false;
+	bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_11 = false;
 	bool logic_uScriptAct_UpdateObjective_Out_11 = true;
 	uScriptAct_UpdateObjective logic_uScriptAct_UpdateObjective_uScriptAct_UpdateObjective_12 = new uScriptAct_UpdateObjective( );
 	ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_12 = ObjectiveDefs.ObjectivesAll.SYS02_P_Obj6;
 	ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_12 = ObjectiveManager.ObjectiveState.InProgress;
-	bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_12 = (bool)true;
+	bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_12 = true;
 	bool logic_uScriptAct_UpdateObjective_Out_12 = true;
 	uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_13 = new uScriptAct_ToggleGameObject( );
 	UnityEngine.GameObject[] logic_uScriptAct_ToggleGameObject_Target_13 = new UnityEngine.GameObject[]{};
-	bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_13 = (bool)true;
+	bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_13 = true;
 	bool logic_uScriptAct_ToggleGameObject_Out_13 = true;
 	/// <summary>
 	/// A value of 0 is what gets copied into the behaviour component's TimesToTrigger at
 	/// registration.
 	/// </summary>
-	int event_UnityEngine_GameObject_TimesToTrigger_0 = (int)0;
+	int event_UnityEngine_GameObject_TimesToTrigger_0 = 0;
 	UnityEngine.GameObject event_UnityEngine_GameObject_GameObject_0;
 
 	public Script_SYS02_06_Kill()
@@ -110,7 +110,7 @@ public class Script_SYS02_06_Kill : uScriptLogic
 				}
 				if (null != component_OwnerUScript_BehaviorCustom_owner_Connection_1_3) {
 					//Copy the node property definitions over
-					component_OwnerUScript_BehaviorCustom_owner_Connection_1_3.TimesToTrigger = (int)event_UnityEngine_GameObject_TimesToTrigger_0;
+					component_OwnerUScript_BehaviorCustom_owner_Connection_1_3.TimesToTrigger = event_UnityEngine_GameObject_TimesToTrigger_0;
 				}
 
 				// Get / Add the component uScript_BehaviorCustom on owner_Connection_1
@@ -166,7 +166,7 @@ public class Script_SYS02_06_Kill : uScriptLogic
 				}
 				if (null != component_OwnerUScript_BehaviorCustom_owner_Connection_1_3) {
 					//Copy the node property definitions over
-					component_OwnerUScript_BehaviorCustom_owner_Connection_1_3.TimesToTrigger = (int)event_UnityEngine_GameObject_TimesToTrigger_0;
+					component_OwnerUScript_BehaviorCustom_owner_Connection_1_3.TimesToTrigger = event_UnityEngine_GameObject_TimesToTrigger_0;
 				}
 
 				// Get / Add the component uScript_BehaviorCustom on owner_Connection_1

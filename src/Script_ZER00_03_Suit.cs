@@ -19,24 +19,24 @@ public class Script_ZER00_03_Suit : uScriptLogic
 	GameObject owner_Connection_1 = null;
 	// pointer to script instanced logic
 	GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_2 = default(GameObject);
-	float logic_uScriptAct_PlaySpeech_SpeechDuration_2 = (float)0;
+	float logic_uScriptAct_PlaySpeech_SpeechDuration_2 = 0f;
 	// pointer to script instanced logic
 	GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_5 = default(GameObject);
-	float logic_uScriptAct_PlaySpeech_SpeechDuration_5 = (float)0;
+	float logic_uScriptAct_PlaySpeech_SpeechDuration_5 = 0f;
 	// pointer to script instanced logic
-	bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_7 = (bool)false;
+	bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_7 = false;
 	// pointer to script instanced logic
 	GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_8 = default(GameObject);
-	float logic_uScriptAct_PlaySpeech_SpeechDuration_8 = (float)0;
+	float logic_uScriptAct_PlaySpeech_SpeechDuration_8 = 0f;
 	// pointer to script instanced logic
-	bool logic_uScriptAct_Delay_DrivenDelay_9 = (bool)false;
+	bool logic_uScriptAct_Delay_DrivenDelay_9 = false;
 	// pointer to script instanced logic
 	GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_11 = default(GameObject);
-	float logic_uScriptAct_PlaySpeech_SpeechDuration_11 = (float)0;
+	float logic_uScriptAct_PlaySpeech_SpeechDuration_11 = 0f;
 	// pointer to script instanced logic
-	bool logic_uScriptAct_Delay_DrivenDelay_12 = (bool)false;
+	bool logic_uScriptAct_Delay_DrivenDelay_12 = false;
 	// pointer to script instanced logic
-	bool logic_uScriptAct_Delay_DrivenDelay_13 = (bool)false;
+	bool logic_uScriptAct_Delay_DrivenDelay_13 = false;
 	// event custom data caching
 	int event_UnityEngine_GameObject_TimesToTrigger_0 = default(int);
 	GameObject event_UnityEngine_GameObject_GameObject_0 = default(GameObject);
@@ -54,7 +54,7 @@ public class Script_ZER00_03_Suit : uScriptLogic
 	System.Boolean logic_uScriptAct_PlaySpeech_Out_2 = true;
 	uScriptAct_SendBehaviorEventToTarget logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3 = new uScriptAct_SendBehaviorEventToTarget( );
 	UnityEngine.GameObject[] logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = new UnityEngine.GameObject[]{};
-	System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_3 = (System.Boolean)true;
+	System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_3 = true;
 	System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_Out_3 = true;
 	uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_5 = new uScriptAct_PlaySpeech( );
 	System.String logic_uScriptAct_PlaySpeech_inSpeechID_5 = "ZER00_003.W";
@@ -62,7 +62,7 @@ public class Script_ZER00_03_Suit : uScriptLogic
 	uScriptAct_UpdateObjective logic_uScriptAct_UpdateObjective_uScriptAct_UpdateObjective_6 = new uScriptAct_UpdateObjective( );
 	ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_6 = ObjectiveDefs.ObjectivesAll.ZER00_P_Obj3;
 	ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_6 = ObjectiveManager.ObjectiveState.InProgress;
-	System.Boolean logic_uScriptAct_UpdateObjective_inActivateFirstHelper_6 = (bool)true;
+	System.Boolean logic_uScriptAct_UpdateObjective_inActivateFirstHelper_6 = true;
 	System.Boolean logic_uScriptAct_UpdateObjective_Out_6 = true;
 	uScriptAct_UpdateObjective logic_uScriptAct_UpdateObjective_uScriptAct_UpdateObjective_7 = new uScriptAct_UpdateObjective( );
 	ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_7 = ObjectiveDefs.ObjectivesAll.ZER00_P_Obj2;
@@ -75,12 +75,12 @@ public class Script_ZER00_03_Suit : uScriptLogic
 	/// <summary>
 	/// This is the gap in seconds between the enable event and the on event.
 	/// </summary>
-	System.Single logic_uScriptAct_Delay_Duration_9 = (float)1;
-	System.Boolean logic_uScriptAct_Delay_Immediate_9 = (bool)true;
+	System.Single logic_uScriptAct_Delay_Duration_9 = 1f;
+	System.Boolean logic_uScriptAct_Delay_Immediate_9 = true;
 	System.Boolean logic_uScriptAct_Delay_AfterDelay_9 = true;
 	uScriptAct_SendBehaviorEventToTarget logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_10 = new uScriptAct_SendBehaviorEventToTarget( );
 	UnityEngine.GameObject[] logic_uScriptAct_SendBehaviorEventToTarget_inTarget_10 = new UnityEngine.GameObject[]{};
-	System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_10 = (System.Boolean)true;
+	System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_10 = true;
 	System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_Out_10 = true;
 	uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_11 = new uScriptAct_PlaySpeech( );
 	System.String logic_uScriptAct_PlaySpeech_inSpeechID_11 = "ZER00_004.W";
@@ -89,20 +89,20 @@ public class Script_ZER00_03_Suit : uScriptLogic
 	/// <summary>
 	/// This is the gap in seconds between speech ZER00_003.W ending and ZER00_004.W starting.
 	/// </summary>
-	System.Single logic_uScriptAct_Delay_Duration_12 = (float)1;
-	System.Boolean logic_uScriptAct_Delay_Immediate_12 = (bool)true;
+	System.Single logic_uScriptAct_Delay_Duration_12 = 1f;
+	System.Boolean logic_uScriptAct_Delay_Immediate_12 = true;
 	System.Boolean logic_uScriptAct_Delay_AfterDelay_12 = true;
 	uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_13 = new uScriptAct_Delay( );
 	/// <summary>
 	/// This is the wait in seconds from the one-shot message to the enable event on the Enable
 	/// targets.
 	/// </summary>
-	System.Single logic_uScriptAct_Delay_Duration_13 = (float)2.5;
-	System.Boolean logic_uScriptAct_Delay_Immediate_13 = (bool)true;
+	System.Single logic_uScriptAct_Delay_Duration_13 = 2.5f;
+	System.Boolean logic_uScriptAct_Delay_Immediate_13 = true;
 	System.Boolean logic_uScriptAct_Delay_AfterDelay_13 = true;
 	uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_14 = new uScriptAct_ToggleGameObject( );
 	UnityEngine.GameObject[] logic_uScriptAct_ToggleGameObject_Target_14 = new UnityEngine.GameObject[]{};
-	System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_14 = (bool)true;
+	System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_14 = true;
 	/// <summary>
 	/// One flag is shared by the TurnOn, TurnOff and Toggle variants. It holds the Out of whichever
 	/// ran last.
@@ -110,7 +110,7 @@ public class Script_ZER00_03_Suit : uScriptLogic
 	System.Boolean logic_uScriptAct_ToggleGameObject_Out_14 = true; // borrowed for multiple out hooks
 	uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_16 = new uScriptAct_ToggleGameObject( );
 	UnityEngine.GameObject[] logic_uScriptAct_ToggleGameObject_Target_16 = new UnityEngine.GameObject[]{};
-	System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_16 = (bool)true;
+	System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_16 = true;
 	System.Boolean logic_uScriptAct_ToggleGameObject_Out_16 = true; // borrowed for multiple out hooks
 
 

@@ -33,26 +33,26 @@ public class Script_ZER02_01a_Decont : uScriptLogic
     /// <summary>
     /// Passed to the toggle node as its DeactivateChildren argument on every call.
     /// </summary>
-    System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_2 = (bool)true;
+    System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_2 = true;
     System.Boolean logic_uScriptAct_ToggleGameObject_Out_2 = true;
     uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_3 = new uScriptAct_ToggleGameObject( );
     UnityEngine.GameObject[] logic_uScriptAct_ToggleGameObject_Target_3 = new UnityEngine.GameObject[] {};
-    System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_3 = (bool)true;
+    System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_3 = true;
     System.Boolean logic_uScriptAct_ToggleGameObject_Out_3 = true;
     uScriptAct_UpdateObjective logic_uScriptAct_UpdateObjective_uScriptAct_UpdateObjective_5 = new uScriptAct_UpdateObjective( );
     ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_5 = ObjectiveDefs.ObjectivesAll.ZER02_P_Obj2;
     ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_5 = ObjectiveManager.ObjectiveState.InProgress;
-    System.Boolean logic_uScriptAct_UpdateObjective_inActivateFirstHelper_5 = (bool)true;
+    System.Boolean logic_uScriptAct_UpdateObjective_inActivateFirstHelper_5 = true;
     System.Boolean logic_uScriptAct_UpdateObjective_Out_5 = true;
     uScriptAct_SendBehaviorEventToTarget logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_6 = new uScriptAct_SendBehaviorEventToTarget( );
     UnityEngine.GameObject[] logic_uScriptAct_SendBehaviorEventToTarget_inTarget_6 = new UnityEngine.GameObject[] {};
-    bool logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_6 = (bool)true;
+    bool logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_6 = true;
     System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_Out_6 = true;
     /// <summary>
     /// Copied onto the uScript_BehaviorCustom component each time hooks are registered; the value 0
     /// is handed over as it stands.
     /// </summary>
-    int event_UnityEngine_GameObject_TimesToTrigger_0 = (int)0;
+    int event_UnityEngine_GameObject_TimesToTrigger_0 = 0;
     uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_8 = new uScriptAct_PlaySpeech( );
     /// <summary>
     /// Speech ids are passed to the speech node unchanged and must match entries the speech system
@@ -63,7 +63,7 @@ public class Script_ZER02_01a_Decont : uScriptLogic
     /// A null PlayFrom is passed through on every speech node.
     /// </summary>
     UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_8 = null;
-    System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_8 = (float)0;
+    System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_8 = 0f;
     System.Boolean logic_uScriptAct_PlaySpeech_Out_8 = true;
     uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_9 = new uScriptAct_PlaySpeech( );
     /// <summary>
@@ -71,7 +71,7 @@ public class Script_ZER02_01a_Decont : uScriptLogic
     /// </summary>
     System.String logic_uScriptAct_PlaySpeech_inSpeechID_9 = "ZER02_003.W";
     UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_9 = null;
-    System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_9 = (float)0;
+    System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_9 = 0f;
     System.Boolean logic_uScriptAct_PlaySpeech_Out_9 = true;
     uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_11 = new uScriptAct_PlaySpeech( );
     /// <summary>
@@ -79,7 +79,7 @@ public class Script_ZER02_01a_Decont : uScriptLogic
     /// </summary>
     System.String logic_uScriptAct_PlaySpeech_inSpeechID_11 = "ZER02_003.S";
     UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_11 = null;
-    System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_11 = (float)0;
+    System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_11 = 0f;
     System.Boolean logic_uScriptAct_PlaySpeech_Out_11 = true;
     uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_12 = new uScriptAct_PlaySpeech( );
     /// <summary>
@@ -87,7 +87,7 @@ public class Script_ZER02_01a_Decont : uScriptLogic
     /// </summary>
     System.String logic_uScriptAct_PlaySpeech_inSpeechID_12 = "ZER02_004";
     UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_12 = null;
-    System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_12 = (float)0;
+    System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_12 = 0f;
     System.Boolean logic_uScriptAct_PlaySpeech_Out_12 = true;
     uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_14 = new uScriptAct_PlaySpeech( );
     /// <summary>
@@ -95,7 +95,7 @@ public class Script_ZER02_01a_Decont : uScriptLogic
     /// </summary>
     System.String logic_uScriptAct_PlaySpeech_inSpeechID_14 = "ZER02_003";
     UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_14 = null;
-    System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_14 = (float)0;
+    System.Single logic_uScriptAct_PlaySpeech_SpeechDuration_14 = 0f;
     System.Boolean logic_uScriptAct_PlaySpeech_Out_14 = true;
     UnityEngine.GameObject event_UnityEngine_GameObject_GameObject_0 = null;
     /// <summary>

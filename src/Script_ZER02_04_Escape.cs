@@ -14,7 +14,7 @@ public class Script_ZER02_04_Escape : uScriptLogic
    /// Once-only guard for the dialogue chain. It starts false and is set true by Relay_True_19.
    /// Nothing shown resets it, so the chain plays at most once per instance of this script.
    /// </summary>
-   bool local_Started_System_Boolean = (bool) false;
+   bool local_Started_System_Boolean = false;
    // pointer to script instanced logic
       UnityEngine.GameObject owner_Connection_0 = default(UnityEngine.GameObject);
       UnityEngine.GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_1 = default(UnityEngine.GameObject);
@@ -45,9 +45,9 @@ public class Script_ZER02_04_Escape : uScriptLogic
       /// Output slot for SetBool node 19. It is copied into local_Started_System_Boolean after each
       /// True or False call.
       /// </summary>
-      bool logic_uScriptAct_SetBool_Target_19 = (bool) false;
+      bool logic_uScriptAct_SetBool_Target_19 = false;
       uScriptCon_CompareBool logic_uScriptCon_CompareBool_uScriptCon_CompareBool_20 = new uScriptCon_CompareBool();
-      bool logic_uScriptCon_CompareBool_Bool_20 = (bool) false;
+      bool logic_uScriptCon_CompareBool_Bool_20 = false;
       /// <summary>
       /// The True and False results of CompareBool node 20 start as true. Relay_In_20 reads False
       /// only after calling In, so these starting values are not used.
@@ -67,7 +67,7 @@ public class Script_ZER02_04_Escape : uScriptLogic
       /// never the one passed to the toggle.
       /// </summary>
       UnityEngine.GameObject[] logic_uScriptAct_ToggleGameObject_Target_2 = new UnityEngine.GameObject[] {};
-      System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_2 = (bool) true;
+      System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_2 = true;
       bool logic_uScriptAct_ToggleGameObject_Out_2 = true;
       uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_3 = new uScriptAct_PlaySpeech();
       System.String logic_uScriptAct_PlaySpeech_inSpeechID_3 = "ZER02_007.W";
@@ -104,11 +104,11 @@ public class Script_ZER02_04_Escape : uScriptLogic
       bool logic_uScriptAct_PlaySpeech_Out_14 = true;
       uScriptAct_SendBehaviorEventToTarget logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_16 = new uScriptAct_SendBehaviorEventToTarget();
       UnityEngine.GameObject[] logic_uScriptAct_SendBehaviorEventToTarget_inTarget_16 = new UnityEngine.GameObject[] {};
-      System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_16 = (bool) true;
+      System.Boolean logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_16 = true;
       bool logic_uScriptAct_SendBehaviorEventToTarget_Out_16 = true;
       uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_17 = new uScriptAct_ToggleGameObject();
       UnityEngine.GameObject[] logic_uScriptAct_ToggleGameObject_Target_17 = new UnityEngine.GameObject[] {};
-      System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_17 = (bool) true;
+      System.Boolean logic_uScriptAct_ToggleGameObject_DeactivateChildren_17 = true;
       bool logic_uScriptAct_ToggleGameObject_Out_17 = true;
       uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_19 = new uScriptAct_SetBool();
       bool logic_uScriptAct_SetBool_Out_19 = true;

@@ -246,39 +246,39 @@ public class Script_ZER03_04a_Survive : uScriptLogic
    /// Passed to every SendBehaviorEventToTarget call, so children of the door objects also receive
    /// the event.
    /// </summary>
-   bool logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_0 = (bool)true;
-   bool logic_uScriptAct_SendBehaviorEventToTarget_Out_0 = (bool)true;
+   bool logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_0 = true;
+   bool logic_uScriptAct_SendBehaviorEventToTarget_Out_0 = true;
    /// <summary>
    /// Once-only latch for the start step. It begins false, is set true by Relay_True_10, and
    /// nothing in the flow clears it again.
    /// </summary>
-   bool local_battleStarted_System_Boolean = (bool)false;
+   bool local_battleStarted_System_Boolean = false;
    uScriptCon_CompareBool logic_uScriptCon_CompareBool_uScriptCon_CompareBool_6 = new uScriptCon_CompareBool( );
-   bool logic_uScriptCon_CompareBool_Bool_6 = (bool)true;
-   bool logic_uScriptCon_CompareBool_True_6 = (bool)true;
-   bool logic_uScriptCon_CompareBool_False_6 = (bool)true;
+   bool logic_uScriptCon_CompareBool_Bool_6 = true;
+   bool logic_uScriptCon_CompareBool_True_6 = true;
+   bool logic_uScriptCon_CompareBool_False_6 = true;
    uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_7 = new uScriptAct_ToggleGameObject( );
    GameObject[] logic_uScriptAct_ToggleGameObject_Target_7 = new GameObject[]{};
    /// <summary>
    /// This true value is passed to every toggle call on the field objects.
    /// </summary>
-   bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_7 = (bool)true;
-   bool logic_uScriptAct_ToggleGameObject_Out_7 = (bool)true;
+   bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_7 = true;
+   bool logic_uScriptAct_ToggleGameObject_Out_7 = true;
    uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_8 = new uScriptAct_ToggleGameObject( );
    GameObject[] logic_uScriptAct_ToggleGameObject_Target_8 = new GameObject[]{};
-   bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_8 = (bool)true;
-   bool logic_uScriptAct_ToggleGameObject_Out_8 = (bool)true;
+   bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_8 = true;
+   bool logic_uScriptAct_ToggleGameObject_Out_8 = true;
    GameObject owner_Connection_2 = null;
    uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_10 = new uScriptAct_SetBool( );
-   bool logic_uScriptAct_SetBool_Target_10 = (bool)true;
-   bool logic_uScriptAct_SetBool_Out_10 = (bool)true;
-   bool logic_uScriptAct_SetBool_SetTrue_10 = (bool)true;
-   bool logic_uScriptAct_SetBool_SetFalse_10 = (bool)true;
+   bool logic_uScriptAct_SetBool_Target_10 = true;
+   bool logic_uScriptAct_SetBool_Out_10 = true;
+   bool logic_uScriptAct_SetBool_SetTrue_10 = true;
+   bool logic_uScriptAct_SetBool_SetFalse_10 = true;
    uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_11 = new uScriptAct_ToggleGameObject( );
    GameObject[] logic_uScriptAct_ToggleGameObject_Target_11 = new GameObject[]{};
-   bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_11 = (bool)true;
-   bool logic_uScriptAct_ToggleGameObject_Out_11 = (bool)true;
-   int event_UnityEngine_GameObject_Combatants_4 = (int)0;
+   bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_11 = true;
+   bool logic_uScriptAct_ToggleGameObject_Out_11 = true;
+   int event_UnityEngine_GameObject_Combatants_4 = 0;
    
    //Functions
    void Relay_SendMessageOnEvent_0()

@@ -21,45 +21,45 @@ public class Script_ZER03_04b_Survive : uScriptLogic
     
     
     //local variables 
-    private bool local_battleStarted_System_Boolean = (bool) false;
+    private bool local_battleStarted_System_Boolean = false;
     
     //owner nodes
     private GameObject owner_Connection_2 = null;
     
     //logic nodes
     //uScript_CompareBool
-    bool logic_uScriptCon_CompareBool_Bool_6 = (bool) false;
+    bool logic_uScriptCon_CompareBool_Bool_6 = false;
     //uScriptAct_SetBool
-    bool logic_uScriptAct_SetBool_Target_10 = (bool) false;
+    bool logic_uScriptAct_SetBool_Target_10 = false;
     //uScriptAct_PlaySpeech
-    GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_12 = (GameObject) null;
+    GameObject logic_uScriptAct_PlaySpeech_inPlayFrom_12 = null;
     /// <summary>
     /// This is filled by PlaySpeech, but the chain does not wait for the speech to finish; the
     /// objectives update right after the speech starts.
     /// </summary>
-    float logic_uScriptAct_PlaySpeech_SpeechDuration_12 = (float) 0;
+    float logic_uScriptAct_PlaySpeech_SpeechDuration_12 = 0f;
     //uScriptAct_UpdateObjective
-    bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_13 = (bool) false;
+    bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_13 = false;
     //uScriptAct_Delay
-    bool logic_uScriptAct_Delay_DrivenDelay_15 = (bool) false;
+    bool logic_uScriptAct_Delay_DrivenDelay_15 = false;
     //event nodes
-    int event_UnityEngine_GameObject_Combatants_4 = (int) 0;
+    int event_UnityEngine_GameObject_Combatants_4 = 0;
     
     
     uScriptAct_SendBehaviorEventToTarget logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_0 = new uScriptAct_SendBehaviorEventToTarget( );
     GameObject[] logic_uScriptAct_SendBehaviorEventToTarget_inTarget_0 = new GameObject[] {};
-    bool logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_0 = (bool) true;
+    bool logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_0 = true;
     bool logic_uScriptAct_SendBehaviorEventToTarget_Out_0 = true;
     uScriptCon_CompareBool logic_uScriptCon_CompareBool_uScriptCon_CompareBool_6 = new uScriptCon_CompareBool( );
     bool logic_uScriptCon_CompareBool_True_6 = true;
     bool logic_uScriptCon_CompareBool_False_6 = true;
     uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_7 = new uScriptAct_ToggleGameObject( );
     GameObject[] logic_uScriptAct_ToggleGameObject_Target_7 = new GameObject[] {};
-    bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_7 = (bool) true;
+    bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_7 = true;
     bool logic_uScriptAct_ToggleGameObject_Out_7 = true;
     uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_8 = new uScriptAct_ToggleGameObject( );
     GameObject[] logic_uScriptAct_ToggleGameObject_Target_8 = new GameObject[] {};
-    bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_8 = (bool) true;
+    bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_8 = true;
     bool logic_uScriptAct_ToggleGameObject_Out_8 = true;
     uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_10 = new uScriptAct_SetBool( );
     bool logic_uScriptAct_SetBool_Out_10 = true;
@@ -67,7 +67,7 @@ public class Script_ZER03_04b_Survive : uScriptLogic
     bool logic_uScriptAct_SetBool_SetFalse_10 = true;
     uScriptAct_ToggleGameObject logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_11 = new uScriptAct_ToggleGameObject( );
     GameObject[] logic_uScriptAct_ToggleGameObject_Target_11 = new GameObject[] {};
-    bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_11 = (bool) true;
+    bool logic_uScriptAct_ToggleGameObject_DeactivateChildren_11 = true;
     bool logic_uScriptAct_ToggleGameObject_Out_11 = true;
     uScriptAct_PlaySpeech logic_uScriptAct_PlaySpeech_uScriptAct_PlaySpeech_12 = new uScriptAct_PlaySpeech( );
     string logic_uScriptAct_PlaySpeech_inSpeechID_12 = "ZER03_001.S";
@@ -81,13 +81,13 @@ public class Script_ZER03_04b_Survive : uScriptLogic
     /// This is the wait in seconds between the end of the battle and the removal of the elevator
     /// block.
     /// </summary>
-    float logic_uScriptAct_Delay_Duration_15 = (float) 2;
+    float logic_uScriptAct_Delay_Duration_15 = 2f;
     bool logic_uScriptAct_Delay_Immediate_15 = true;
     bool logic_uScriptAct_Delay_AfterDelay_15 = true;
     uScriptAct_UpdateObjective logic_uScriptAct_UpdateObjective_uScriptAct_UpdateObjective_16 = new uScriptAct_UpdateObjective( );
     ObjectiveDefs.ObjectivesAll logic_uScriptAct_UpdateObjective_inObjectiveID_16 = ObjectiveDefs.ObjectivesAll.ZER03_P_Obj6;
     ObjectiveManager.ObjectiveState logic_uScriptAct_UpdateObjective_inState_16 = ObjectiveManager.ObjectiveState.InProgress;
-    bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_16 = (bool) true;
+    bool logic_uScriptAct_UpdateObjective_inActivateFirstHelper_16 = true;
     bool logic_uScriptAct_UpdateObjective_Out_16 = true;
     public Script_ZER03_04b_Survive()
     {
@@ -235,21 +235,21 @@ public class Script_ZER03_04b_Survive : uScriptLogic
     private void Instance_BattleStart_4(object o, uScript_OnBattleStateChanged.BattleEventArgs e)
     {
         //pass the incoming data to our event relay variables
-        event_UnityEngine_GameObject_Combatants_4 = (int) e.Combatants;
+        event_UnityEngine_GameObject_Combatants_4 = e.Combatants;
         Relay_BattleStart_4();
     }
     
     private void Instance_BattleUpdate_4(object o, uScript_OnBattleStateChanged.BattleEventArgs e)
     {
         //pass the incoming data to our event relay variables
-        event_UnityEngine_GameObject_Combatants_4 = (int) e.Combatants;
+        event_UnityEngine_GameObject_Combatants_4 = e.Combatants;
         Relay_BattleUpdate_4();
     }
     
     private void Instance_BattleEnd_4(object o, uScript_OnBattleStateChanged.BattleEventArgs e)
     {
         //pass the incoming data to our event relay variables
-        event_UnityEngine_GameObject_Combatants_4 = (int) e.Combatants;
+        event_UnityEngine_GameObject_Combatants_4 = e.Combatants;
         Relay_BattleEnd_4();
     }
     
@@ -399,7 +399,7 @@ public class Script_ZER03_04b_Survive : uScriptLogic
     
     private void Relay_In_6()
     {
-        logic_uScriptCon_CompareBool_Bool_6 = (bool) local_battleStarted_System_Boolean;
+        logic_uScriptCon_CompareBool_Bool_6 = local_battleStarted_System_Boolean;
         logic_uScriptCon_CompareBool_uScriptCon_CompareBool_6.In(logic_uScriptCon_CompareBool_Bool_6);
         // The chain only goes on from the False outlet. The first BattleStart or BattleUpdate
         // finds the flag false, sets it and runs the start actions. Every later call finds it true
@@ -528,7 +528,7 @@ public class Script_ZER03_04b_Survive : uScriptLogic
         logic_uScriptAct_SetBool_uScriptAct_SetBool_10.True( out logic_uScriptAct_SetBool_Target_10 );
         // Once this flag is true, Relay_In_6 will never start the chain again. Nothing in this
         // script sets it back to false; Relay_False_10 is not called from anywhere in the class.
-        local_battleStarted_System_Boolean = (bool) logic_uScriptAct_SetBool_Target_10;
+        local_battleStarted_System_Boolean = logic_uScriptAct_SetBool_Target_10;
         if ( true == logic_uScriptAct_SetBool_uScriptAct_SetBool_10.Out )
         {
             // The field is switched off before the door for the third wave gets its event, because
@@ -541,7 +541,7 @@ public class Script_ZER03_04b_Survive : uScriptLogic
     private void Relay_False_10()
     {
         logic_uScriptAct_SetBool_uScriptAct_SetBool_10.False( out logic_uScriptAct_SetBool_Target_10 );
-        local_battleStarted_System_Boolean = (bool) logic_uScriptAct_SetBool_Target_10;
+        local_battleStarted_System_Boolean = logic_uScriptAct_SetBool_Target_10;
         if ( true == logic_uScriptAct_SetBool_uScriptAct_SetBool_10.Out )
         {
             Relay_TurnOff_7();
