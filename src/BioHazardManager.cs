@@ -200,8 +200,8 @@ public class BioHazardManager : MonoBehaviour
 	private IEnumerator 
 	StartCountDown(int inCoroutineID)
 	{
-		float neco_dur = SpeechTable.PlaySpeech("BIO00_001.S");
-		yield return new WaitForSeconds(neco_dur);
+		float speech_duration = SpeechTable.PlaySpeech("BIO00_001.S");
+		yield return new WaitForSeconds(speech_duration);
 
 		// All countdown numbers are queued at once, and the animated message manager shows them in
 		// order.

@@ -151,7 +151,7 @@ public class BossMiniGame : MonoBehaviour
     private class ButtonTweenInfo
     {
         public Button m_Button;
-        public Vector3 m_OriginalSale;
+        public Vector3 m_OriginalScale;
         public bool m_WillBeDisabled;
         public bool m_Pressed;
         public bool m_Released;
@@ -160,7 +160,7 @@ public class BossMiniGame : MonoBehaviour
         public ButtonTweenInfo(Button inButton, Vector3 inOrigScale, List<Tweener> inTweenList)
         {
              m_Button = inButton;
-             m_OriginalSale = inOrigScale;
+             m_OriginalScale = inOrigScale;
              m_Tweens = inTweenList;
         }
     }

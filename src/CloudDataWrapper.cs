@@ -10,9 +10,9 @@ public static class CloudDataWrapper
 		GoogleCloudPlayerPrefsHelper.SetString( GetAndroidCloudSlot( inKey ), inKey, inValue );
 	}
 
-	internal static string GetString( string inKey, string inDefalt )
+	internal static string GetString( string inKey, string inDefault )
 	{
-		return GoogleCloudPlayerPrefsHelper.GetString( GetAndroidCloudSlot( inKey ), inKey, inDefalt );
+		return GoogleCloudPlayerPrefsHelper.GetString( GetAndroidCloudSlot( inKey ), inKey, inDefault );
 	}
 
 	internal static void SetInt( string inKey, int inValue )
@@ -20,9 +20,9 @@ public static class CloudDataWrapper
 		GoogleCloudPlayerPrefsHelper.SetInt( GetAndroidCloudSlot( inKey ), inKey, inValue );
 	}
 
-	internal static int GetInt( string inKey, int inDefalt )
+	internal static int GetInt( string inKey, int inDefault )
 	{
-		return GoogleCloudPlayerPrefsHelper.GetInt( GetAndroidCloudSlot( inKey ), inKey, inDefalt );
+		return GoogleCloudPlayerPrefsHelper.GetInt( GetAndroidCloudSlot( inKey ), inKey, inDefault );
 	}
 
 	internal static void SetFloat( string inKey, float inValue )
@@ -30,9 +30,9 @@ public static class CloudDataWrapper
 		GoogleCloudPlayerPrefsHelper.SetFloat( GetAndroidCloudSlot( inKey ), inKey, inValue );
 	}
 	
-	internal static float GetFloat( string inKey, float inDefalt )
+	internal static float GetFloat( string inKey, float inDefault )
 	{
-		return GoogleCloudPlayerPrefsHelper.GetFloat( GetAndroidCloudSlot( inKey ), inKey, inDefalt );
+		return GoogleCloudPlayerPrefsHelper.GetFloat( GetAndroidCloudSlot( inKey ), inKey, inDefault );
 	}
 
 	internal static bool HasKey( string inKey )

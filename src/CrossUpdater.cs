@@ -19,7 +19,7 @@ public class CrossUpdater : MonoBehaviour {
 	private WeaponDefs.WeaponID m_CurrentWeapon;
 	private bool m_CanUseWeapon = true;
 	
-	private float m_Imprecission = -1.0f;
+	private float m_Imprecision = -1.0f;
 
 	private IEnumerator Start ()
 	{
@@ -40,7 +40,7 @@ public class CrossUpdater : MonoBehaviour {
 
 		// Negative imprecision means "unknown", which keeps the default crosshair hidden until the
 		// first imprecision event.
-		m_Imprecission = -1.0f;
+		m_Imprecision = -1.0f;
 		m_CurrentWeapon = PlayerStatus.Inventory.CurrentWeapon;
 		m_CanUseWeapon = PlayerStatus.Inventory.CurrentWeaponCanHit;
 	    m_IsZoomed = PlayerStatus.Inventory.CurrentWeaponZoomed;
@@ -89,7 +89,7 @@ public class CrossUpdater : MonoBehaviour {
 
 	private void ImprecisionChanged(float inImprecision)
 	{
-		m_Imprecission = inImprecision;
+		m_Imprecision = inImprecision;
 		// Runs before the negative check, so a negative value still hides the crosshair.
 		UpdateHud();
 		if (inImprecision < 0.0f)
@@ -98,11 +98,11 @@ public class CrossUpdater : MonoBehaviour {
 		}
 		// Each arm moves out by 5 units per unit of imprecision; 2.0 puts the arms 10 units from
 		// center.
-		float precission_factor = 5.0f * inImprecision;
-		m_TRLeft.transform.localPosition = -precission_factor * Vector3.right;
-		m_TRRight.transform.localPosition = precission_factor * Vector3.right;
-		m_TRUp.transform.localPosition = precission_factor * Vector3.up;
-		m_TRDown.transform.localPosition = -precission_factor * Vector3.up;
+		float arm_offset = 5.0f * inImprecision;
+		m_TRLeft.transform.localPosition = -arm_offset * Vector3.right;
+		m_TRRight.transform.localPosition = arm_offset * Vector3.right;
+		m_TRUp.transform.localPosition = arm_offset * Vector3.up;
+		m_TRDown.transform.localPosition = -arm_offset * Vector3.up;
 	}
 	
 	private void UpdateHud()
@@ -123,7 +123,7 @@ public class CrossUpdater : MonoBehaviour {
 	{
 		// The default crosshair shows only when imprecision is known, the weapon is not zoomed,
 		// this component is active, and the weapon is not the chainsaw.
-		bool enable = (m_Imprecission >= 0.0f && !m_IsZoomed) && enabled && gameObject.activeInHierarchy;
+		bool enable = (m_Imprecision >= 0.0f && !m_IsZoomed) && enabled && gameObject.activeInHierarchy;
 		enable &= !(m_CurrentWeapon == WeaponDefs.WeaponID.ChainSaw);
 		
 		if(m_CrossLeft)

@@ -17,7 +17,7 @@ public class FireButton : Button
 	/// Generation counter: each new timer takes the next id, and older timers exit once the id
 	/// changes.
 	/// </summary>
-	private int m_CoroutinrID;
+	private int m_CoroutineID;
 
 	private void OnEnable()
 	{
@@ -35,13 +35,13 @@ public class FireButton : Button
 		{
 			this.ShowCorrectButton(PlayerStatus.Inventory.CurrentWeapon);
 		}
-		base.StartCoroutine(this.HandleReuseTimer(++this.m_CoroutinrID));
+		base.StartCoroutine(this.HandleReuseTimer(++this.m_CoroutineID));
 	}
 
 	private void OnDisable()
 	{
 		// Incrementing stops any running reuse timer on its next step.
-		this.m_CoroutinrID++;
+		this.m_CoroutineID++;
 		if (this.m_Paralyzer1 != null)
 		{
 			this.m_Paralyzer1.enabled = false;
@@ -93,11 +93,11 @@ public class FireButton : Button
 
 	private void ShowCorrectButton(WeaponDefs.WeaponID inWeaponID)
 	{
-		bool flag = this.CheckAutoShoot(inWeaponID);
+		bool autoShoot = this.CheckAutoShoot(inWeaponID);
 		// With auto-shoot, disabling this component runs OnDisable, which unsubscribes from the
 		// ammo events until the button is enabled again; weapon changes are still heard.
-		base.enabled = !flag;
-		if (flag)
+		base.enabled = !autoShoot;
+		if (autoShoot)
 		{
 			return;
 		}
@@ -109,12 +109,12 @@ public class FireButton : Button
 		}
 		else
 		{
-			bool enabled = inWeaponID == WeaponDefs.WeaponID.Paralyzer;
-			this.m_Paralyzer1.enabled = enabled;
+			bool isParalyzer = inWeaponID == WeaponDefs.WeaponID.Paralyzer;
+			this.m_Paralyzer1.enabled = isParalyzer;
 			// The second fill sprite shows only while the Paralyzer is still recharging
 			// (Normalized01 below 1).
-			this.m_Paralyzer2.enabled = (enabled && ParalyzerShooter.AvailableIn != null && ParalyzerShooter.AvailableIn.Normalized01 < 1f);
-			this.m_UISprite.enabled = !enabled;
+			this.m_Paralyzer2.enabled = (isParalyzer && ParalyzerShooter.AvailableIn != null && ParalyzerShooter.AvailableIn.Normalized01 < 1f);
+			this.m_UISprite.enabled = !isParalyzer;
 		}
 	}
 
@@ -134,12 +134,12 @@ public class FireButton : Button
 		// so the fill animation is run.
 		if (inAmmoClip < this.m_OldAmmo)
 		{
-			base.StartCoroutine(this.HandleReuseTimer(++this.m_CoroutinrID));
+			base.StartCoroutine(this.HandleReuseTimer(++this.m_CoroutineID));
 		}
 		this.m_OldAmmo = inAmmoClip;
 	}
 
-	private IEnumerator HandleReuseTimer(int inCoroutinrID)
+	private IEnumerator HandleReuseTimer(int inCoroutineID)
 	{
 		// Waits one frame so the first fill is drawn after the state that started the timer has
 		// settled.
@@ -147,7 +147,7 @@ public class FireButton : Button
 		// Shown only with the Paralyzer's own sprite, that is with the Paralyzer held and the
 		// button shown.
 		this.m_Paralyzer2.enabled = this.m_Paralyzer1.enabled;
-		while (this.m_CoroutinrID == inCoroutinrID)
+		while (this.m_CoroutineID == inCoroutineID)
 		{
 			// With no cooldown object, the fill counts as full and the timer ends at once.
 			float fill_amount = (ParalyzerShooter.AvailableIn != null) ? ParalyzerShooter.AvailableIn.Normalized01 : 1f;

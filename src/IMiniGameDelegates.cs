@@ -6,7 +6,7 @@ public interface IMiniGameDelegates
 	/// <summary>
 	/// Called when the mini-game is won, with the money it rewards.
 	/// </summary>
-	delegate void OnSuccessDelegate(int outMoneyReward);
+	delegate void OnSuccessDelegate(int inMoneyReward);
 
 	/// <summary>
 	/// Called when the mini-game is lost.

@@ -295,16 +295,16 @@ public class InGameMenu : MonoBehaviour
     /// The success callback is deferred 1 s, in scaled time, after the mini-game closes; failure is
     /// reported at once.
     /// </summary>
-    private void OnMiniGameSuccess(int outMoneyReward)
+    private void OnMiniGameSuccess(int inMoneyReward)
     {
         CloseMiniGame();
-        StartCoroutine(FireDelayedOnSuccess(outMoneyReward));
+        StartCoroutine(FireDelayedOnSuccess(inMoneyReward));
     }
 
-    private IEnumerator FireDelayedOnSuccess(int outMoneyReward)
+    private IEnumerator FireDelayedOnSuccess(int inMoneyReward)
     {
         yield return new WaitForSeconds(1.0f);
-        if (m_OnSuccess != null) m_OnSuccess(outMoneyReward);
+        if (m_OnSuccess != null) m_OnSuccess(inMoneyReward);
     }
 
     private void OnMiniGameFailed()
@@ -572,7 +572,7 @@ public class InGameMenu : MonoBehaviour
 
         BioHazardResourceContainer bioHazardContainer =
             FindObjectOfType(typeof(BioHazardResourceContainer)) as BioHazardResourceContainer;
-        ZombieEmitterWithReward[] goldBarEmitters =
+        ZombieEmitterWithReward[] rewardEmitters =
             FindObjectsOfType(typeof(ZombieEmitterWithReward)) as ZombieEmitterWithReward[];
 
         if (bioHazardContainer != null)
@@ -580,14 +580,14 @@ public class InGameMenu : MonoBehaviour
             creditsReward += bioHazardContainer.GetAllMoneyRewards(!isPlayerDead);
         }
 
-        if (goldBarEmitters != null)
+        if (rewardEmitters != null)
         {
-            foreach (ZombieEmitterWithReward goldBarEmitter in goldBarEmitters)
+            foreach (ZombieEmitterWithReward rewardEmitter in rewardEmitters)
             {
-                if (goldBarEmitter != null &&
-                    goldBarEmitter.m_Reward == ZombieEmitterWithReward.RewardType.MoneyBundle)
+                if (rewardEmitter != null &&
+                    rewardEmitter.m_Reward == ZombieEmitterWithReward.RewardType.MoneyBundle)
                 {
-                    creditsReward += goldBarEmitter.m_Amount;
+                    creditsReward += rewardEmitter.m_Amount;
                 }
             }
         }

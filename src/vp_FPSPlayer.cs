@@ -130,7 +130,7 @@ public class vp_FPSPlayer : MonoBehaviour
 		Inventory inventory = PlayerStatus.Inventory;
 		WeaponDefs.WeaponID weapon_id = (WeaponDefs.WeaponID)inWeaponID;
 
-		if (!inForce && inWeaponID != 0 && inventory != null)
+		if (!inForce && weapon_id != WeaponDefs.WeaponID.Default && inventory != null)
 		{
 			WeaponDefs.WeaponHolder holder = inventory.GetWeapon(weapon_id);
 			if (holder == null || !holder.m_Enabled) return;
