@@ -11,9 +11,9 @@ public static class GoogleCloudPlayerPrefsHelper
 {
 	#region State
 
-	private static Dictionary<int, Hashtable> m_Slots = new Dictionary<int, Hashtable>();
-	private static HashSet<int> m_ChangedSlots = new HashSet<int>();
-	private static Dictionary<int, string> m_SavedSlots = new Dictionary<int, string>();
+	private static Dictionary<int, Hashtable> s_Slots = new Dictionary<int, Hashtable>();
+	private static HashSet<int> s_ChangedSlots = new HashSet<int>();
+	private static Dictionary<int, string> s_SavedSlots = new Dictionary<int, string>();
 
 	#endregion
 
@@ -55,16 +55,16 @@ public static class GoogleCloudPlayerPrefsHelper
 	public static bool HasKey(int inSlot, string inKey)
 	{
 		Hashtable slot;
-		return m_Slots.TryGetValue(inSlot, out slot) && slot.ContainsKey(inKey);
+		return s_Slots.TryGetValue(inSlot, out slot) && slot.ContainsKey(inKey);
 	}
 
 	public static void DeleteKey(int inSlot, string inKey)
 	{
 		Hashtable slot;
-		if (m_Slots.TryGetValue(inSlot, out slot) && slot.ContainsKey(inKey))
+		if (s_Slots.TryGetValue(inSlot, out slot) && slot.ContainsKey(inKey))
 		{
 			slot.Remove(inKey);
-			m_ChangedSlots.Add(inSlot);
+			s_ChangedSlots.Add(inSlot);
 		}
 	}
 
@@ -78,14 +78,14 @@ public static class GoogleCloudPlayerPrefsHelper
 	/// </summary>
 	public static void SaveAllSlots(bool inForce)
 	{
-		foreach (KeyValuePair<int, Hashtable> slot in m_Slots)
+		foreach (KeyValuePair<int, Hashtable> slot in s_Slots)
 		{
-			if (inForce || m_ChangedSlots.Contains(slot.Key))
+			if (inForce || s_ChangedSlots.Contains(slot.Key))
 			{
-				m_SavedSlots[slot.Key] = MiniJSON.jsonEncode(slot.Value);
+				s_SavedSlots[slot.Key] = MiniJSON.jsonEncode(slot.Value);
 			}
 		}
-		m_ChangedSlots.Clear();
+		s_ChangedSlots.Clear();
 	}
 
 	/// <summary>
@@ -94,7 +94,7 @@ public static class GoogleCloudPlayerPrefsHelper
 	public static string GetSavedSlot(int inSlot)
 	{
 		string saved;
-		return m_SavedSlots.TryGetValue(inSlot, out saved) ? saved : null;
+		return s_SavedSlots.TryGetValue(inSlot, out saved) ? saved : null;
 	}
 
 	/// <summary>
@@ -102,9 +102,9 @@ public static class GoogleCloudPlayerPrefsHelper
 	/// </summary>
 	public static void Reset()
 	{
-		m_Slots.Clear();
-		m_ChangedSlots.Clear();
-		m_SavedSlots.Clear();
+		s_Slots.Clear();
+		s_ChangedSlots.Clear();
+		s_SavedSlots.Clear();
 	}
 
 	#endregion
@@ -114,19 +114,19 @@ public static class GoogleCloudPlayerPrefsHelper
 	private static void Set(int inSlot, string inKey, object inValue)
 	{
 		Hashtable slot;
-		if (!m_Slots.TryGetValue(inSlot, out slot))
+		if (!s_Slots.TryGetValue(inSlot, out slot))
 		{
 			slot = new Hashtable();
-			m_Slots[inSlot] = slot;
+			s_Slots[inSlot] = slot;
 		}
 		slot[inKey] = inValue;
-		m_ChangedSlots.Add(inSlot);
+		s_ChangedSlots.Add(inSlot);
 	}
 
 	private static object Get(int inSlot, string inKey)
 	{
 		Hashtable slot;
-		return m_Slots.TryGetValue(inSlot, out slot) ? slot[inKey] : null;
+		return s_Slots.TryGetValue(inSlot, out slot) ? slot[inKey] : null;
 	}
 
 	#endregion

@@ -32,9 +32,9 @@ public static class GoogleGamesBinding
 
 	#region State
 
-	private static bool m_IsSignedIn;
-	private static string m_PlayerId = string.Empty;
-	private static string m_PlayerName = string.Empty;
+	private static bool s_IsSignedIn;
+	private static string s_PlayerId = string.Empty;
+	private static string s_PlayerName = string.Empty;
 
 	#endregion
 
@@ -50,9 +50,9 @@ public static class GoogleGamesBinding
 	/// </summary>
 	public static void Reset()
 	{
-		m_IsSignedIn = false;
-		m_PlayerId = string.Empty;
-		m_PlayerName = string.Empty;
+		s_IsSignedIn = false;
+		s_PlayerId = string.Empty;
+		s_PlayerName = string.Empty;
 		LastShownUI = null;
 	}
 
@@ -62,7 +62,7 @@ public static class GoogleGamesBinding
 
 	public static bool GetIsSignedIn()
 	{
-		return m_IsSignedIn;
+		return s_IsSignedIn;
 	}
 
 	/// <summary>
@@ -72,11 +72,11 @@ public static class GoogleGamesBinding
 	public static void DoSignIn()
 	{
 		string id = Environment.GetEnvironmentVariable(PLAYER_ID_SETTING);
-		m_IsSignedIn = !string.IsNullOrEmpty(id);
-		m_PlayerId = m_IsSignedIn ? id : string.Empty;
-		m_PlayerName = m_IsSignedIn ? (Environment.GetEnvironmentVariable(PLAYER_NAME_SETTING) ?? string.Empty) : string.Empty;
+		s_IsSignedIn = !string.IsNullOrEmpty(id);
+		s_PlayerId = s_IsSignedIn ? id : string.Empty;
+		s_PlayerName = s_IsSignedIn ? (Environment.GetEnvironmentVariable(PLAYER_NAME_SETTING) ?? string.Empty) : string.Empty;
 
-		if (m_IsSignedIn)
+		if (s_IsSignedIn)
 		{
 			GoogleGamesManager.RaiseSignInSucceeded();
 		}
@@ -91,7 +91,7 @@ public static class GoogleGamesBinding
 	/// </summary>
 	public static string GetCurrentPlayerId()
 	{
-		return m_PlayerId;
+		return s_PlayerId;
 	}
 
 	/// <summary>
@@ -99,7 +99,7 @@ public static class GoogleGamesBinding
 	/// </summary>
 	public static string GetCurrentPlayerDisplayName()
 	{
-		return m_PlayerName;
+		return s_PlayerName;
 	}
 
 	#endregion
@@ -113,7 +113,7 @@ public static class GoogleGamesBinding
 	public static void DoUnlockAchievementImmediate(string inAchievementId)
 	{
 		int status = STATUS_OK;
-		if (!m_IsSignedIn)
+		if (!s_IsSignedIn)
 		{
 			status = STATUS_CLIENT_RECONNECT_REQUIRED;
 		}
@@ -131,7 +131,7 @@ public static class GoogleGamesBinding
 	public static void DoSubmitScoreImmediate(string inLeaderboardId, long inScore)
 	{
 		int status = STATUS_OK;
-		if (!m_IsSignedIn)
+		if (!s_IsSignedIn)
 		{
 			status = STATUS_CLIENT_RECONNECT_REQUIRED;
 		}

@@ -1,5 +1,4 @@
 // Stand-in for NGUI's UISprite, a widget that shows one sprite of an atlas.
-using UnityEngine;
 
 /// <summary>
 /// Shown while enabled; its area is its transform's position (the point its pivot names) and

@@ -14,7 +14,7 @@ namespace UnityEngine
 		internal MonoBehaviour m_Owner;
 		internal readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
 		internal bool m_Done;
-		/// <summary>What the coroutine waits for: null (next frame), a WaitForSeconds end time, a Coroutine, ...</summary>
+		/// <summary>What the coroutine waits for: null (next frame), a WaitForSeconds, a Coroutine, ...</summary>
 		internal object m_Wait;
 		internal double m_WaitUntil;
 		internal int m_ResumeFrame;

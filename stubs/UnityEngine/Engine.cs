@@ -51,7 +51,7 @@ namespace UnityEngine
 			RunStarts();
 
 			s_FixedAccumulator += Time.deltaTime;
-			float realDelta = Time.deltaTime;
+			float frameDeltaTime = Time.deltaTime;
 			while (Time.fixedDeltaTime > 0f && s_FixedAccumulator + TimeTolerance >= Time.fixedDeltaTime)
 			{
 				s_FixedAccumulator -= Time.fixedDeltaTime;
@@ -60,7 +60,7 @@ namespace UnityEngine
 				CallOnAll("FixedUpdate");
 				s_InFixedStep = false;
 				RunCoroutines(c => c.m_Wait is WaitForFixedUpdate);
-				Time.deltaTime = realDelta;
+				Time.deltaTime = frameDeltaTime;
 			}
 
 			CallOnAll("Update");
@@ -164,7 +164,7 @@ namespace UnityEngine
 		{
 			foreach (MonoBehaviour behaviour in LiveBehaviours())
 				if (!behaviour.m_Destroyed)
-					Invoke(behaviour, inName, inValue, out _);
+					Invoke(behaviour, inName, inValue);
 		}
 
 		#region Registry
@@ -294,16 +294,15 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls the message on the component if it has it; a returned IEnumerator runs as a coroutine.</summary>
-		internal static bool Invoke(Component inComponent, string inName) { return Invoke(inComponent, inName, null, out _); }
+		internal static bool Invoke(Component inComponent, string inName) { return Invoke(inComponent, inName, null); }
 
-		private static bool Invoke(Component inComponent, string inName, object inValue, out object outResult)
+		private static bool Invoke(Component inComponent, string inName, object inValue)
 		{
-			outResult = null;
 			MethodInfo method = PickMethod(inComponent.GetType(), inName, inValue, out object[] args);
 			if (method == null)
 				return false;
-			outResult = Call(inComponent, method, args);
-			if (outResult is IEnumerator routine && inComponent is MonoBehaviour mono)
+			object result = Call(inComponent, method, args);
+			if (result is IEnumerator routine && inComponent is MonoBehaviour mono)
 				StartCoroutine(mono, routine);
 			return true;
 		}
@@ -333,7 +332,7 @@ namespace UnityEngine
 			if (inObject.activeInHierarchy)
 				foreach (Component component in inObject.m_Components.ToArray())
 					if (component is MonoBehaviour && !component.m_Destroyed)
-						received |= Invoke(component, inName, inValue, out _);
+						received |= Invoke(component, inName, inValue);
 			if (!received && inReportMissing && inOptions == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + inName + " has no receiver!");
 			return received;
@@ -533,8 +532,7 @@ namespace UnityEngine
 				List<Component> components = new List<Component>();
 				foreach (Transform t in gameObject.transform.SelfAndDescendants())
 					components.AddRange(t.gameObject.m_Components);
-				bool wasActive = gameObject.activeInHierarchy;
-				if (wasActive)
+				if (gameObject.activeInHierarchy)
 					foreach (Component component in ActiveComponentsBelow(gameObject))
 						if (component is Behaviour behaviour && behaviour.m_Enabled && behaviour.m_Awoken)
 							Invoke(component, "OnDisable");
@@ -550,7 +548,7 @@ namespace UnityEngine
 					parent.m_Children.Remove(gameObject.transform);
 				s_Objects.RemoveAll(o => o.m_Destroyed);
 			}
-			else if (inObject is Transform transform)
+			else if (inObject is Transform)
 			{
 				Debug.LogError("Destroying the transform component is not permitted. Destroy the GameObject instead.");
 			}
@@ -613,7 +611,7 @@ namespace UnityEngine
 		private static GameObject CloneTree(GameObject inSource, Transform inParent, Dictionary<object, object> ioMap, List<KeyValuePair<Component, Component>> ioPairs)
 		{
 			GameObject clone = new GameObject(inSource.name, false);
-			clone.m_ActiveSelf = inParent == null ? false : inSource.m_ActiveSelf;
+			clone.m_ActiveSelf = inParent != null && inSource.m_ActiveSelf;
 			clone.tag = inSource.tag;
 			clone.layer = inSource.layer;
 			ioMap[inSource] = clone;

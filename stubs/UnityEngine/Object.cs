@@ -76,7 +76,6 @@ namespace UnityEngine
 			return Engine.Clone(inOriginal, inPosition, inRotation);
 		}
 
-
 		public static Object FindObjectOfType(Type inType)
 		{
 			foreach (Object found in Engine.FindObjects(inType))
@@ -92,8 +91,6 @@ namespace UnityEngine
 			found.CopyTo(result);
 			return result;
 		}
-
-
 
 		/// <summary>A shallow copy of this object, used by Instantiate for assets.</summary>
 		internal Object ShallowCopy()
