@@ -257,7 +257,7 @@ public class uScript_TriggersCustom : uScriptEvent
     /// </summary>
     private bool m_AlwaysTrigger;
     private int m_TimesToTrigger = 0;
-    private UnityEngine.LayerMask m_LayerMask = (UnityEngine.LayerMask)0xFFFF;
+    private UnityEngine.LayerMask m_LayerMask = 0xFFFF;
 
     public class TriggerEventArgs : System.EventArgs
     {
@@ -297,7 +297,7 @@ public class uScript_TriggersCustom : uScriptEvent
         set
         {
             m_LayerMask = value;
-            if (m_LayerMask == 0) m_LayerMask = (UnityEngine.LayerMask)0xFFFF;
+            if (m_LayerMask == 0) m_LayerMask = 0xFFFF;
         }
     }
     
